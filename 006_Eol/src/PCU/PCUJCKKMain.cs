@@ -1,0 +1,321 @@
+using System;
+using System.Data.SQLite;
+using System.IO.Ports;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using Eol;
+using Eol.Class;
+
+namespace Eol.PCU
+{
+    /// <summary>
+    /// Second PCU form. It has its own copies of the static fields, separate from PCUPublicMain, so
+    /// the two forms do not share a client or a timer.
+    /// </summary>
+    public class PCUJCKKMain : System.Windows.Forms.Form
+    {
+
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton tl_begin;
+        private System.Windows.Forms.ToolStripButton tl_end;
+        private System.Windows.Forms.ToolStripButton tl_trouble;
+        private System.Windows.Forms.ToolStripButton tl_dy;
+        private System.Windows.Forms.ToolStripButton tl_ls;
+
+        /// <summary>
+        /// Static fields, shared by every instance of this form.
+        /// </summary>
+        public static string formshowecutype;
+        //ECU Type
+        public static string ecutype;
+        public static string ecutype619;//619刷新
+
+        //定时器
+        public static System.Windows.Forms.Timer timer_testzt = new System.Windows.Forms.Timer();
+
+        //ixdalin
+        EcuTool ixdalin_ecutool;
+
+        // 文件名 全局变量
+        public static string Pfilenamepublic = "";
+        public static string UploadEcuType = "";
+
+        /// <summary>
+        /// Must stay above uds3. Static initializers run in text order, and uds3 takes this client.
+        /// </summary>
+        public static DiagnosticClient uds = new DiagnosticClient();
+        /// <summary>
+        /// Shares the static uds client, so both see the same session.
+        /// </summary>
+        public static UdsTester uds3 = new UdsTester(uds);
+        public static string Pversion = "";
+        private ToolStripButton toolStripButton10;
+        private MdiTabStrip.MdiTabStrip mdiTabStrip1;
+        private StatusStrip statusStrip1;
+        private ToolStripStatusLabel shipeiqi;
+        private ToolStripStatusLabel toolStripStatusLabel2;
+        private ToolStripStatusLabel tl_CBCU;
+        private ToolStripButton toolStripButton2;
+        private ToolStripSeparator toolStripSeparator2;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripButton toolStripButton5;
+        private ToolStripStatusLabel toolStripStatusLabel1;
+        private ToolStripStatusLabel toolStripStatusLabel3;
+        private ToolStripStatusLabel tls_ecuswno;
+        private ToolStripStatusLabel toolStripStatusLabel4;
+        private ToolStripStatusLabel toolStripStatusLabel5;
+        private ToolStripStatusLabel tls_pfile;
+        private ToolStripStatusLabel toolStripStatusLabel6;
+        private ToolStripStatusLabel toolStripStatusLabel7;
+        private ToolStripStatusLabel enginetype;
+        private ToolStripStatusLabel toolStripStatusLabel8;
+        private ToolStripStatusLabel toolStripStatusLabel9;
+        private ToolStripStatusLabel renzhenghao;
+        private ToolStripButton toolStripButton1;
+        private ToolStripButton toolStripButton7;
+        private ToolStripButton toolStripButton3;
+        private ToolStripStatusLabel cannet_cur;
+
+        //定时器2 检测刷新状态
+        public static uint ls_usb = 3;
+        public static uint ls_cbcu = 3;
+        private int flag = 0;
+
+        //全局变量，用来记录刷写次数
+        int ls_spqcount = 0;
+        int ls_ecucount = 0;
+        private System.ComponentModel.IContainer components;
+        private PCUCAN_Tools cantool;
+
+        /// <summary>
+        /// These imports differ only by the case of "seed2Key" and "seed2key", and each binds to
+        /// its own DLL with Cdecl. The caller must allocate the key array before the call.
+        /// </summary>
+        [DllImport("Dummyseeds17.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern UInt32 seed2Key(string seed, byte[] key);
+        [DllImport(@"LANNEFEN_PCU_EOL_Test_seed_V01.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern UInt32 seed2key(string Seed, byte[] Key);
+
+        public PCUJCKKMain()
+        {
+            //
+            // Windows 窗体设计器支持所必需的
+            //
+            InitializeComponent();
+
+        }
+
+        /// <summary>
+        /// The default value is 0 (读取失败). 请求超出范围 and 请求ID范围错误 share 0x31, so they compare equal and
+        /// either name may print.
+        /// </summary>
+        public enum ResponseError
+        {
+            写入失败 = 0x02,
+            读取失败 = 0x00,
+            发送失败 = 0x01,
+            成功 = 0x03,
+            错误ID = 0x7E,
+            当前Session不支持ID服务 = 0x7F,
+            出现错误的服务ID = 0x2E,
+            条件不正确 = 0x22,
+            请求超出范围 = 0x31,
+            安全认证过期 = 0x33,
+            请求ID范围错误 = 0x31,
+            安全认证失败 = 0x34,
+        }
+
+        /// <summary>
+        /// Returns default (0, 读取失败) for any AccMode.
+        /// </summary>
+        public static ResponseError Ixdalin_SecurityAccess_619(byte AccMode)
+        {
+            return default;
+        }
+
+        //安全认证6D
+        public static ResponseError PCU_SecurityAccess(byte AccMode)
+        {
+            return default;
+        }
+
+        private void CBCUMain_Load(object sender, EventArgs e)
+        {
+        }
+
+        //定时器2 检测刷新状态
+        private void timer_testzt_Tick(object sender, EventArgs e)
+        {
+
+        }
+
+        private void TestZt()
+        {
+
+        }
+        private void tl_begin_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void tl_end_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void tl_trouble_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void tl_dy_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void tl_ls_Click(object sender, EventArgs e)
+        {
+
+        }
+
+
+        private void toolStripButton10_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void CBCUMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+
+        }
+
+        private void toolStripButton2_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void toolStripButton5_Click_1(object sender, EventArgs e)
+        {
+
+        }
+
+        //写入F199 生产线编号
+        public static int writeF199()
+        {
+            return 0;
+        }
+
+        //写入F198 诊断仪序列号
+        public static int writeF198()
+        {
+            return 0;
+        }
+
+        //读指令
+        public static ResponseError PCU31read(byte id)
+        {
+            return default;
+        }
+        //检查指令
+        public static ResponseError PCU31after(byte id)
+        {
+            return default;
+        }
+        /// <summary>
+        /// Always returns true for any type byte.
+        /// </summary>
+        public static bool Session(byte type)
+        {
+            return true;
+        }
+        //写指令
+        public static ResponseError PCU31write()
+        {
+            return default;
+        }
+
+        //cbcu专用
+        public static ResponseError PCUread35(byte[] address, byte[] len)
+        {
+            return default;
+        }
+
+        //cbcu专用
+        public static ResponseError PCUwrite34(byte[] address, byte[] len)
+        {
+            return default;
+        }
+
+        //cbcu专用
+        public static Int32 PCUread36(ref byte[] bss, int Sleep)
+        {
+            return 0;
+        }
+
+        //cbcu专用
+        public static Int32 PCUwrite36(byte[] data, int Sleep)
+        {
+            return 0;
+        }
+
+        //cbcu专用
+        public static Int32 PCUreset(int Sleep)
+        {
+            return 0;
+        }
+
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void toolStripButton7_Click(object sender, EventArgs e)
+        {
+
+        }
+        //功能号PCU调整
+        private void toolStripButton3_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        //清除码
+        public static int PCU37()
+        {
+            return 0;
+        }
+
+        //擦除
+        public static ResponseError PCUEraseMemory(byte flag)
+        {
+            return default;
+        }
+
+        #region Windows 窗体设计器生成的代码
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            // Managed components are released only on an explicit Dispose. The base call runs on
+            // both paths.
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+        private void InitializeComponent()
+        {
+        }
+        #endregion
+
+
+        #endregion
+    }
+}
