@@ -8,13 +8,6 @@ namespace Eol.eol_server {
     using System.Data;
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://tempuri.org/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(object[][]))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Task))]
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <remarks/>
         [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -694,5 +687,33 @@ namespace Eol.eol_server {
                 this.bxkbzField = value;
             }
         }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public enum EOL_CERTIFICATION_FLAGS {
+        
+        /// <remarks/>
+        EOLCFLAG_REPROGRAM = 1,
+        
+        /// <remarks/>
+        EOLCFLAG_REPROGRAM_BLANK = 2,
+        
+        /// <remarks/>
+        EOLCFLAG_WRITE_ENGINE_ID = 4,
+        
+        /// <remarks/>
+        EOLCFLAG_WRITE_K_VALUE = 8,
+        
+        /// <remarks/>
+        EOLCFLAG_WRITE_QRQLQC = 16,
+        
+        /// <remarks/>
+        EOLCFLAG_WRITE_VEHICLE_ID = 32,
+        
+        /// <remarks/>
+        EOLCFLAG_READ_ONLY = 0,
     }
 }

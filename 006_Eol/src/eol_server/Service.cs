@@ -326,14 +326,16 @@ namespace Eol.eol_server {
         
         /// <remarks/>
         public Service() {
+            this.Url = global::Eol.Properties.Settings.Default.Eol_eol_server_Service;
         }
         
         /// <remarks/>
         public string Url {
             get {
-                return null;
+                return base.Url;
             }
             set {
+                base.Url = value;
             }
         }
         

@@ -11,6 +11,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class query_gps_data_newCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal query_gps_data_newCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -23,6 +28,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class insert_PFileFlashLogCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal insert_PFileFlashLogCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -35,6 +45,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class insert_PreFlashCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal insert_PreFlashCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -47,6 +62,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class insert_bcuvcu_configCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal insert_bcuvcu_configCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -59,6 +79,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class updatePFileUsedSateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal updatePFileUsedSateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -71,6 +96,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class queryEnginePFilesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal queryEnginePFilesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -83,6 +113,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class UpdateOrInsertUserMacInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal UpdateOrInsertUserMacInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -95,6 +130,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class SaveUserPowerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal SaveUserPowerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -107,6 +147,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class query_applypfflashauthorizedresultCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal query_applypfflashauthorizedresultCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -119,6 +164,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class insertSCRresultbyKBSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal insertSCRresultbyKBSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -131,6 +181,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class PostGetDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal PostGetDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -143,6 +198,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class getAddDDHList_eolCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal getAddDDHList_eolCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataTable Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -155,6 +215,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class get_eol_dwCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal get_eol_dwCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -167,6 +232,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class get_eol_dw_2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal get_eol_dw_2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -179,6 +249,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class getScheduleInfoByDDH_eolCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal getScheduleInfoByDDH_eolCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataTable Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -191,6 +266,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class TestnetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal TestnetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -203,6 +283,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class ControlResearchsynCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal ControlResearchsynCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public string[] Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -215,6 +300,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class ControlResearchCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal ControlResearchCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public TaskOfArrayOfString Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -227,6 +317,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class getZKSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal getZKSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataTable Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -239,6 +334,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class GetqrInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal GetqrInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public ecuinfo Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -251,6 +351,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class getbxkinfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal getbxkinfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public BxkInfo Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -263,6 +368,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class bxkidisczCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal bxkidisczCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public int Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -275,6 +385,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class Get_server_timeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal Get_server_timeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.DateTime Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -287,6 +402,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class GetQueryDBDataInfoENCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal GetQueryDBDataInfoENCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -299,6 +419,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class GetQueryDBDataInfoENKCCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal GetQueryDBDataInfoENKCCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -311,6 +436,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class GetQueryDBDataInfoEN_ValueCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal GetQueryDBDataInfoEN_ValueCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -323,6 +453,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class fdjhisczCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal fdjhisczCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public int Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -335,6 +470,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class getbxkinfoforfdjhCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal getbxkinfoforfdjhCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public BxkInfo Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -347,6 +487,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class GetEcuInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal GetEcuInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public ecuinfo Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -359,6 +504,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class GetUserInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal GetUserInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public Userinfo Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -371,6 +521,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class GetUserInfo2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal GetUserInfo2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public Userinfo Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -383,6 +538,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class get_server_connectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal get_server_connectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -395,6 +555,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class lzq_pzmsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal lzq_pzmsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -407,6 +572,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class Query_expertsystemFileCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal Query_expertsystemFileCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -419,6 +589,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class Query_expertsystem_alldownloadtimesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal Query_expertsystem_alldownloadtimesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public int Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -431,6 +606,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class Query_expertsystem_keywordanalysisCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal Query_expertsystem_keywordanalysisCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -443,6 +623,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class Query_expertsystemFileAllCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal Query_expertsystemFileAllCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -455,6 +640,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class Query_KeywordCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal Query_KeywordCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -467,6 +657,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class Query_vdoPFileCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal Query_vdoPFileCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -479,6 +674,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class Query_expertsystem1FNameCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal Query_expertsystem1FNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -491,6 +691,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class get_qcdaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal get_qcdaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -503,6 +708,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class GetKCNextPrecldIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal GetKCNextPrecldIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -515,6 +725,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class Query_CBCU_licCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal Query_CBCU_licCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -527,6 +742,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class query_fdjhcxhinfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal query_fdjhcxhinfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
@@ -539,6 +759,11 @@ namespace Eol.eol_server2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     public class query_cbcuprecldCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal query_cbcuprecldCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+        
         public System.Data.DataSet Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
