@@ -1,7 +1,4 @@
 using Eol.DBHelper;
-using Eol.eol_server;
-using Eol.eol_server1;
-using Eol.SeasFile;
 using Ft_xx2_dll;
 using System;
 using System.Collections.Generic;
@@ -10,8 +7,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using ZhongQiApi;
-using static Eol.DBHelper.SqlHelper;
 
 namespace Eol.Help
 {
@@ -236,7 +231,6 @@ namespace Eol.Help
                 //脱机号查单
                 AddTestItem("1.脱机号查单接口");
                 isSuccess = await CheckOrderMethod(uname, LLLLN);
-                isSuccess = false;
                 UpdateTestStatus("1.脱机号查单接口", isSuccess);
             }
 
@@ -244,7 +238,7 @@ namespace Eol.Help
             {
                 //GetZKS查密钥
                 AddTestItem("2.脱机GetZKS");
-                isSuccess = true;
+                isSuccess = await CheckGetZKS(Eol.Comm.CommFun.ls_token);
                 UpdateTestStatus("2.脱机GetZKS", isSuccess);
             }
 
@@ -252,7 +246,7 @@ namespace Eol.Help
             {
                 //一键式标校
                 AddTestItem("3.一键式标校");
-                isSuccess = true;
+                isSuccess = await CheckOneKeyCalibration(Eol.Comm.CommFun.ls_token);
                 UpdateTestStatus("3.一键式标校", isSuccess);
             }
 
@@ -260,7 +254,7 @@ namespace Eol.Help
             {
                 //效准/
                 AddTestItem("4.效准录入JS_EN");
-                isSuccess = true;
+                isSuccess = await CheckGetQueryDBDataInfoEN_gps(Eol.Comm.CommFun.ls_token);
                 UpdateTestStatus("4.效准录入JS_EN", isSuccess);
             }
 
@@ -268,7 +262,7 @@ namespace Eol.Help
             {
                 //控制器编程电检录入
                 AddTestItem("5.控制器编程电检录入");
-                isSuccess = true;
+                isSuccess = await CheckGetQueryDBDataInfoEN(Eol.Comm.CommFun.ls_token);
                 UpdateTestStatus("5.控制器编程电检录入", isSuccess);
             }
         }
