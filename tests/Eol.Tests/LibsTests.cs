@@ -1,0 +1,91 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml;
+using Alnoren.LIB.BaseCommon;
+using com.ixdalin.flashcompression.lzrb;
+using Xunit;
+
+namespace Eol.Tests
+{
+    public class LibsTests
+    {
+        public static TheoryData<byte[]> LzrbInputs()
+        {
+            // Text repeats inside the window, then a run of 3000 equal bytes takes the period
+            // shortcut; the output is longer than the decoder's 2048-byte ring, so the ring wraps.
+            var text = Encoding.ASCII.GetBytes(string.Concat(Enumerable.Repeat("flash block 0x1A04 ", 150)));
+            var repetitive = text.Concat(Enumerable.Repeat((byte)0xFF, 3000)).ToArray();
+            var noRepeats = Enumerable.Range(0, 256).Select(i => (byte)(i * 37)).ToArray();
+            return new TheoryData<byte[]> { repetitive, noRepeats };
+        }
+
+        [Theory]
+        [MemberData(nameof(LzrbInputs))]
+        public void Lzrb_CompressedBufferDecompressesToInput(byte[] input)
+        {
+            byte[] packed = CompressLZRB.compress(input);
+            byte[] packedByWrapper = new LZRB.LZR().compress(input);
+
+            Assert.Equal(input, DecompressLZRB.decompress(packed));
+            Assert.Equal(input, DecompressLZRB.decompress(packedByWrapper));
+        }
+
+        [Fact]
+        public void Lz77_HeaderAndRecords()
+        {
+            byte[] ct = null;
+            int len = new LZ77CompressDLL.LZ77Compress().lz77Compress(Encoding.ASCII.GetBytes("ABABABC"), ref ct);
+
+            // Header: length 7 big-endian, width 5. Then literals A and B, then offset 2 with
+            // length 4 ((2 << 5) | 3 = 0x43) followed by the literal C.
+            var expected = new byte[] { 0, 0, 0, 7, 5, 0x00, 0x00, 0x41, 0x00, 0x00, 0x42, 0x00, 0x43, 0x43 };
+            Assert.Equal(expected.Length, len);
+            Assert.Equal(expected, ct);
+        }
+
+        [Theory]
+        [InlineData("1HGCM82633A004352", 1)]
+        [InlineData("1M8GDM9AXKP042788", 1)]   // remainder 10: check digit X
+        [InlineData("1HGCM82673A004352", 0)]   // wrong check digit
+        [InlineData("1HGCM82633A00435", 0)]    // 16 characters
+        [InlineData("IHGCM82633A004352", 0)]   // I in place of 1
+        [InlineData("1HGCM82633A0O4352", 0)]   // O in place of 0
+        [InlineData("1HGCMQ2633A004352", 0)]   // Q in place of 8
+        public void Vin_CheckDigit(string vin, byte expected)
+        {
+            Assert.Equal(expected, CheckVIN.Check.ISRightVIN(vin));
+        }
+
+        [Fact]
+        public void XmlHelper_ReadsAndWritesFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "eol-libs-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "station.xml");
+            File.WriteAllText(file, "<Config><Station ID=\"1\" Line=\"A\"/><Station ID=\"2\" Line=\"B\"/><Name>EOL1</Name></Config>");
+            try
+            {
+                XmlDocument doc = XmlHelper.getXmlDoc(file);
+                Assert.Equal("EOL1", XmlHelper.GetNodeValueByTag(doc, "Name"));
+                Assert.Equal("A", XmlHelper.GetAttributeValue(doc, "Station", "Line"));
+
+                XmlHelper.UpdateAttributeValueByID(doc, "Station", "2", new Hashtable { { "Line", "C" } }, file);
+                XmlHelper.WriteNodeValueByTag(doc, "Name", "EOL2", file);
+                XmlHelper.AddNode(doc, "Ecu", new Hashtable { { "Type", "TCU" } }, "<Did>F190</Did>", file);
+
+                XmlDocument saved = XmlHelper.getXmlDoc(file);
+                Assert.Equal("EOL2", XmlHelper.GetNodeValueByTag(saved, "Name"));
+                Assert.Equal("C", ((Hashtable)XmlHelper.GetAttributeValuesByTag(saved, "Station")[1])["Line"]);
+                Assert.Equal("TCU", XmlHelper.GetAttributeValue(saved, "Ecu", "Type"));
+                Assert.Equal("F190", XmlHelper.GetNodeValueByTag(saved, "Did"));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
