@@ -655,7 +655,7 @@ namespace Ft_xx2_dll
                     byte[] bytes1= new byte[bytesRead];
                     Buffer.BlockCopy(state.buffer, 0, bytes1, 0, bytesRead);
 
-                    List<byte[]> strstr = _unpackTool.Unpack(bytes1);
+                    var strstr = _unpackTool.Unpack(bytes1);
                     foreach (var str in strstr)
                     {
                         if (str == null)continue;
