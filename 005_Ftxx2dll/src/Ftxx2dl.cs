@@ -33,8 +33,8 @@ namespace Ft_xx2_dll
         public Socket client;
         public byte Chnl;
         private bool IsRecev = true;
-        public String IPaddress = "192.168.100.1";
-        public Int32 Ports = 22488;
+        public String IPaddress = NetCardhelper.BoxIP;
+        public Int32 Ports = NetCardhelper.BoxPort;
         public Butedate butedate;
         public byte[] SendCANIDstr = new byte[4];
         public byte[] RevdCANIDstr = new byte[4];
@@ -109,7 +109,7 @@ namespace Ft_xx2_dll
                 {
                     NetCardhelper netCardhelper = new NetCardhelper();
                     // The local end is bound to the address chosen by NetCardhelper. If binding or
-                    // connecting fails, a fixed local address is tried once. A second failure goes
+                    // connecting fails, its spare local address is tried once. A second failure goes
                     // to the outer catch.
                     IPEndPoint localEndPoint = new IPEndPoint(IPAddress.Parse(netCardhelper.GetALLCardInfo()), 0);
                     IPEndPoint remoteEndPoint = new IPEndPoint(IPAddress.Parse(IPaddress), this.Ports);
@@ -124,7 +124,7 @@ namespace Ft_xx2_dll
                     }
                     catch (Exception)
                     {
-                        localEndPoint = new IPEndPoint(IPAddress.Parse("192.168.100.151"), 0);
+                        localEndPoint = new IPEndPoint(IPAddress.Parse(netCardhelper.GetSpareCardInfo()), 0);
                         remoteEndPoint = new IPEndPoint(IPAddress.Parse(IPaddress), this.Ports);
                         client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                         client.Bind(localEndPoint);
@@ -201,7 +201,7 @@ namespace Ft_xx2_dll
                     }
                     catch (Exception)
                     {
-                        localEndPoint = new IPEndPoint(IPAddress.Parse("192.168.100.151"), 0);
+                        localEndPoint = new IPEndPoint(IPAddress.Parse(netCardhelper.GetSpareCardInfo()), 0);
                         remoteEndPoint = new IPEndPoint(IPAddress.Parse(IPaddress), this.Ports);
                         client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                         client.Bind(localEndPoint);
@@ -678,10 +678,10 @@ namespace Ft_xx2_dll
                                 if (CanDataPack.ContainsKey(pro))
                                 {
                                     CanPack pack = CanDataPack[pro];
-                                    byte[] data = new byte[8];
                                     // The payload length is the packet length minus the 9 header
                                     // bytes and 1 checksum byte. It is stored as data[0], and the
-                                    // payload follows from data[1].
+                                    // payload follows from data[1], so an 8-byte payload needs 9.
+                                    byte[] data = new byte[Math.Max(8, str.Length - 9)];
                                     uint leg = (uint)(str.Length - 10);
                                     data[0] = Convert.ToByte(leg);
                                     Buffer.BlockCopy(str, 9, data, 1, str.Length - 10);
@@ -941,16 +941,18 @@ namespace Ft_xx2_dll
                 long time1 = 0;
                 long time2 = 0;
                 long time3 = 0;
-                QueryPerformanceFrequency(ref this.freq);
+                // Stopwatch reads the same high-resolution counter as kernel32's
+                // QueryPerformanceCounter, and also runs where kernel32 is absent (Mono).
+                this.freq = Stopwatch.Frequency;
                 // delay_Time is in milliseconds and is converted to counter ticks. For example,
                 // 0.1 ms at a 10 MHz counter is 1000 ticks.
                 long delay_end = (long)(delay_Time * freq / 1000);
-                QueryPerformanceCounter(ref time2);
+                time2 = Stopwatch.GetTimestamp();
                 // This busy-waits on the performance counter for sub-millisecond accuracy. It
                 // holds a core for the whole delay.
                 do
                 {
-                    QueryPerformanceCounter(ref time1);
+                    time1 = Stopwatch.GetTimestamp();
                     time3 = time1 - time2;
                 } while (time3 < delay_end);
                 return;
@@ -1340,7 +1342,7 @@ namespace Ft_xx2_dll
         /// </summary>
         public void SetClosePort()
         {
-            string SendJumpStr = "FC00020A" + canConfig.Chal.ToString("X2");
+            string SendJumpStr = "FC00030A" + canConfig.Chal.ToString("X2");
             SendJumpStr += "00";
             byte[] ls_data = ZALDETEC_Getbyte_ForStr(SendJumpStr);
             uint XOR_count = 0;
@@ -1357,7 +1359,7 @@ namespace Ft_xx2_dll
         /// </summary>
         public void SetClosePort1939(byte channal)
         {
-            string SendJumpStr = "FC00020A" + channal.ToString("X2");
+            string SendJumpStr = "FC00030A" + channal.ToString("X2");
             SendJumpStr += "00";
             byte[] ls_data = ZALDETEC_Getbyte_ForStr(SendJumpStr);
             uint XOR_count = 0;

@@ -15,8 +15,8 @@ namespace Ft_xx2_dll
     /// </summary>
     public class Msg1939Handler
     {
-        private const string IP_ADDRESS = "192.168.100.1";
-        private const int PORT = 22488;
+        private static string IP_ADDRESS => NetCardhelper.BoxIP;
+        private static int PORT => NetCardhelper.BoxPort;
         private const uint CAN_SFF_MASK = 0x000007FF;
 
         private ConcurrentQueue<byte[]> ConfigMessageQueue;
@@ -162,8 +162,8 @@ namespace Ft_xx2_dll
 
         public async Task StartConnect()
         {
-            // Retries every 3 s until connected. The local end is bound to a fixed NIC address, so
-            // connecting fails while that address is not configured.
+            // Retries every 3 s until connected. The local end is bound to NetCardhelper's NIC address,
+            // so connecting fails while that address is not configured.
             while (!_isConnected)
             {
                 try
@@ -215,13 +215,13 @@ namespace Ft_xx2_dll
                 if (_canBagHandleTask != null && !_canBagHandleTask.IsCompleted)
                     await _canBagHandleTask;
 
-                if (_handler != null && _handler.Connected)
-                    _handler.Shutdown(SocketShutdown.Both);
-                _handler?.Close();
-
                 // Set so that a ResetConnect raised by the closed socket does not call Init and
                 // reconnect.
                 _isActiveClose = true;
+
+                if (_handler != null && _handler.Connected)
+                    _handler.Shutdown(SocketShutdown.Both);
+                _handler?.Close();
 
                 if (_isLog) 
                     StopLog();
@@ -510,7 +510,7 @@ namespace Ft_xx2_dll
                             _logTool.AppendLog(time, chn, id, TranDir.Rx, data);
 
                         // 第一帧多包
-                        if ((id & 0x00FF00) == 0x00EC00)
+                        if ((id & 0xFF0000) == 0xEC0000)
                         {
                             if (data.Length < 7)
                                 continue;
@@ -526,7 +526,7 @@ namespace Ft_xx2_dll
                             continue;
                         }
                         // 后续帧多包
-                        else if ((id & 0x00FF00) == 0x00EB00 && DuoBaoData.ContainsKey(id & 0xFF))
+                        else if ((id & 0xFF0000) == 0xEB0000 && DuoBaoData.ContainsKey(id & 0xFF))
                         {
                             var bag = DuoBaoData[id & 0xFF];
                             if (data.Length != 0 && bag.Data.Length != 0)
