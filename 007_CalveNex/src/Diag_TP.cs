@@ -301,6 +301,7 @@ namespace CalveNex
                 Tp_SendMessageDrive(this.PhyID,8, rediagdata);
             else if (n_tatype == N_TATYPE_T_.N_TATYPE_FUNCTIONAL)
                 Tp_SendMessageDrive(this.FunID, 8, rediagdata);
+            Tp_Confirm(N_RESUL_T_.N_OK);
         }
 
         private uint Send_firstframe(byte[] data, uint dlc, N_TATYPE_T_ n_tatype)
@@ -314,14 +315,15 @@ namespace CalveNex
             for (uint i = 0; i < 6; i++)
                 rediagdata[i+2] = data[i];
 
+            // N_Bs now bounds the wait for the receiver's flow control, armed before the send so
+            // that a flow control delivered inside the send call is taken.
+            this.Wait_FC = true;
+            Nt_timer_start(NT_TIMER_T_.TIMER_N_BS);
+
             if (n_tatype == N_TATYPE_T_.N_TATYPE_PHYSICAL)
                 Tp_SendMessageDrive(this.PhyID , 8, rediagdata);
             else if (n_tatype == N_TATYPE_T_.N_TATYPE_FUNCTIONAL)
                 Tp_SendMessageDrive(this.FunID, 8, rediagdata);
-
-            // N_Bs now bounds the wait for the receiver's flow control.
-            this.Wait_FC = true;
-            Nt_timer_start(NT_TIMER_T_.TIMER_N_BS);
             return 6;
         }
 
@@ -552,12 +554,13 @@ namespace CalveNex
                 byte[] templen = new byte[UDS_FF_DL_MAX];
                 Array.Copy(Tp_Sediagdata, Tp_SePos, templen, 0, Tp_SeLen);
                 
-                rc = (byte)Send_consecutiveframe(templen, Tp_SeLen, (byte)Tp_SeSN);
+                rc = (byte)(Tp_SeLen < UDS_CF_DL_COM ? Tp_SeLen : UDS_CF_DL_COM);
+                byte sn = (byte)Tp_SeSN;
                 Tp_SePos += rc;
                 Tp_SeLen -= rc;
-                // After each CF, either the next STmin is started, or, once the peer's block size
-                // is reached, the code waits for FC under N_Bs. The link returns to idle after the
-                // last byte.
+                // Before each CF goes out, either the next STmin is started, or, once the peer's
+                // block size is reached, the code waits for FC under N_Bs. The link returns to idle
+                // with the last byte, and the send is confirmed after it.
                 if (Tp_SeLen != 0)
                 {
                     if (RxdiagBlockSize > 0)
@@ -582,6 +585,9 @@ namespace CalveNex
                 {
                     Clear_network();
                 }
+                Send_consecutiveframe(templen, rc, sn);
+                if (Tp_SeLen == 0)
+                    Tp_Confirm(N_RESUL_T_.N_OK);
             }
         }
 
