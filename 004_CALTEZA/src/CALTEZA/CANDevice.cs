@@ -1064,5 +1064,14 @@ namespace CALTEZA
                 return false;
             }
         }
+
+        /// <summary>
+        /// Adapter kinds that SAE1939.DeviceOpen tells apart: a Vector CANcase, or a Kvaser.
+        /// </summary>
+        public enum enCANType
+        {
+            vCanCAS = 0,
+            kavser = 1
+        }
     }
 }
