@@ -563,12 +563,10 @@ namespace CALTEZA
                                         var splits = receive_string[CAN_num].Split(' ');
                                         CAN_Message[CAN_num].time = xlEvent.timeStamp.ToString();
                                         CAN_Message[CAN_num].direction = splits[0];
-                                        // The 0x80000000 flag is removed only when the last frame
-                                        // sent from this object was extended. Otherwise an
-                                        // extended receive id keeps the flag, e.g. 0x98DAF110
-                                        // instead of 0x18DAF110. Values exactly equal to
-                                        // 0x80000000 also keep it.
-                                        if (exid && Convert.ToUInt64(xlEvent.tagData.can_Msg.id) > 0x80000000)
+                                        // The 0x80000000 flag of an extended id is removed, e.g.
+                                        // 0x98DAF110 gives 0x18DAF110. Values exactly equal to
+                                        // 0x80000000 keep it.
+                                        if (Convert.ToUInt64(xlEvent.tagData.can_Msg.id) > 0x80000000)
                                         {
                                             CAN_Message[CAN_num].id = Convert.ToInt32(xlEvent.tagData.can_Msg.id - 0x80000000);
                                         }
@@ -725,7 +723,7 @@ namespace CALTEZA
                             }
                             CAN_Message[0].id = ReceiveID;
                             CAN_Message[0].direction = "RX_MSG";
-                            CAN_Message[0].dlc = sendlen;
+                            CAN_Message[0].dlc = recivebyte.Length;
                             CAN_Message[0].data = recivebyte;
                             CAN_num++;
                         }                        
@@ -829,15 +827,14 @@ namespace CALTEZA
                         UInt32 id = (UInt32)StartID;
                         UInt32 mask = (UInt32)0x1fffffff;
 
-                        // The loop starts at StartID but stops at EndID - StartID. For StartID
-                        // 0x100 and EndID 0x110, the bound is 0x10, the body never runs, and the
-                        // mask stays 0x1FFFFFFF, which matches only 0x100 exactly.
-                        for (UInt32 i = (UInt32)StartID; i < (EndID - StartID); i++)
+                        // The loop runs from StartID to EndID. For StartID 0x100 and EndID 0x10F
+                        // the mask becomes 0x1FFFFFF0, which matches 0x100 to 0x10F.
+                        for (UInt32 i = (UInt32)StartID; i <= (UInt32)EndID; i++)
                         {
                             // Each pass clears the mask bits where i differs from id, and cleared
                             // bits stay cleared. For id 0x100 and i 0x101, bit 0 is cleared,
                             // giving 0x1FFFFFFE.
-                            mask = (~(i & (mask)) | (id & (mask))) & (mask);
+                            mask = ~(i ^ id) & mask;
                         }
 
                         // The filter is set as an extended acceptance filter. Its status is not
@@ -876,12 +873,11 @@ namespace CALTEZA
                         UInt32 id = (UInt32)AcceptanceID[0];
                         UInt32 mask = (UInt32)0x1fffffff;
 
-                        // The loop index runs from the first id up to the array length, not over
-                        // the array elements. When the first id is at least the length, the mask
-                        // stays full and only that id is accepted.
-                        for (UInt32 i = (UInt32)AcceptanceID[0]; i < (AcceptanceID.Length); i++)
+                        // The mask keeps the bits in which all ids agree, so every id in the array
+                        // passes (and any other id that agrees with them in those bits).
+                        foreach (UInt32 i in AcceptanceID)
                         {
-                            mask = (~(i & (mask)) | (id & (mask))) & (mask);
+                            mask = ~(i ^ id) & mask;
                         }
 
                         CANDriver.XL_CanSetChannelAcceptance(portHandle, channel_mask, id, mask, XLClass.XLacceptanceFilter.XL_CAN_EXT);

@@ -14,8 +14,7 @@ namespace CALTEZA
         private XmlDataDocument dtcEDC7 = new XmlDataDocument();
        
         /// <summary>
-        /// dataFlowXml is never loaded here, so GetDataFlowXml finds no WEOL root unless it is
-        /// filled before use.
+        /// Data-flow tables (root WEOL), loaded with the DTC tables.
         /// </summary>
         private XmlDataDocument dataFlowXml = new XmlDataDocument();
         private string[] Datatype = new string[] { };
@@ -26,11 +25,12 @@ namespace CALTEZA
 
         public Module() //加载DtcXml
         {
-            // The three DTC tables are loaded from the application directory on construction. A
-            // missing or malformed file throws here.
+            // The three DTC tables and the data-flow tables are loaded from the application
+            // directory on construction. A missing or malformed file throws here.
             dtcXml.Load(AppDomain.CurrentDomain.BaseDirectory + "\\EDC17dtc.xml");
             dtcEGC4.Load(AppDomain.CurrentDomain.BaseDirectory + "\\EGC4\\NEWEGC4dtcPID.xml");
             dtcEDC7.Load(AppDomain.CurrentDomain.BaseDirectory + "\\dtc.xml");
+            dataFlowXml.Load(AppDomain.CurrentDomain.BaseDirectory + "\\dataflow.xml");
         }
 
         #region convert function
@@ -245,7 +245,7 @@ namespace CALTEZA
                 List<String> data_list = new List<String>();
                 for (int i = 0; i < data.Length; i++)
                 {
-                    data_list.Add(Convert.ToString(data[i]));
+                    data_list.Add(Convert.ToString(data[i], 16).PadLeft(2, '0'));
                 }
                 FF_test=new FreezeFrame [content.Length];
                 int star=0;
@@ -263,9 +263,9 @@ namespace CALTEZA
                     string temp = null;
                     for (int k = 0; k < FF_test[i].length; k++)
                     {
-                        // Each byte is appended as a decimal string, but the result is parsed as
-                        // hex on the next line, so values of 10 or more come out misread. Bytes
-                        // are taken from the window of length bytes that ends at star.
+                        // Each byte is appended as two hex digits and the result is parsed as hex,
+                        // most significant byte first. Bytes are taken from the window of length
+                        // bytes that ends at star.
                         temp += data_list[star - FF_test[i].length + k];
                     }
                     hexValue = Convert.ToInt32(temp, 16);

@@ -153,9 +153,8 @@ namespace TorleDor
                 // The security-level number doubles as the table selector. Only 1, 2 and 3 have
                 // tables; any other level that needs a computed key fails with 9984 + 2.
                 int picheng = Convert.ToByte(subfun_byte);
-                // The result of the session switch is ignored. Unlock proceeds even if the switch
-                // is refused.
-                DiagnosticSessionControl(0x61);
+                // The unlock runs in the session the caller has switched to (0x61, or 0x02 before
+                // erase and download).
 
                 //安全访问1
                 byte[] securityAccess1 = { 0x27, subfun_byte };

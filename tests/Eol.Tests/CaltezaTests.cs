@@ -1,0 +1,317 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using CALTEZA;
+using TorleDor;
+using Xunit;
+
+namespace Eol.Tests
+{
+    public class CaltezaTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "calteza-" + Guid.NewGuid().ToString("N"));
+
+        public CaltezaTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
+            Directory.Delete(dir, true);
+        }
+
+        string Write(string name, string text)
+        {
+            string path = Path.Combine(dir, name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        /// <summary>S3 records of 16 bytes from address on.</summary>
+        static string S3(uint address, byte[] data)
+        {
+            var sb = new StringBuilder();
+            for (int at = 0; at < data.Length; at += 16)
+            {
+                var rec = new List<byte> { 0x15 };
+                rec.AddRange(BitConverter.GetBytes(address + (uint)at).Reverse());
+                rec.AddRange(data.Skip(at).Take(16));
+                rec.Add((byte)~rec.Sum(b => b));
+                sb.Append("S3").Append(string.Concat(rec.Select(b => b.ToString("X2")))).Append("\r\n");
+            }
+            return sb.ToString();
+        }
+
+        [Fact]
+        public void A2L_ReadsHeaderNamesAndCharacteristic()
+        {
+            var a2l = new A2L(Write("t.a2l",
+                "ASAP2_VERSION 1 60\n/begin PROJECT\n  DEMO\n  \"Demo project\"\n  /begin MODULE ECU \"\"\n" +
+                "    /begin CHARACTERISTIC\n      KL_Idle_Speed\n      \"Idle speed set point\"\n      VALUE\n      0x80032000\n" +
+                "      RL_UWORD\n      0\n      CM_RPM\n      0\n      3000\n      FORMAT \"%6.1\"\n    /end CHARACTERISTIC\n" +
+                "    /begin MEASUREMENT\n      nEng\n      \"Engine speed\"\n      UWORD\n    /end MEASUREMENT\n  /end MODULE\n/end PROJECT\n"));
+            Assert.Equal(new[] { "ASAP2_VERSION 1 60", "DEMO", "\"Demo project\"" },
+                new[] { a2l.attribute.version, a2l.attribute.project_id, a2l.attribute.description });
+            var names = new System.Collections.ArrayList();
+            Assert.Equal(1, a2l.GetList("CHARACTERISTIC", names));
+            Assert.Equal(1, a2l.GetList("MEASUREMENT", names));
+            Assert.Equal(new object[] { "KL_Idle_Speed", "nEng" }, names.ToArray());
+            a2l_CHARACTERISTIC c = a2l.GetCharacteristicDetail("KL_Idle_Speed");
+            Assert.Equal(0x80032000u, c.address);
+            Assert.Equal(new[] { "VALUE", "RL_UWORD", "CM_RPM", "\"%6.1\"" }, new[] { c.type, c.layout, c.conversion, c.format });
+            Assert.Equal(3000.0, c.upper_limit);
+        }
+
+        [Fact]
+        public void Data_AreasReadPatchMergeAndCut()
+        {
+            string hex = Write("a.hex", ":02000004800377\n:10200000000102030405060708090A0B0C0D0E0F58\n:10201000101112131415161718191A1B1C1D1E1F48\n:00000001FF\n");
+            string patch = Write("b.hex", ":02000004800377\n:04200800A1A2A3A4A5\n:00000001FF\n");
+            string s19 = Write("a.s19", "S00600004844521B\nS315800320001111111111111111111111111111111137\nS70500000000FA\n");
+            var data = new Data(hex);
+            Assert.Equal(new object[] { "80032000", "8003201F" }, data.DataAreaArraylist(hex).ToArray());
+            var words = new string[4];
+            Assert.Equal(0, data.GetContent("80032004", 2, 4, words));
+            Assert.Equal(new[] { "0405", "0607", "0809", "0A0B" }, words);
+            Assert.Equal(0, data.SaveModifiedFile("80032004", "CAFE", hex));
+            Assert.Contains(":1020000000010203CAFE060708090A0B0C0D0E0F99", File.ReadAllLines(Path.Combine(dir, "a-modify.hex")));
+            Assert.Equal(2, data.SaveComposeFile(hex, patch));
+            Assert.Contains(":102000000001020304050607A1A2A3A40C0D0E0FF4", File.ReadAllLines(Path.Combine(dir, "a-compose.hex")));
+            Assert.Equal(0, data.CutFile("80032004", "80032013", hex));
+            Assert.Equal(new[] { ":02000004800377", ":0C2004000405060708090A0B0C0D0E0F5E", ":042010001011121386" },
+                File.ReadAllLines(Path.Combine(dir, "a-cutfile.hex")));
+
+            var srec = new Data(s19);
+            Assert.Equal(new object[] { "80032000", "8003200F" }, srec.DataAreaArraylist(s19).ToArray());
+            Assert.Equal(0, srec.SaveModifiedFile("80032002", "ABCD", s19));
+            Assert.Contains("S315800320001111ABCD111111111111111111111111E1", File.ReadAllLines(Path.Combine(dir, "a-modify.s19")));
+        }
+
+        /// <summary>Module reads its tables from the application directory: put test tables there for a while.</summary>
+        static void WithModuleTables(Action run, params string[] nameAndText)
+        {
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            var saved = new Dictionary<string, string>();
+            for (int i = 0; i < nameAndText.Length; i += 2)
+            {
+                string path = Path.Combine(baseDir, nameAndText[i]);
+                saved[path] = File.ReadAllText(path);
+                File.WriteAllText(path, nameAndText[i + 1]);
+            }
+            try { run(); }
+            finally
+            {
+                foreach (var kv in saved)
+                    File.WriteAllText(kv.Key, kv.Value);
+            }
+        }
+
+        [Fact]
+        public void Module_DecodesDtcRepliesAndFreezeFrame()
+        {
+            WithModuleTables(() =>
+            {
+                var module = new Module();
+                DtcCode[] dtcs = null;
+                // 4-byte records: 0123 current, 4567 (sporadic bit, code 0567) historic and not in the table.
+                Assert.Equal(0, module.Convert_Dtc(new byte[] { 0x01, 0x23, 0x00, 0x04, 0x45, 0x67, 0x00, 0x08 }, ref dtcs, "732"));
+                Assert.Equal(new[] { "0123", "Rail pressure low", "Check rail sensor", "当前故障" },
+                    new[] { dtcs[0].dtc_string, dtcs[0].data, dtcs[0].service, dtcs[0].data_DtcStatus.DtcStorageState_string });
+                Assert.Equal(new[] { "0567", "0001", "未知错误", "历史故障" },
+                    new[] { dtcs[1].dtc_string, dtcs[1].sporadicflag_string, dtcs[1].data, dtcs[1].data_DtcStatus.DtcStorageState_string });
+                // 3-byte record against the EDC7 table: code from bits 4..13, fault type in the low nibble.
+                Assert.Equal(1, module.Convert_Dtc(new byte[] { 0x12, 0x34, 0x21 }, "EDC7-46", ref dtcs));
+                Assert.Equal(new[] { "0123", "0100", "Boost sensor", "超过最大上限" },
+                    new[] { dtcs[0].dtc_string, dtcs[0].faulttype_string, dtcs[0].data, dtcs[0].data_DtcStatus.DtcFaultSymptom_string });
+
+                FreezeFrame[] frame = null;
+                var content = new[]
+                {
+                    new value_content { name = "Epm_nEng", c_name = "speed", unit = "rpm", length = 2, coff = new double[] { 0, 4, 0, 0, 0, 1 } },
+                    new value_content { name = "CEngDsT_tSens", c_name = "coolant", unit = "C", length = 1, coff = new double[] { 0, 1, 40, 0, 0, 1 } }
+                };
+                Assert.Equal(1, module.Convert_FreezeFrame(new byte[] { 0x1F, 0x40, 0x5A }, ref frame, content));
+                Assert.Equal(new[] { "2000", "50" }, frame.Select(f => f.Data));
+                Assert.Equal("rpm", frame[0].Unit);
+            },
+            "EDC17dtc.xml", "<strtDTC><V732><dtc><id>1</id><code>0123</code><text>Rail pressure low</text><service>Check rail sensor</service>" +
+                "<reason/><result/><method/><method1/></dtc></V732><x/><x/><V420/><V500/></strtDTC>",
+            "dtc.xml", "<strtDTC><EDC7><dtc><id>1</id><code>123</code><text>Boost sensor</text></dtc></EDC7></strtDTC>");
+        }
+
+        [Fact]
+        public void Module_DataFlowReadsItsTable()
+        {
+            WithModuleTables(() =>
+            {
+                Value[] values = null;
+                string[,] curve = null;
+                // Record: value at byte 1, 2 bytes (low byte first), data-flow address F190.
+                Assert.Equal(0, new Module().Convert_DataFlow(new byte[] { 0x10, 0x27 }, new byte[] { 0x00, 0x01, 0x02, 0x00, 0xF1, 0x90 }, "732", ref values, ref curve));
+                Assert.Equal(new[] { "2500", "rpm", "nEng" }, new[] { values[0].data, values[0].unit, values[0].name });
+            },
+            "dataflow.xml", "<WEOL><V732><item><name>nEng</name><x/><address>0x00F190</address><layout>L</layout><method>COEFFS 0 4 0 0 0 1</method>" +
+                "<length>1</length><datalength>2</datalength><datatype>SWORD</datatype><unit>rpm</unit></item></V732><x/><x/></WEOL>");
+        }
+
+        static CANDevice OpenXl()
+        {
+            var device = new CANDevice(USBDevice.CANcaseXL);
+            Assert.True(device.OpenPort(250000));
+            return device;
+        }
+
+        static List<CANMessage> Received(CANDevice device)
+        {
+            int n = device.ReceiveMessage(0);
+            return device.CAN_Message.Take(n).ToList();
+        }
+
+        [Fact]
+        public void CanDevice_SendsReceivesAndFiltersOnVectorXl()
+        {
+            CANDevice tester = OpenXl(), ecu = OpenXl();
+            try
+            {
+                Assert.True(ecu.TransmitMessage(0x18DAF100, 8, new byte[] { 3, 0x62, 0xF1, 0x90, 0, 0, 0, 0 }));
+                Assert.True(ecu.TransmitMessage(0x7E8, 8, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }));
+                var got = Received(tester);
+                Assert.Equal(new[] { 0x18DAF100, 0x7E8 }, got.Select(m => m.id));
+                Assert.Equal(new byte[] { 3, 0x62, 0xF1, 0x90, 0, 0, 0, 0 }, got[0].data);
+                Assert.All(got, m => Assert.Equal("RX_MSG", m.direction));
+                Assert.All(Received(ecu), m => Assert.Equal("TX_MSG", m.direction));
+
+                // A range filter takes 18DAF100..18DAF10F, a list filter the ids listed.
+                Assert.True(tester.AddBusFilter(0x18DAF100, 0x18DAF10F));
+                foreach (int id in new[] { 0x18DAF105, 0x18DAF200, 0x18DAF10F })
+                    ecu.TransmitMessage(id, 8, new byte[8]);
+                Assert.Equal(new[] { 0x18DAF105, 0x18DAF10F }, Received(tester).Select(m => m.id));
+                Assert.True(tester.AddBusFilter(new[] { 0x18DAF100, 0x18DAF200 }));
+                foreach (int id in new[] { 0x18DAF105, 0x18DAF200, 0x18DAF100 })
+                    ecu.TransmitMessage(id, 8, new byte[8]);
+                Assert.Equal(new[] { 0x18DAF200, 0x18DAF100 }, Received(tester).Select(m => m.id));
+                Assert.True(tester.ResetBusFilter());
+                ecu.TransmitMessage(0x18DAF105, 8, new byte[8]);
+                Assert.Equal(new[] { 0x18DAF105 }, Received(tester).Select(m => m.id));
+            }
+            finally
+            {
+                tester.ClosePort();
+                ecu.ClosePort();
+            }
+        }
+
+        /// <summary>
+        /// A J1939 node at address 00 that answers a request for PGN FEEC with the payload, either
+        /// peer to peer (RTS, then data packets per CTS until the end-of-message ack) or as a BAM.
+        /// </summary>
+        static void J1939Node(CANDevice node, byte[] payload, bool bam)
+        {
+            int packets = (payload.Length + 6) / 7;
+            Action<int, int, int> send = (id, first, count) =>
+            {
+                for (int seq = first; seq < first + count && seq <= packets; seq++)
+                {
+                    byte[] dt = Enumerable.Repeat((byte)0xFF, 8).ToArray();
+                    dt[0] = (byte)seq;
+                    Array.Copy(payload, (seq - 1) * 7, dt, 1, Math.Min(7, payload.Length - (seq - 1) * 7));
+                    node.TransmitMessage(id, 8, dt);
+                }
+            };
+            for (DateTime end = DateTime.Now.AddSeconds(10); DateTime.Now < end; )
+            {
+                foreach (CANMessage m in Received(node).Where(m => m.direction != "TX_MSG"))
+                {
+                    int pf = (m.id >> 16) & 0xFF;
+                    if (pf == 0xEA && m.data[0] == 0xEC && m.data[1] == 0xFE && m.data[2] == 0x00)
+                    {
+                        byte[] cm = { (byte)(bam ? 0x20 : 0x10), (byte)payload.Length, 0, (byte)packets, (byte)(bam ? 0xFF : packets), 0xEC, 0xFE, 0x00 };
+                        node.TransmitMessage(bam ? 0x1CECFF00 : 0x1CECF900, 8, cm);
+                        if (!bam)
+                            continue;
+                        send(0x1CEBFF00, 1, packets);
+                        return;
+                    }
+                    if (pf == 0xEC && m.data[0] == 0x11)
+                        send(0x1CEBF900, m.data[2], m.data[1]);
+                    if (pf == 0xEC && m.data[0] == 0x13)
+                        return;
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Sae1939_ReceivesMultiPacketReply(bool bam)
+        {
+            byte[] payload = Encoding.ASCII.GetBytes("VIN LFWADRJF1J1001");
+            CANDevice tester = new CANDevice(USBDevice.CANcaseXL), node = OpenXl();
+            var j1939 = new SAE1939(tester);
+            try
+            {
+                Assert.Equal((int)enResult.OK, j1939.DeviceOpen((int)CANDevice.enCANType.vCanCAS, 250));
+                var answer = System.Threading.Tasks.Task.Run(() => J1939Node(node, payload, bam));
+                int id = 0x18EA00F9;
+                var rx = new List<byte>();
+                Assert.Equal((int)enResult.OK, j1939.SAERec(new byte[] { 0xEC, 0xFE, 0x00 }, ref id, ref rx, 0x00));
+                Assert.Equal(payload, rx);
+                Assert.Equal(0x18FEEC00, id);
+                answer.Wait();
+            }
+            finally
+            {
+                tester.ClosePort();
+                node.ClosePort();
+            }
+        }
+
+        [Fact]
+        public void MimeBex_WritesAndReadsParametersThroughTheFtdiBox()
+        {
+            // Level 1 seed/key table: 256 big-endian words at 0x00010000 of Support\WISE15C_EOL_1.mot.
+            uint[] words = Enumerable.Range(0, 256).Select(i => (uint)i * 0x01000193u ^ 0xA5A5A5A5u).ToArray();
+            string support = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Support");
+            string mot = Path.Combine(support, "WISE15C_EOL_1.mot");
+            Directory.CreateDirectory(support);
+            File.WriteAllText(mot, S3(0x00010000, words.SelectMany(w => BitConverter.GetBytes(w).Reverse()).ToArray()) + "S70500000000FA\r\n");
+            uint key = 0;
+            foreach (byte b in new byte[] { 0x11, 0x22, 0x33, 0x44 })
+                key = (key >> 16) ^ words[(key ^ b) & 0xFF];
+
+            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", Write("ecu.txt",
+                "3E 00 = 7E 00\n" +
+                "10 61 = 50 61\n" +
+                "27 01 = 67 01 11 22 33 44\n" +
+                "27 02 " + key.ToString("X8") + " = 67 02   # only the right key unlocks\n" +
+                "2E F1 90 31 32 33 34 35 36 37 38 = 6E F1 90\n" +
+                "11 01 = 51 01\n" +
+                "22 F1 90 = 62 F1 90 41 42 43 44 45 46 47 48\n" +
+                "23 14 80 03 20 10 0A = 7F 23 78 ; 63 00 01 02 03 04 05 06 07 08 09\n"));
+            try
+            {
+                var api = new MimeBex(IntPtr.Zero);
+                Assert.Equal(0, api.PelvozoToVelmefentoWrite(new List<ParameterWrite>
+                {
+                    new ParameterWrite { method = writeMethod.ID, addressOrID = "F190", data = "3132333435363738" }
+                }));
+                var read = new List<ParameterRead>
+                {
+                    new ParameterRead { method = writeMethod.ID, addressOrID = "F190" },
+                    new ParameterRead { method = writeMethod.address, addressOrID = "80032010", length = 10 }
+                };
+                Assert.Equal(0, api.PelvozoToVelmefentoRead(ref read));
+                Assert.Equal("4142434445464748", read[0].data);
+                Assert.Equal("00010203040506070809", read[1].data);
+            }
+            finally
+            {
+                File.Delete(mot);
+            }
+        }
+    }
+}
