@@ -205,6 +205,26 @@ namespace Eol.Tests
             }
         }
 
+        [Theory]
+        [InlineData(USBDevice.ValueCAN)]
+        [InlineData(USBDevice.viaCAN)]
+        public void Device_TalksToTheEcuThroughNeoViAndViaCan(USBDevice adapter)
+        {
+            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", Write("ecu.txt", "22 F1 90 = 62 F1 90 41 42 43 44 45 46 47 48\n"));
+            var device = new Device(adapter);
+            Assert.True(device.OpenPort(500000));
+            try
+            {
+                var reply = new List<byte>();
+                Assert.Equal(0, device.TransmitReceive(0x18DA00F1, new byte[] { 0x22, 0xF1, 0x90 }, ref reply));
+                Assert.Equal("62F190" + "4142434445464748", string.Concat(reply.Select(b => b.ToString("X2"))));
+            }
+            finally
+            {
+                Assert.True(device.ClosePort());
+            }
+        }
+
         /// <summary>
         /// A J1939 node at address 00 that answers a request for PGN FEEC with the payload, either
         /// peer to peer (RTS, then data packets per CTS until the end-of-message ack) or as a BAM.

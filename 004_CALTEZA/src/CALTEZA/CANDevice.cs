@@ -443,7 +443,7 @@ namespace CALTEZA
                             Message.Data7 = data[6];
                             Message.Data8 = data[7];
                             //发送一帧报文
-                            icsNeoDll.icsneoTxMessages(device_object, ref Message, Convert.ToByte(1), 0);
+                            icsNeoDll.icsneoTxMessages(device_object, ref Message, Convert.ToByte(1), 1);
                         }
                         break;
                     case USBDevice.viaCAN:

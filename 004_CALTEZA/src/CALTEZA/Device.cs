@@ -36,7 +36,8 @@ namespace CALTEZA
         /// </summary>
         public int TransmitReceive(int txId, byte[] request, ref List<byte> response)
         {
-            uint rxId = txId > 0x7FF ? (uint)((txId & 0xFFFF0000) | ((txId & 0xFF) << 8) | ((txId >> 8) & 0xFF)) : (uint)txId + 8;
+            uint tx = (uint)txId;
+            uint rxId = tx > 0x7FF ? (tx & 0xFFFF0000) | ((tx & 0xFF) << 8) | ((tx >> 8) & 0xFF) : tx + 8;
             Diag_TP tp = new Diag_TP(rxId, (uint)txId, (uint)txId, 0, 0);
             bool failed = false, sent = false;
             byte[] reply = null;
