@@ -412,8 +412,8 @@ namespace CALTEZA
                 }
                 else if ((CAN_Device.CAN_Message[iNumRea].id & 0xFF0000) / 0x10000 == 0xEC && CAN_Device.CAN_Message[iNumRea].data[0] == 0x20 && CAN_Device.CAN_Message[iNumRea].data[5] == bDataSend[0] && CAN_Device.CAN_Message[iNumRea].data[6] == bDataSend[1])
                 {
-                    // A broadcast reply comes as a BAM with no flow control, so data packets (sent to
-                    // 0xFF) are filtered only on source address bPS; nothing is sent back to the peer.
+                    // A broadcast reply comes as a BAM with no flow control, so data packets are
+                    // filtered only on source address bPS; nothing is sent back to the peer.
                     int iTP_CM_CTS = (int)(0x1CEBFF00 | bPS);
                     if (CAN_Device.CAN_Message[iNumRea].data[6] >= 0xF0)
                     {
