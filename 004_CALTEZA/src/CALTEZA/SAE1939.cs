@@ -437,7 +437,7 @@ namespace CALTEZA
                         j1521 = j1521 + 1;
                         for (int icl = 0; icl < lNumRea.Count ; icl++)
                         {
-                            if ((CAN_Device.CAN_Message[lNumRea[icl]].id & 0xFF0000) / 0x10000 == 0xEB && (CAN_Device.CAN_Message[lNumRea[icl]].id & 0xFF00) / 0x100 == bSA)
+                            if ((CAN_Device.CAN_Message[lNumRea[icl]].id & 0xFF0000) / 0x10000 == 0xEB && (CAN_Device.CAN_Message[lNumRea[icl]].id & 0xFF) == bPS)
                             {
                                 if (ikl == CAN_Device.CAN_Message[lNumRea[icl]].data[0])
                                 {
