@@ -655,7 +655,7 @@ namespace Ft_xx2_dll
                     byte[] bytes1= new byte[bytesRead];
                     Buffer.BlockCopy(state.buffer, 0, bytes1, 0, bytesRead);
 
-                    List<byte[]> strstr = _unpackTool.Unpack(bytes1);
+                    byte[][] strstr = _unpackTool.Unpack(bytes1);
                     foreach (var str in strstr)
                     {
                         if (str == null)continue;
@@ -2436,6 +2436,15 @@ namespace Ft_xx2_dll
             B250k = 250000,
             B000k = 000000
         }
+
+        /// <summary>
+        /// Queues between Eol.Class.ScanDevInfo (which names this class FtDeviceDriver) and the
+        /// box when its DongLuQianh setting is on: syscan holds frames to send, syscanBox the
+        /// bytes received; busytime is how many ~1 ms waits a read makes.
+        /// </summary>
+        public static ConcurrentQueue<byte[]> syscan = new ConcurrentQueue<byte[]>();
+        public static ConcurrentQueue<byte[]> syscanBox = new ConcurrentQueue<byte[]>();
+        public static uint busytime = 1000;
     }
 
 }

@@ -2,12 +2,6 @@ using System.Collections.Concurrent;
 
 namespace Ft_xx2_dll
 {
-    public enum ParseType
-    {
-        NUM,
-        ASCII,
-        HEX
-    }
     /// <summary>
     /// externFlag carries the same byte as VCI_CAN_OBJ.ExternFlag.
     /// </summary>

@@ -3,7 +3,9 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
+#if CALTEZA // until 004_CALTEZA builds
 using TorleDor;
+#endif
 
 namespace Eol
 {
@@ -1484,10 +1486,12 @@ namespace Eol
 			return 0;
 		}
 
-		public DataTable Wise15CGetSingleData(DataTable singlelist, DataTable lsjg, DateTime BeginTime, string SaveFileName, DiagnosticClient uds, UdsTester uds3, string ecu_type, ZhongQiApi zqapi)
+#if CALTEZA
+		public DataTable Wise15CGetSingleData(DataTable singlelist, DataTable lsjg, DateTime BeginTime, string SaveFileName, DiagnosticClient uds, UdsTester uds3, string ecu_type, MimeBex zqapi)
 		{
 			return null;
 		}
+#endif
 
 		public static byte[] HexStringToByte(string hexstring)
 		{

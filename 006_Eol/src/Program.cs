@@ -1,13 +1,10 @@
 using Eol.Class;
 using Eol.sys;
-using EcuTool;
 using System;
 using System.Data;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using WHC.OrderWater.Commons;
-using static WHC.OrderWater.Commons.ConvertHelper;
 using System.Runtime.CompilerServices;
 namespace Eol
 {
@@ -58,8 +55,8 @@ namespace Eol
                 {
                     if (Directory.Exists(lan_dir))
                     {
-                        landt = EcuTool.EcuTool.GetSingleFromFile(lan_dir + "\\jm.dat");
-                        Comm.SetFormTextFromXml(landt, loginmain);
+                        landt = EcuTool.GetSingleFromFile(lan_dir + "\\jm.dat");
+                        Class.Comm.SetFormTextFromXml(landt, loginmain);
                     }
                 }
                 #endregion

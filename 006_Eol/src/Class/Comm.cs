@@ -1,6 +1,4 @@
-using Eol.Module.GlobalLanguageModule;
 using Newtonsoft.Json;
-using Spire.Pdf.General.Find;
 using System;
 using System.Data;
 using System.Data.SQLite;

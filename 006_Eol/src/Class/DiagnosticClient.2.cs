@@ -6,16 +6,6 @@ namespace Eol.Class
 {
     public partial class DiagnosticClient
     {
-        /// <summary>
-        /// Native entry point in SleepMs.dll, resolved when first called, so a missing DLL shows up
-        /// only then, as DllNotFoundException. The byte array is marshalled as a pointer to its
-        /// first element, so len must not exceed buffer.Length. The two IntPtr handles are passed
-        /// through unchanged, and the caller keeps ownership of them. Canindex picks the channel as
-        /// a single byte.
-        /// </summary>
-        [DllImport("SleepMs.dll")]
-        public static extern void VCUSendConsecutiveFrame(byte[] buffer, int len, int sleeps30, double SendSleepTime,
-            byte Canindex, IntPtr hWriteS, IntPtr hReadS);
         
         
         /// <summary>

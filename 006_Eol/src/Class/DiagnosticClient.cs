@@ -1,4 +1,4 @@
-using Eol.Bll;
+using Ft_xx2_dll;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using ZhongqingEolSysApi;
+using FT_STATUS = Eol.Class.ScanDevInfo.FT_STATUS;
 
 namespace Eol.Class
 {
@@ -873,5 +873,72 @@ namespace Eol.Class
         private int ESP_PickupChannel;
         private bool ESP_Pickupsetauto = false;
         public byte ESP_Pickupbaud = 0x00;
+
+        /// <summary>
+        /// One queued line of the data logger (LogData).
+        /// </summary>
+        private class LogEntry
+        {
+            public DateTime Time;
+            public string Operation;
+            public byte[] Data;
+            public int Length;
+        }
+
+        private delegate void UpdateDelegate(string text);
+
+        public enum ResponseCodeType
+        {
+            NULL_Response,
+            ACK,
+            NACK_InvalidFormat,
+            Security_invalidKey
+        }
+
+        /// <summary>
+        /// Result of a diagnostic request: one of the named results below, or a reply built from
+        /// its response code with the received bytes in Info. The named results are single
+        /// instances, so callers compare them with ==.
+        /// </summary>
+        public class ResponseError
+        {
+            public static readonly ResponseError OK = new ResponseError("OK");
+            public static readonly ResponseError NoError = new ResponseError("NoError");
+            public static readonly ResponseError None = new ResponseError("None");
+            public static readonly ResponseError ReqCorrectlyRcvd_RspPend = new ResponseError("ReqCorrectlyRcvd_RspPend");
+            public static readonly ResponseError Negative = new ResponseError("Negative");
+            public static readonly ResponseError NotResponseFromATS = new ResponseError("NotResponseFromATS");
+            public static readonly ResponseError BadConnectionECU = new ResponseError("BadConnectionECU");
+            public static readonly ResponseError SERV_EXEC_ERR = new ResponseError("SERV_EXEC_ERR");
+            public static readonly ResponseError NoReply = new ResponseError("NoReply");
+            public static readonly ResponseError Error = new ResponseError("Error");
+            public static readonly ResponseError 成功 = new ResponseError("成功");
+
+            public bool IsReceived;
+            public byte[] Info;
+            public ResponseCodeType ResponseCodeType;
+            public string responseErrorString;
+
+            public ResponseError()
+            {
+            }
+
+            public ResponseError(ResponseCodeType responseCodeType)
+            {
+                ResponseCodeType = responseCodeType;
+                IsReceived = responseCodeType != ResponseCodeType.NULL_Response;
+                responseErrorString = responseCodeType.ToString();
+            }
+
+            private ResponseError(string name)
+            {
+                responseErrorString = name;
+            }
+
+            public override string ToString()
+            {
+                return responseErrorString;
+            }
+        }
     }
 }

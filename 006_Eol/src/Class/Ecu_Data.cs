@@ -8,7 +8,6 @@ using System.Text;
 using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using ZhongQiApi;
 
 namespace Eol.Class
 {

@@ -1,4 +1,3 @@
-using AntdUI;
 using Eol.Properties;
 using Microsoft.Win32;
 using System.Data;
@@ -8,7 +7,6 @@ using System.Timers;
 using System.Web;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using ZhongQiApi;
 
 namespace Eol.Class
 {

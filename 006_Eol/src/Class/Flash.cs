@@ -8,15 +8,15 @@ using Eol;
 using Eol.Properties;
 using System.Drawing;
 using System.Windows;
-using HexToBin;
 using System.Security.Cryptography;
 using System.Net.Security;
 using System.Net.Sockets;
 using Newtonsoft.Json.Linq;
-using SecurityAccessWrapper;
 using LZ77CompressDLL;
 using Eol.MD1Demo;
+#if IXDALIN_E6 // Ixdalin_E6/IxdalinE6PFileWirte comes with its own issue
 using Eol.Ixdalin_E6;
+#endif
 using System.Runtime.CompilerServices;
 
 namespace Eol.Class
@@ -31,10 +31,6 @@ namespace Eol.Class
 
         #region  为LxJFlash赋值
 
-        private HR.HRMainADAS select3;
-        private HR.HRMain2 select2;
-        private HR.HRMain select;
-        private ESteeringGear.ESteeringGear_Main ESES;
 
         /// <summary>
         /// This field is static and shared by every Flash instance. WriteTFT_File and WriteTFT_TYW
@@ -44,7 +40,9 @@ namespace Eol.Class
 
         private string[] staddres;
         private string[] stlength;
+#if EOL_SERVER1 // eol_server1.Service comes with the web-service issue
         private eol_server1.Service gs;
+#endif
 
         // ECI获得seed2key的接口
         [DllImport("Sinotruk_UDS_PGM.dll", EntryPoint = "ECIseed2keyAES", CallingConvention = CallingConvention.Cdecl)]
@@ -1158,11 +1156,13 @@ namespace Eol.Class
         /// <param name="ecode">返回操作状态</param>
         /// <param name="sbl_line">SBL1文件路径</param>
         /// <returns>bool 是否操作成功</returns>
+#if IXDALIN_E6
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ErrorCode WriteECU_Ixdalin_CodeAndData_E6_680CB(string[] PFileName, ref int per, DiagnosticClient uds, ref ErrorCode ecode, int type, ref string packagegetinto76times, IxdalinE6PFileWirte.FlashComponent ftp)
         {
             return new ErrorCode();
         }
+#endif
         /// <summary>
         /// 写新型博世控制器-华东-619
         /// </summary>
@@ -1174,11 +1174,13 @@ namespace Eol.Class
         /// <param name="ecode">返回操作状态</param>
         /// <param name="sbl_line">SBL1文件路径</param>
         /// <returns>bool 是否操作成功</returns>
+#if IXDALIN_E6
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ErrorCode WriteECU_Ixdalin_CodeAndData_E6_619(string[] PFileName, ref int per, DiagnosticClient uds, ref ErrorCode ecode, int type, ref string packagegetinto76times, IxdalinE6PFileWirte.FlashComponent ftp)
         {
             return new ErrorCode();
         }
+#endif
         /// <summary>
         /// 获取以页为单元的文件 非南京大陆 -华东
         /// </summary>
@@ -2653,11 +2655,13 @@ namespace Eol.Class
         /// <param name="ecode"></param>
         /// <param name="uds"></param>
         /// <returns></returns>
+#if IXDALIN_E6
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ErrorCode WriteECU_Ixdalin_CodeAndData_E6_685(string[] PFileName, ref int per, DiagnosticClient uds, ref ErrorCode ecode, int type, ref string packagegetinto76times, IxdalinE6PFileWirte.FlashComponent ftp)
         {
             return new ErrorCode();
         }
+#endif
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool LXSession(byte type, DiagnosticClient uds)
         {

@@ -1,14 +1,11 @@
-using CfgTable;
+#if IXDALINEBS // IxdalinEBS/IxdalinEBS_UDS comes with its own issue
 using Eol.IxdalinEBS;
-using Eol.KMEBS;
+#endif
 using Eol.MBSP;
-using Eol.TSL;
 using System.Collections.Generic;
 using System.Data;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Uds.DataType;
-using ZlgCanType;
 
 namespace Eol.Class
 {
@@ -21,8 +18,6 @@ namespace Eol.Class
         public static string mbspreadversion = "";
 
         private int ret;
-
-        private IxdalinEBS_Parawrite publicclass;
 
         public Flash_Chassis.ErrorCode WriteWABCOEBSFlash(string[] pfile, ref int per, DiagnosticClient uds, ref Flash_Chassis.ErrorCode ecode, string tire, string axler)
         {
@@ -48,10 +43,12 @@ namespace Eol.Class
             return null;
         }
 
+#if IXDALINEBS
         public Flash_Chassis.ErrorCode WriteBOSCHEBSFlash(string filePath, ref int per, DiagnosticClient uds, IxdalinEBS_UDS Boschebsuds, ref Flash_Chassis.ErrorCode ecode, DataTable paramTable = null)
         {
             return default(Flash_Chassis.ErrorCode);
         }
+#endif
 
         private string GetParamValue(DataTable paramTable, string key)
         {

@@ -1,18 +1,13 @@
-using CfgTable;
-using Eol.KMAEBS;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ZlgCanType;
 
 namespace Eol.Class
 {
     public class Flash_adas
     {
-        private Eol.KMAEBS.AEBSMain aebs;
-
         /// <summary>
         /// Values are pinned explicitly, and unpinned members count on from the previous member.
         /// Numbers used here are unique: 0–5, 16–53, 56–57 and 64–68. Status is passed around as

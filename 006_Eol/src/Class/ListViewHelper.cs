@@ -69,6 +69,10 @@ namespace Eol.Class
                 {
                     comparep = CompareIp(str1, str2);
                 }
+                else if (int.TryParse(str1, out int n1) && int.TryParse(str2, out int n2))
+                {
+                    comparep = CompareInt(n1, n2);
+                }
 
                 //中文，英文字符串，按字母排序
                 else
@@ -143,8 +147,8 @@ namespace Eol.Class
         {
             long nIpx;
             long nIpy;
-            nIpx = long.Parse(ipx.Replace(".", string.Empty));
-            nIpy = long.Parse(ipy.Replace(".", string.Empty));
+            nIpx = long.Parse(string.Concat(Array.ConvertAll(ipx.Split('.'), p => p.PadLeft(3, '0'))));
+            nIpy = long.Parse(string.Concat(Array.ConvertAll(ipy.Split('.'), p => p.PadLeft(3, '0'))));
 
             if (nIpx > nIpy)
             {

@@ -188,8 +188,7 @@ namespace Eol.Class
 			{
 				DataRow dataRow = (DataRow)obj;
 				string[] array = (from t in dataRow.ItemArray
-				where t != DBNull.Value
-				select t.ToString()).ToArray<string>();
+				select t == DBNull.Value ? null : t.ToString()).ToArray<string>();
 				string text = "insert or replace into ";
 				string text2 = string.Concat(new object[]
 				{
@@ -224,8 +223,7 @@ namespace Eol.Class
 			{
 				DataRow dataRow = (DataRow)obj;
 				string[] queryparams = (from t in dataRow.ItemArray
-				where t != DBNull.Value
-				select t.ToString()).ToArray<string>();
+				select t == DBNull.Value ? null : t.ToString()).ToArray<string>();
 				string text = "insert or replace into ";
 				string text2 = string.Concat(new object[]
 				{

@@ -8,11 +8,14 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Ft_xx2_dll;
+using FtDeviceDriver = Ft_xx2_dll.Ftxx2dl;
 
 namespace Eol.Class
 {
 	public partial class ScanDevInfo
 	{
+		public delegate void AddListViewItem_Result(string txtLog, bool end);
+
 		public event ScanDevInfo.AddListViewItem_Result AddResult;
 
 		[DllImport("ftd2xx.dll", EntryPoint = "FT_Open")]
@@ -269,7 +272,7 @@ namespace Eol.Class
 					btl
 				};
 				array[17] = TncCheckSum2009.CalCheckSum8Bit(array, 17, 0);
-				flag = (this.CanWrite(array, 22) != -1);
+				flag = (this.CanWrite(array, array.Length) != -1);
 			}
 			while (flag && EtcValue.ZQWLTest && num-- > 0);
 			return true;

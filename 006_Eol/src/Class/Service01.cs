@@ -1,7 +1,6 @@
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Eol;
-using I18N_Tool;
 
 namespace Eol.Class
 {

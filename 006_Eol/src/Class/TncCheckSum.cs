@@ -70,6 +70,22 @@ namespace Eol.Class
 
 		private static uint gs_Crc32Remainder;
 
-		private static uint[] gs_Crc32Table;
+		private static uint[] gs_Crc32Table = new uint[256];
+	}
+
+	/// <summary>
+	/// 8-bit frame checksum of the FTDI box: the low 8 bits of the sum of len bytes from start.
+	/// </summary>
+	internal static class TncCheckSum2009
+	{
+		public static byte CalCheckSum8Bit(byte[] buf, int len, int start)
+		{
+			byte sum = 0;
+			for (int i = start; i < start + len; i++)
+			{
+				sum += buf[i];
+			}
+			return sum;
+		}
 	}
 }

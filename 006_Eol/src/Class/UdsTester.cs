@@ -1,6 +1,3 @@
-using Eol.Data;
-using Eol.Data.Model;
-using eolTools.EOL;
 using System;
 using System.Data;
 using System.Data.OleDb;
@@ -264,12 +261,10 @@ namespace Eol.Class
 
         #region Nano_BCU
         #region 上线
-        /// <summary>
-        /// The DiagnosticClient argument is accepted here but not stored in this constructor body.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public UdsTester(DiagnosticClient uds)
         {
+            ls_uds = uds;
         }
         /// <summary>
         /// The out flags must be assigned on every path before return, which is why both start at

@@ -1,4 +1,3 @@
-using AntdUI;
 using Eol.Class;
 using Eol.MBSP;
 using Org.BouncyCastle.Asn1;

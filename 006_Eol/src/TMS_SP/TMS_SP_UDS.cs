@@ -3,7 +3,6 @@ using Eol.Class;
 using System;
 using System.IO;
 using System.Net.Http;
-using Zhongqi.Stdio.Dcom;
 using static Eol.TMS_SP.TMS_SP_UDS;
 
 namespace Eol.TMS_SP
