@@ -3,9 +3,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-#if CALTEZA // until 004_CALTEZA builds
 using TorleDor;
-#endif
 
 namespace Eol
 {
@@ -1486,12 +1484,10 @@ namespace Eol
 			return 0;
 		}
 
-#if CALTEZA
 		public DataTable Wise15CGetSingleData(DataTable singlelist, DataTable lsjg, DateTime BeginTime, string SaveFileName, DiagnosticClient uds, UdsTester uds3, string ecu_type, MimeBex zqapi)
 		{
 			return null;
 		}
-#endif
 
 		public static byte[] HexStringToByte(string hexstring)
 		{
