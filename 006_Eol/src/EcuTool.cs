@@ -1484,7 +1484,7 @@ namespace Eol
 			return 0;
 		}
 
-		public DataTable Wise15CGetSingleData(DataTable singlelist, DataTable lsjg, DateTime BeginTime, string SaveFileName, DiagnosticClient uds, UdsTester uds3, string ecu_type, ZhongQiApi zqapi)
+		public DataTable Wise15CGetSingleData(DataTable singlelist, DataTable lsjg, DateTime BeginTime, string SaveFileName, DiagnosticClient uds, UdsTester uds3, string ecu_type, MimeBex zqapi)
 		{
 			return null;
 		}
