@@ -40,9 +40,7 @@ namespace Eol.Class
 
         private string[] staddres;
         private string[] stlength;
-#if EOL_SERVER1 // eol_server1.Service comes with the web-service issue
         private eol_server1.Service gs;
-#endif
 
         // ECI获得seed2key的接口
         [DllImport("Sinotruk_UDS_PGM.dll", EntryPoint = "ECIseed2keyAES", CallingConvention = CallingConvention.Cdecl)]

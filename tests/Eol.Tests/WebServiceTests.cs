@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Eol.Tests
+{
+    public class WebServiceTests
+    {
+        private static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static void PointProxiesAt(int port)
+        {
+            string url = "http://127.0.0.1:" + port + "/Service.asmx";
+            Eol.Properties.Settings.Default["Eol_eol_server_Service"] = url;
+            Eol.Properties.Settings.Default["Eol_eol_server1_Service"] = url;
+        }
+
+        // Stands in for the UI thread's message loop: the self-test's awaits come back to the thread
+        // that started it, as they do when the Help menu starts it.
+        private sealed class LoopContext : SynchronizationContext
+        {
+            private readonly BlockingCollection<Action> posted = new BlockingCollection<Action>();
+
+            public override void Post(SendOrPostCallback d, object state) { posted.Add(() => d(state)); }
+
+            public void RunUntil(Task task)
+            {
+                DateTime end = DateTime.Now.AddSeconds(60);
+                while (!task.IsCompleted && DateTime.Now < end)
+                {
+                    Action a;
+                    if (posted.TryTake(out a, 50)) a();
+                    Application.DoEvents();
+                }
+            }
+        }
+
+        // Runs the self-test and returns the status text of row 1 of its log window.
+        private static string RunSelfTest(string lookupCode)
+        {
+            SynchronizationContext before = SynchronizationContext.Current;
+            var loop = new LoopContext();
+            SynchronizationContext.SetSynchronizationContext(loop);
+            try
+            {
+                Task check = new Eol.Help.APITesting().StartAllInterfaceCheck("op1", lookupCode);
+                loop.RunUntil(check);
+                Assert.True(check.IsCompleted, "self-test did not finish");
+                Form log = Application.OpenForms.Cast<Form>().Last(f => f.Text == "接口测试日志");
+                Control row = log.Controls.Cast<Control>().SelectMany(p => p.Controls.Cast<Control>())
+                    .First(r => r.Controls.Cast<Control>().Any(c => c.Text == "1.脱机号查单接口"));
+                string status = row.Controls[1].Text;
+                log.Dispose();
+                return status;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(before);
+            }
+        }
+
+        [Theory]
+        [InlineData("TJ0001", "通过")]
+        [InlineData("TJ0002", "未通过")]
+        public void SelfTest_OrderLookup_PassesOnlyForAnOrderInTheStore(string lookupCode, string expected)
+        {
+            string data = Path.GetTempFileName();
+            File.WriteAllText(data, "order ddh=TJ0001 vin=LTEST000000000001\n");
+            int port = FreePort();
+            var server = new PlantService.PlantServer(port, data);
+            server.Start();
+            try
+            {
+                PointProxiesAt(port);
+                Assert.Equal(expected, RunSelfTest(lookupCode));
+            }
+            finally
+            {
+                server.Stop();
+                File.Delete(data);
+            }
+        }
+
+        [Fact]
+        public void Proxy_ServerDown_ThrowsWebException()
+        {
+            PointProxiesAt(FreePort());
+            var proxy = new Eol.eol_server.Service();
+            Assert.Throws<WebException>(() => proxy.GetRecvDDH_SJHandON("x"));
+        }
+    }
+}
