@@ -11,6 +11,12 @@ using Xunit;
 
 namespace Eol.Tests
 {
+    // The self-test pumps WinForms messages on its thread; under Mono that disturbs other tests'
+    // WinForms timers and pumps, so these run alone.
+    [CollectionDefinition("WebService", DisableParallelization = true)]
+    public class WebServiceCollection { }
+
+    [Collection("WebService")]
     public class WebServiceTests
     {
         private static int FreePort()
