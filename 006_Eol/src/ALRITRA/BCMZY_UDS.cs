@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using Eol;
 using Eol.Class;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 
 namespace Eol.ALRITRA
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 
 namespace Eol.ALVALOR
 {

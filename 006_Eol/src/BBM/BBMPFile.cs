@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Eol.Class;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using System.Threading;
 using System.IO;
 using System.Media;

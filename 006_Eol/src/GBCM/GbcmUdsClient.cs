@@ -1,5 +1,5 @@
 using Eol.Class;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using System;
 using System.Data;
 using System.IO;

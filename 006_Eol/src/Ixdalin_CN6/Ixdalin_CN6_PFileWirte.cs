@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Eol.Class;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using Eol.eol_server;
 
 namespace Eol.Ixdalin_CN6

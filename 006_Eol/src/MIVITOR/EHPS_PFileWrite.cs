@@ -1,4 +1,4 @@
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using Eol.MIVITOR;
 using Eol.eol_server;
 using System;

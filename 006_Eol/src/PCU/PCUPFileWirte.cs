@@ -1,6 +1,6 @@
 using Eol;
 using Eol.Class;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using Eol.Ft_XX2;
 using Eol.PCU;
 using Eol.public_static;

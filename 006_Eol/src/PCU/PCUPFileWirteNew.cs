@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Eol.Class;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using Eol.eol_server;
 
 namespace Eol.PCU;

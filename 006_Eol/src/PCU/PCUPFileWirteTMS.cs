@@ -1,4 +1,4 @@
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using Eol.eol_server;
 using Eol.Language;
 using Eol.Library;

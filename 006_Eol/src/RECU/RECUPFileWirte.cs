@@ -1,6 +1,6 @@
 using ICSharpCode.SharpZipLib.Zip;
 using Eol.Class;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using Eol.eol_server;
 using Eol.Properties;
 using Eol.Wirte_Software;

@@ -1,5 +1,5 @@
 using Eol.Class;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using Eol.CSharpToPython;
 using Eol.Sqlite;
 using Eol.SysData;

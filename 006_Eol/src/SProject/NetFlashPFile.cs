@@ -4,7 +4,7 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using Eol.Class;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using Eol.SProject;
 using Eol2009.Class;
 using TpFlsh;

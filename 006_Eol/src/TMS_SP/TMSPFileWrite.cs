@@ -1,7 +1,7 @@
 using Eol;
 using Eol.AddClass;
 using Eol.Class;
-using Eol.Class.Flash;
+using static Eol.Class.Flash;
 using Eol.eol_server;
 using Eol.EOL_SQL;
 using Eol.Json;
