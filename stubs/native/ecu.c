@@ -10,7 +10,7 @@
 #define PAD 0xAA
 
 typedef struct { uint8_t *b; int n; } bytes;
-typedef struct { bytes req; bytes *rep; int nrep; } pair;
+typedef struct { bytes req; bytes *rep; int nrep; int raw; } pair;
 typedef struct { uint32_t id; int ext; uint8_t d[8]; } frame;
 
 struct ecu {
@@ -59,7 +59,12 @@ static void parseline(ecu *e, char *line)
     if (hash) *hash = 0;
     char *eq = strchr(line, '=');
     if (!eq) return;
-    pair p = { { 0, 0 }, 0, 0 };
+    pair p = { { 0, 0 }, 0, 0, 0 };
+    while (isspace((unsigned char)*line)) line++;
+    if (strncmp(line, "raw", 3) == 0 && isspace((unsigned char)line[3])) {
+        p.raw = 1;
+        line += 3;
+    }
     if (parsehex(line, eq, &p.req) < 0) return;
     char *s = eq + 1;
     for (;;) {
@@ -111,7 +116,7 @@ void ecu_request(ecu *e, const uint8_t *req, int len)
 {
     for (int i = 0; i < e->npairs; i++) {
         pair *p = &e->pairs[i];
-        if (p->req.n != len || memcmp(p->req.b, req, len) != 0) continue;
+        if (p->raw || p->req.n != len || memcmp(p->req.b, req, len) != 0) continue;
         if (e->headout == e->nout) e->headout = e->nout = 0;
         for (int j = 0; j < p->nrep; j++) {
             if (e->nout == e->capout) {
@@ -202,9 +207,26 @@ static void replyid(ecu *e, uint32_t id, int ext)
         e->txid = id == 0x7DF ? 0x7E8 : id + 8;
 }
 
+/* A "raw" line: a frame whose data begins with its request is answered with plain frames (8 reply
+ * bytes a frame), outside ISO 15765-2. Returns 1 when a raw line took the frame. */
+static int rawframe(ecu *e, uint32_t id, int ext, const uint8_t *d, int dlc)
+{
+    for (int i = 0; i < e->npairs; i++) {
+        pair *p = &e->pairs[i];
+        if (!p->raw || p->req.n > dlc || memcmp(p->req.b, d, p->req.n) != 0) continue;
+        replyid(e, id, ext);
+        for (int j = 0; j < p->nrep; j++)
+            for (int k = 0; k < p->rep[j].n; k += 8)
+                push(e, p->rep[j].b + k, p->rep[j].n - k < 8 ? p->rep[j].n - k : 8);
+        return 1;
+    }
+    return 0;
+}
+
 void ecu_can_in(ecu *e, uint32_t id, int ext, const uint8_t *d, int dlc)
 {
     if (dlc < 1) return;
+    if (rawframe(e, id, ext, d, dlc)) return;
     switch (d[0] >> 4) {
     case 0: { /* single frame */
         int n = d[0] & 0x0F;

@@ -3,7 +3,10 @@
  * Table lines are "request hex = reply hex [; reply hex ...]", '#' starts a comment, the first line
  * whose request equals the received request wins, a request with no line gets no reply.
  * On CAN the ECU does ISO 15765-2 itself: it reassembles FF/CF requests (sending FC 30 00 00) and
- * segments long replies, waiting for the tester's FC. */
+ * segments long replies, waiting for the tester's FC.
+ * A line starting with "raw" ("raw FD 01 FC 23 = 68 FD FC 23 00") is for protocols outside ISO 15765-2:
+ * a CAN frame whose data begins with its request is answered with plain frames, 8 reply bytes a
+ * frame (each ';'-separated reply starts a new frame). */
 #ifndef EOL_ECU_H
 #define EOL_ECU_H
 #include <stdint.h>

@@ -887,6 +887,32 @@ namespace Eol.Class
 
         private delegate void UpdateDelegate(string text);
 
+        private static CALTEZA.Device canBox;
+        private static readonly object canBoxLock = new object();
+
+        /// <summary>
+        /// The station's FTDI USB CAN box (004's CALTEZA.Device over 009's ZQEOL and ftd2xx.dll),
+        /// opened on first use; null while it can't be opened. The request members that the tool
+        /// forms call send through it: TransmitReceive for a UDS request with ISO 15765-2, or
+        /// TransmitMessage / ReceiveMessage for single frames.
+        /// </summary>
+        public static CALTEZA.Device CanBox
+        {
+            get
+            {
+                lock (canBoxLock)
+                {
+                    if (canBox == null)
+                    {
+                        CALTEZA.Device box = new CALTEZA.Device(CALTEZA.USBDevice.FTDT);
+                        if (box.OpenPort(IntPtr.Zero))
+                            canBox = box;
+                    }
+                    return canBox;
+                }
+            }
+        }
+
         public enum ResponseCodeType
         {
             NULL_Response,
