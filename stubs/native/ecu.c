@@ -82,9 +82,23 @@ static void parseline(ecu *e, char *line)
     e->pairs[e->npairs++] = p;
 }
 
-ecu *ecu_open(void)
+static void freepairs(ecu *e)
 {
-    ecu *e = calloc(1, sizeof(ecu));
+    for (int i = 0; i < e->npairs; i++) {
+        free(e->pairs[i].req.b);
+        for (int j = 0; j < e->pairs[i].nrep; j++) free(e->pairs[i].rep[j].b);
+        free(e->pairs[i].rep);
+    }
+    free(e->pairs);
+    e->pairs = NULL;
+    e->npairs = 0;
+}
+
+/* (Re)reads the table that EOL_ECU_TABLE names now, so an edited table, or another one named,
+ * answers the next request. */
+static void load(ecu *e)
+{
+    freepairs(e);
     const char *path = getenv("EOL_ECU_TABLE");
     FILE *f = path ? fopen(path, "r") : NULL;
     if (f) {
@@ -93,18 +107,19 @@ ecu *ecu_open(void)
             parseline(e, line);
         fclose(f);
     }
+}
+
+ecu *ecu_open(void)
+{
+    ecu *e = calloc(1, sizeof(ecu));
+    load(e);
     return e;
 }
 
 void ecu_close(ecu *e)
 {
     if (!e) return;
-    for (int i = 0; i < e->npairs; i++) {
-        free(e->pairs[i].req.b);
-        for (int j = 0; j < e->pairs[i].nrep; j++) free(e->pairs[i].rep[j].b);
-        free(e->pairs[i].rep);
-    }
-    free(e->pairs);
+    freepairs(e);
     for (int i = e->headout; i < e->nout; i++) free(e->outmsg[i].b);
     free(e->outmsg);
     free(e->q);
@@ -114,6 +129,7 @@ void ecu_close(ecu *e)
 /* Queues the replies of the first line whose request equals req. */
 void ecu_request(ecu *e, const uint8_t *req, int len)
 {
+    load(e);
     for (int i = 0; i < e->npairs; i++) {
         pair *p = &e->pairs[i];
         if (p->raw || p->req.n != len || memcmp(p->req.b, req, len) != 0) continue;
@@ -226,6 +242,7 @@ static int rawframe(ecu *e, uint32_t id, int ext, const uint8_t *d, int dlc)
 void ecu_can_in(ecu *e, uint32_t id, int ext, const uint8_t *d, int dlc)
 {
     if (dlc < 1) return;
+    load(e);
     if (rawframe(e, id, ext, d, dlc)) return;
     switch (d[0] >> 4) {
     case 0: { /* single frame */

@@ -13,7 +13,8 @@
 
 typedef struct ecu ecu;
 
-/* Reads the table named by EOL_ECU_TABLE (none or unreadable: an ECU that never answers). */
+/* Reads the table named by EOL_ECU_TABLE (none or unreadable: an ECU that never answers); the table
+ * is read again for each frame or request, so the variable may name another table later. */
 ecu *ecu_open(void);
 void ecu_close(ecu *e);
 

@@ -9,6 +9,11 @@ using Xunit;
 
 namespace Eol.Tests
 {
+    /// <summary>Tests that name the ECU stand-ins' reply table (EOL_ECU_TABLE) run one at a time.</summary>
+    [CollectionDefinition("EcuTable", DisableParallelization = true)]
+    public class EcuTableCollection { }
+
+    [Collection("EcuTable")]
     public class CaltezaTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "calteza-" + Guid.NewGuid().ToString("N"));
