@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Eol.Class;
-using MaskText;
 using System.Xml.Linq;
 using System.IO;
 using System.Reflection;
 using System.Diagnostics;
-using EOL_VGVHMI;
-using SecurityAccessWrapper;
 using Microsoft.Win32;
-using ZhongQiApi;
-using EOL_VGVHMI.Modal;
 
 namespace Eol.ELVORA
 

@@ -1,14 +1,7 @@
 using Eol;
-using Eol.AddClass;
 using Eol.Class;
 using static Eol.Class.Flash;
 using Eol.eol_server;
-using Eol.EOL_SQL;
-using Eol.Json;
-using Eol.Mte_Application;
-using Eol.Mte_Class;
-using Eol.String_Hex_Bit_Bytes;
-using Eol.TPMS_MD;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;

@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Eol.TMS_SP;
+using Xunit;
+
+namespace Eol.Tests
+{
+    [Collection("EcuTable")]
+    public class TmsSpTests
+    {
+        /// <summary>
+        /// The form starts routine FC23 when it opens (FD 01 FC23 on the bus); the ECU answers
+        /// 68 FD FC 23 00, and the one-second tick judges the routine passed.
+        /// </summary>
+        [Fact]
+        public void RoutineControl_StartsFc23AndPassesOnReply()
+        {
+            string table = Path.Combine(Path.GetTempPath(), "tms-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(table, "raw FD 01 FC 23 = 68 FD FC 23 00\n");
+            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", table);
+            try
+            {
+                using (var form = new TMS_RoutineControl_EM())
+                {
+                    var tick = typeof(TMS_RoutineControl_EM).GetMethod("Timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
+                    var tbl = (TableLayoutPanel)typeof(TMS_RoutineControl_EM).GetField("tblRoutines", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    var log = (TextBox)typeof(TMS_RoutineControl_EM).GetField("txtLog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    for (int i = 0; i < 100 && tbl.GetControlFromPosition(1, 1).Text != "通过"; i++)
+                    {
+                        Thread.Sleep(100);
+                        tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                    }
+                    Assert.Equal("通过", tbl.GetControlFromPosition(1, 1).Text);
+                    Assert.Contains("收到: 68-FD-FC-23-00", log.Text);
+                    Assert.Contains("停止四通阀: FD 02 FC23", log.Text);
+                }
+                // The sender listens until the bus stays silent for one 5 s receive; let that end so
+                // it takes no frame meant for a later test.
+                Thread.Sleep(6000);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
+                File.Delete(table);
+            }
+        }
+    }
+}
