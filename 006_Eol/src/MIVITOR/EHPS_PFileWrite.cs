@@ -344,7 +344,7 @@ namespace Eol.MIVITOR
                 
                 if (!lb_state.Text.Contains(EHPS.NegativeResponce))
                 { }
-                else if ((eCode = (ErrorCode)Convert.ToInt32(Utils.GetBytesString(uds.Session.Response).Substring(5, 2), 16)) != 0)
+                else if ((eCode = (ErrorCode)Convert.ToInt32(Utils.GetBytesString(uds.SessionReply.Response).Substring(5, 2), 16)) != 0)
                 {
                     uperr?.Invoke(eCode.ToString());
                     return ErrorCode.进入Session失败;
@@ -380,7 +380,7 @@ namespace Eol.MIVITOR
                 uperr?.Invoke(ErrorCode.启动安全认证.ToString());
                 // Security access must succeed before any verification routine is requested.
                 eCode = MIVITOR.Authorization(uds);
-                if (eCode != 0)
+                if (eCode != ErrorCode.操作成功)
                 {
                     uperr?.Invoke(eCode.ToString());
                     return eCode;
@@ -413,7 +413,7 @@ namespace Eol.MIVITOR
                             lb_state.Invoke(new Action(() => { lb_state.Text = "DataVerification"; }));
                         else
                             lb_state.Text = "DataVerification";
-                        if ((eCode = MIVITOR.DataVerification(uds, list2, hexList, 0x5)) != 0)
+                        if ((eCode = MIVITOR.DataVerification(uds, list2, hexList, 0x5)) != ErrorCode.操作成功)
                         {
                             if (this.lb_state.InvokeRequired)
                                 lb_state.Invoke(new Action(() => { lb_state.Text = eCode.ToString() + " DataVerification"; }));
@@ -432,7 +432,7 @@ namespace Eol.MIVITOR
 
                         // If the checksum check fails, the full checksum routine runs once; the
                         // loop exits after either result.
-                        if ((eCode = MIVITOR.IsCheckSumDataBlockRoutine(uds, list2, false)) != 0)
+                        if ((eCode = MIVITOR.IsCheckSumDataBlockRoutine(uds, list2, false)) != ErrorCode.操作成功)
                         {
 
                             if (this.lb_state.InvokeRequired)
@@ -448,7 +448,7 @@ namespace Eol.MIVITOR
                                 else
                                     lb_state.Text = "CheckSumDataBlockRoutine";
 
-                                if ((eCode = MIVITOR.CheckSumDataBlockRoutine(uds, list2)) != 0)
+                                if ((eCode = MIVITOR.CheckSumDataBlockRoutine(uds, list2)) != ErrorCode.操作成功)
                                 {
                                     if (this.lb_state.InvokeRequired)
                                         lb_state.Invoke(new Action(() => { lb_state.Text = eCode.ToString() + " CheckSumDataBlockRoutine"; }));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.IO;
@@ -313,5 +314,43 @@ namespace Eol.MIVITOR
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Encrypt(byte[] SeedArray, byte[] aeskey, ref byte[] Key) { }
         #endregion
+
+        /// <summary>
+        /// Request identifier of the session request: the program's CAN box sends on the identifier
+        /// it was set up with, 18DA00F1 (tester F1 to ECU 00).
+        /// </summary>
+        private const int SessionRequestId = 0x18DA00F1;
+
+        /// <summary>
+        /// The ECU's reply to the last DiagnosticSessionControl.
+        /// </summary>
+        public SessionControlReply SessionReply { get; private set; }
+
+        /// <summary>
+        /// Requests diagnostic session type (10 type) through the program's CAN box; the reply
+        /// (50 ... or 7F 10 NRC, empty when none came) is returned and kept in SessionReply.
+        /// </summary>
+        public SessionControlReply DiagnosticSessionControl(byte type)
+        {
+            List<byte> response = new List<byte>();
+            CALTEZA.Device box = DiagnosticClient.CanBox;
+            if (box != null)
+                box.TransmitReceive(SessionRequestId, new byte[] { 0x10, type }, ref response);
+            SessionReply = new SessionControlReply { Response = response.ToArray() };
+            return SessionReply;
+        }
+
+        public class SessionControlReply
+        {
+            public byte[] Response;
+
+            /// <summary>
+            /// The reply as hex, "50 01 00 32 01 F4".
+            /// </summary>
+            public override string ToString()
+            {
+                return Utils.GetBytesString(Response);
+            }
+        }
     }
 }

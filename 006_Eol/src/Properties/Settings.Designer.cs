@@ -39,5 +39,15 @@ namespace Eol.Properties {
                 return ((string)(this["Eol_eol_server1_Service"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18084/LogicCarWS.asmx")]
+        public string Eol_MIVITOR_LogicCarWS {
+            get {
+                return ((string)(this["Eol_MIVITOR_LogicCarWS"]));
+            }
+        }
     }
 }

@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Eol.MIVITOR;
+using Xunit;
+
+namespace Eol.Tests
+{
+    [Collection("EcuTable")]
+    public class MivitorTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "mivitor-" + Guid.NewGuid().ToString("N"));
+
+        public MivitorTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// The chosen P-file is listed with its MD5 and the VIN of its rows; the flash requests the
+        /// default session from the ECU, shows its reply and stops at security access.
+        /// </summary>
+        [Fact]
+        public void PFileWrite_ListsFileThenSessionAndAuthorization()
+        {
+            string pfile = Path.Combine(dir, "ehps.pfile");
+            File.WriteAllLines(pfile, new[] { "# EHPS", "0;1;文件名;EHPS用户数据库烧录文件", "0;2;四位版本号;0102", "0;3;VIN码;VIN:0102LZGJLN528KX012345" }, Encoding.Default);
+            string header = Path.Combine(dir, "header.pfile");
+            File.WriteAllLines(header, new[] { "# EHPS", "# no data rows" }, Encoding.Default);
+            string table = Path.Combine(dir, "ecu.txt");
+            File.WriteAllText(table, "10 01 = 50 01 00 32 01 F4\n");
+            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", table);
+
+            using (var form = new EHPS_PFileWrite())
+            {
+                typeof(EHPS_PFileWrite).GetMethod("SetFiles", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { pfile });
+                var list = (ListView)typeof(EHPS_PFileWrite).GetField("listView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Matches("^[0-9a-f]{32}$", list.Items[0].SubItems[0].Text);
+                Assert.Equal("LZGJLN528KX012345", list.Items[0].SubItems[2].Text);
+
+                int per = 0;
+                var code = default(EHPS_PFileWrite.ErrorCode);
+                Assert.Equal(EHPS_PFileWrite.ErrorCode.安全认证失败, form.PFileFlash(header, ref per, MIVITOR_Form.eps_uds, ref code));
+                var state = (Label)typeof(EHPS_PFileWrite).GetField("lb_state", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal("50 01 00 32 01 F4", state.Text);
+            }
+        }
+    }
+}
