@@ -966,5 +966,21 @@ namespace Eol.Class
                 return responseErrorString;
             }
         }
+
+        /// <summary>
+        /// The send identifier (hex) of the measurement InitMeasurement set up.
+        /// </summary>
+        public string fs = "";
+
+        /// <summary>
+        /// Sets up measurement on connection conName over bus (ELVORA.ZhongQiApi.CAN): the send
+        /// identifier comes from the CAN configuration file iniPath (section [bus], key ID, hex)
+        /// into fs, and the program's CAN box is opened.
+        /// </summary>
+        public void InitMeasurement(string bus, string iniPath, string conName)
+        {
+            fs = new Eol.sys.IniFile().GetValString(bus, "ID", "", iniPath);
+            _ = CanBox;
+        }
     }
 }

@@ -1980,5 +1980,18 @@ namespace Eol.Class
         public void AOLIANACTesterOnlineSub(ref int UsbFlag, ref int EcuFlag, byte dex, byte firdata, byte baud, ref byte manufactory)
         {
         }
+
+        /// <summary>
+        /// CAN channel 1 (channel A).
+        /// </summary>
+        public const int CHN1_ID = 0;
+
+        /// <summary>
+        /// Closes CAN channel A of the program's CAN box (the serial box keeps its one channel open).
+        /// </summary>
+        public static void CANPie_CloseChannel_A(int channel)
+        {
+            DiagnosticClient.CanBox?.ClosePort();
+        }
     }
 }

@@ -31,8 +31,13 @@ namespace Eol.ELVORA
         #region 构造函数增加默认值 ELVORA 2018.02.02
         public ELVORA_Calibration()
         {
+            InitializeComponent();
             paramatersFilePath = "D:/Eol/Python/ELVORA";
 
+            // The HEX table the grid shows and edits.
+            dt = new DataTable("HEX");
+            AddDatatableColumn(ref dt);
+            DGW_HEX.DataSource = dt;
         }
         #endregion
 
@@ -50,7 +55,7 @@ namespace Eol.ELVORA
 
 
 
-        public ELVORA_Calibration(string str, DiagnosticClient uds1, Timer timer_testzt)
+        public ELVORA_Calibration(string str, DiagnosticClient uds1, Timer timer_testzt) : this()
         {
             timer_testztPK = timer_testzt;
             uds = uds1;
