@@ -856,5 +856,98 @@ namespace Eol.Class
         {
             return 0;
         }
+
+        /// <summary>
+        /// DiagnosticSessionControl (10 mode): true when the ECU answers positively.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool GoToSessionMode(byte mode)
+        {
+            return Exchange(new byte[] { 0x10, mode }, out _) == 0;
+        }
+
+        /// <summary>
+        /// RoutineControl (31 sub rid...): None on a positive reply, whose routine status record
+        /// (after 71, sub and rid) comes back in result; else the failure (result empty).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ResponseError RoutineControl(byte sub, byte[] rid, out byte[] result)
+        {
+            byte[] request = new byte[2 + rid.Length];
+            request[0] = 0x31;
+            request[1] = sub;
+            Array.Copy(rid, 0, request, 2, rid.Length);
+            int rc = Exchange(request, out byte[] reply);
+            result = new byte[0];
+            if (rc == 0 && reply.Length > request.Length)
+            {
+                result = new byte[reply.Length - request.Length];
+                Array.Copy(reply, request.Length, result, 0, result.Length);
+            }
+            return ToResponseError(rc, ResponseError.None);
+        }
+
+        /// <summary>
+        /// RoutineControl of an EOL routine 02rid (31 sub 02 rid data..., as the WISE15 helpers
+        /// log it: 31 01 02 12): OK on a positive reply, which then stays in RequestCommands from
+        /// the routine identifier on (02 rid status...).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ResponseError RoutineControl(byte sub, byte rid, byte[] data)
+        {
+            int length = data == null ? 0 : data.Length;
+            byte[] request = new byte[4 + length];
+            request[0] = 0x31;
+            request[1] = sub;
+            request[2] = 0x02;
+            request[3] = rid;
+            if (length > 0)
+                Array.Copy(data, 0, request, 4, length);
+            int rc = Exchange(request, out byte[] reply);
+            if (rc == 0)
+            {
+                RequestCommands = new byte[Math.Max(0, reply.Length - 2)];
+                Array.Copy(reply, reply.Length - RequestCommands.Length, RequestCommands, 0, RequestCommands.Length);
+            }
+            return ToResponseError(rc, ResponseError.OK);
+        }
+
+        /// <summary>
+        /// ReadMemoryByAddress (23, address format, address, length): 0 when the ECU answers with
+        /// the bytes, which then fill data (up to length); else the box result (Exchange).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int ReadDataByAddress(byte length, byte[] address, ref byte[] data)
+        {
+            byte[] request = new byte[3 + address.Length];
+            request[0] = 0x23;
+            request[1] = (byte)(0x10 | address.Length);
+            Array.Copy(address, 0, request, 2, address.Length);
+            request[request.Length - 1] = length;
+            int rc = Exchange(request, out byte[] reply);
+            if (rc == 0)
+                Array.Copy(reply, 1, data, 0, Math.Min(data.Length, reply.Length - 1));
+            return rc;
+        }
+
+        /// <summary>
+        /// Sends request after delay ms and waits up to timeout ms for its reply; the outcome is
+        /// left in RequestCommands (the positive reply, else null) for UdsTester.Receive.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void USDTSend(Eol.Communication.Request request, int delay, int timeout)
+        {
+            System.Threading.Thread.Sleep(delay);
+            int saved = TELMEZO.ECUConfig.ecuConfigStruct.recWaitTime;
+            TELMEZO.ECUConfig.ecuConfigStruct.recWaitTime = timeout;
+            try
+            {
+                Exchange(request.Bytes, out _);
+            }
+            finally
+            {
+                TELMEZO.ECUConfig.ecuConfigStruct.recWaitTime = saved;
+            }
+        }
     }
 }

@@ -966,5 +966,141 @@ namespace Eol.Class
                 return responseErrorString;
             }
         }
+
+        /// <summary>
+        /// The identifier the requests of the members below go out on (the station's box sends every
+        /// frame on its one identifier, so it only matters on other adapters).
+        /// </summary>
+        private const int UdsRequestId = 0x18DA00F1;
+
+        /// <summary>
+        /// The identifiers getdataIdentifier reads (YNG20 GCU-ZC); the value is the identifier sent.
+        /// </summary>
+        public enum DID
+        {
+            DID_F12A = 0xF12A,
+            DID_F12B = 0xF12B,
+            DID_F150 = 0xF150,
+        }
+
+        /// <summary>
+        /// The positive reply to the last request, from its service identifier on (67 01 seed...
+        /// for a seed request); RoutineControl(sub, rid, data) leaves the routine's record instead
+        /// (identifier, then status: 02 12 status...). null after a request that got no positive
+        /// reply.
+        /// </summary>
+        public byte[] RequestCommands;
+
+        /// <summary>
+        /// The protocol variant chosen for the ECU (the WISE15 window sets it after opening).
+        /// </summary>
+        public int Protocal { get; set; }
+
+        /// <summary>
+        /// How long (ms) a request waits for its reply; like the box, it is shared by every client.
+        /// </summary>
+        public int ReceiveTimeout
+        {
+            set { TELMEZO.ECUConfig.ecuConfigStruct.recWaitTime = value; }
+        }
+
+        /// <summary>
+        /// The adapter's two rate selectors for StartNormal. The station's FTDI box runs at its one
+        /// rate, so they are only kept.
+        /// </summary>
+        public byte Baud_1 { get; set; }
+        public byte Baud_2 { get; set; }
+
+        /// <summary>
+        /// The wait (ms) StartNormal gives the ECU before asking it.
+        /// </summary>
+        public int DelayLong { get; } = 50;
+
+        /// <summary>
+        /// 1 when the ECU answered StartNormal's check, else 0.
+        /// </summary>
+        public uint EcuConnected { get; private set; }
+
+        /// <summary>
+        /// Opens the link to the ECU (the station's box): 1 when it is open, 0 when it can't be.
+        /// </summary>
+        public int Open_ECU()
+        {
+            return CanBox != null ? 1 : 0;
+        }
+
+        /// <summary>
+        /// Closes the link Open_ECU opened. channel: the box's CAN channel (the FTDI box has one).
+        /// </summary>
+        public void Close_ECU(int channel)
+        {
+            lock (canBoxLock)
+            {
+                if (canBox != null)
+                    canBox.ClosePort();
+            }
+        }
+
+        /// <summary>
+        /// Starts normal communication: after delay ms asks the ECU with TesterPresent (3E 00) and
+        /// sets EcuConnected to 1 when it answers. ID: the ECU's request identifier in its first
+        /// four bytes (most significant first); null or shorter: the default one.
+        /// </summary>
+        public void StartNormal(byte delay, ref byte[] ID)
+        {
+            EcuConnected = 0;
+            if (CanBox == null)
+                return;
+            Thread.Sleep(delay);
+            int txId = ID != null && ID.Length >= 4 ? ID[0] << 24 | ID[1] << 16 | ID[2] << 8 | ID[3] : UdsRequestId;
+            if (Exchange(txId, new byte[] { 0x3E, 0x00 }, out _) == 0)
+                EcuConnected = 1;
+        }
+
+        /// <summary>
+        /// Sends request through the station's box and waits for its reply (ISO 15765-2 both
+        /// ways). Returns 0 for a positive reply, the negative response code for a 7F reply, 1 when
+        /// it could not be sent (or there is no box), 2 when no reply came. reply: what came back,
+        /// null when nothing; RequestCommands: the positive reply, else null.
+        /// </summary>
+        internal int Exchange(int txId, byte[] request, out byte[] reply)
+        {
+            reply = null;
+            RequestCommands = null;
+            CALTEZA.Device box = CanBox;
+            if (box == null)
+                return 1;
+            List<byte> response = new List<byte>();
+            int rc = box.TransmitReceive(txId, request, ref response);
+            if (response.Count > 0)
+                reply = response.ToArray();
+            if (rc == 0)
+                RequestCommands = reply;
+            return rc;
+        }
+
+        internal int Exchange(byte[] request, out byte[] reply)
+        {
+            return Exchange(UdsRequestId, request, out reply);
+        }
+
+        /// <summary>
+        /// A box result (Exchange) as a ResponseError: 0 gives positive, a negative response
+        /// Negative, 1 BadConnectionECU, 2 NoReply.
+        /// </summary>
+        private static ResponseError ToResponseError(int rc, ResponseError positive)
+        {
+            switch (rc)
+            {
+                case 0:
+                    return positive;
+                case 1:
+                    return ResponseError.BadConnectionECU;
+                case 2:
+                    return ResponseError.NoReply;
+                default:
+                    return ResponseError.Negative;
+            }
+        }
     }
 }

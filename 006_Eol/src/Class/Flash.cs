@@ -2815,6 +2815,10 @@ namespace Eol.Class
 
             //2022
             维修模式失败=72,
+            /// <summary>
+            /// The P-file is written and the unit must be reset by hand (the YNG20 GCU-ZC writer).
+            /// </summary>
+            BGAacspEND = 73,
         }
          /// <summary>
         /// EOL读取的结构体
@@ -2845,6 +2849,11 @@ namespace Eol.Class
             /// </summary>
             public uint DataLen { get; set; }
             public byte[] Value { get; set; }
+            /// <summary>
+            /// The value as text (hex digits, or plain text that the writers turn into its
+            /// character codes first).
+            /// </summary>
+            public string Data { get; set; }
         }
 
         /// <summary>
@@ -2885,5 +2894,28 @@ namespace Eol.Class
         }
 
         #endregion
+
+        /// <summary>
+        /// The local checksum of the first n bytes of the image this Flash holds, with its two
+        /// extra sums (data, parameters). This class keeps no image (its file readers are empty),
+        /// so the sums are 0.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public uint Get_CheckSum(int n, ref uint CheckSumExD, ref uint CheckSumExP)
+        {
+            CheckSumExD = 0;
+            CheckSumExP = 0;
+            return 0;
+        }
+
+        /// <summary>
+        /// The end address of the code block of size bytes from start: the first address after it
+        /// (start + size), where the next block of a chain begins.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void GetCodeEndAddressOaf(uint start, uint size, ref uint end)
+        {
+            end = start + size;
+        }
     }
 }

@@ -1980,5 +1980,139 @@ namespace Eol.Class
         public void AOLIANACTesterOnlineSub(ref int UsbFlag, ref int EcuFlag, byte dex, byte firdata, byte baud, ref byte manufactory)
         {
         }
+
+        #region WISE15 EOL
+        /// <summary>
+        /// What the tester knows of the ECU it talks to: its type (0x0C for 13C, 0x0E for 13E...)
+        /// and its protocol variant.
+        /// </summary>
+        public class EcuInformation
+        {
+            public int EcuType { get; set; }
+            public int Protocol { get; set; }
+        }
+
+        public EcuInformation ECUInfomation { get; } = new EcuInformation();
+
+        /// <summary>
+        /// The tester's manufacturer code (the shared manufactory).
+        /// </summary>
+        public byte TestManfacture
+        {
+            get { return manufactory; }
+        }
+
+        /// <summary>
+        /// The manufacturer code as the trace names it (two hex digits).
+        /// </summary>
+        public string GetTestName(byte manufacturer)
+        {
+            return manufacturer.ToString("X2");
+        }
+
+        /// <summary>
+        /// SecurityAccess (27 sub data...): 成功 on a positive reply, which stays in the client's
+        /// RequestCommands (67 sub seed...), len then being its length after 67 sub (the seed's);
+        /// else the failure and len 0. functional: where the helpers address the ECU functionally
+        /// (功能寻址); the station's box sends every request on its one identifier.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public UdsTester.ResponseError SecurityAccess0x27New(byte sub, byte[] data, out int len, bool functional)
+        {
+            byte[] request = new byte[2 + data.Length];
+            request[0] = 0x27;
+            request[1] = sub;
+            Array.Copy(data, 0, request, 2, data.Length);
+            int rc = ls_uds.Exchange(request, out byte[] reply);
+            len = rc == 0 ? reply.Length - 2 : 0;
+            return ToResponseError(rc);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public UdsTester.ResponseError SecurityAccess0x27New(byte sub, byte[] data, bool functional)
+        {
+            return SecurityAccess0x27New(sub, data, out int len, functional);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public UdsTester.ResponseError SecurityAccess0x27New(byte sub, byte[] data, out int len)
+        {
+            return SecurityAccess0x27New(sub, data, out len, false);
+        }
+
+        /// <summary>
+        /// The outcome of the request last sent with DiagnosticClient.USDTSend for the EOL value
+        /// item: 操作成功 (pg set to progress) when its positive reply came, or when needReply is
+        /// false; else 进入Session失败.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Flash.ErrorCode Receive(bool needReply, Flash.EolData item, ref int pg, int progress)
+        {
+            if (needReply && ls_uds.RequestCommands == null)
+                return Flash.ErrorCode.进入Session失败;
+            pg = progress;
+            return Flash.ErrorCode.操作成功;
+        }
+
+        /// <summary>
+        /// Writes an EOL value with WriteDataByIdentifier (2E, the identifier in value.Address,
+        /// then value.Data read as hex digit pairs, an odd count with a leading 0): 操作成功 and
+        /// pg 100 on a positive reply, else 操作失败 and pg 0 (also for Data that is not hex).
+        /// singlePackage: the value in one request (单包写入); the box's ISO 15765-2 segments
+        /// any length, so both forms send one request.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Flash.ErrorCode WriteProjectVariable2EE_Project0x2E(Flash.EolData value, out int pg, bool singlePackage = false)
+        {
+            pg = 0;
+            string hex = (value.Data ?? "").Trim();
+            if (hex.Length % 2 == 1)
+                hex = "0" + hex;
+            byte[] request = new byte[3 + hex.Length / 2];
+            request[0] = 0x2E;
+            request[1] = (byte)(value.Address >> 8);
+            request[2] = (byte)value.Address;
+            for (int i = 0; i < hex.Length / 2; i++)
+            {
+                if (!byte.TryParse(hex.Substring(2 * i, 2), System.Globalization.NumberStyles.HexNumber, null, out request[3 + i]))
+                    return Flash.ErrorCode.操作失败;
+            }
+            if (ls_uds.Exchange(request, out _) != 0)
+                return Flash.ErrorCode.操作失败;
+            pg = 100;
+            return Flash.ErrorCode.操作成功;
+        }
+
+        /// <summary>
+        /// Reads the ECU's identifier 0030 (22 00 30); the box result: 0 when it answers
+        /// positively.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int VPPID30()
+        {
+            return ls_uds.Exchange(new byte[] { 0x22, 0x00, 0x30 }, out _);
+        }
+
+        /// <summary>
+        /// A box result (DiagnosticClient.Exchange) as a ResponseError: 0 gives 成功, 1 发送失败,
+        /// 2 读取失败; a negative response code the enum names (22, 31, 33, 7E, 7F) gives that
+        /// member, any other 安全认证失败.
+        /// </summary>
+        private static UdsTester.ResponseError ToResponseError(int rc)
+        {
+            switch (rc)
+            {
+                case 0:
+                    return ResponseError.成功;
+                case 1:
+                    return ResponseError.发送失败;
+                case 2:
+                    return ResponseError.读取失败;
+            }
+            if (rc >= 0x10 && Enum.IsDefined(typeof(ResponseError), rc))
+                return (ResponseError)rc;
+            return ResponseError.安全认证失败;
+        }
+        #endregion
     }
 }

@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using System.Web;
 using System.Windows.Forms;
 using Eol.Class;
-using Eol.Model.Authority_management;
 
 namespace Eol.Ecu
 {
@@ -27,7 +26,7 @@ namespace Eol.Ecu
         public static byte ls_firdata;
         public static byte ls_baud;
         private static readonly uint[] MASK_FLASH;
-        private Flash pf;
+        private Flash pf = new Flash();
         [DllImport("DLL.dll")]
         public static extern void hmac_sha256(byte[] data, int length, byte[] key, int keylen, byte[] mac_value);
         [DllImport("trya.dll")]
@@ -49,7 +48,7 @@ namespace Eol.Ecu
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public UdsTester.ResponseError EraseMemory()
         {
-            UdsTester.ResponseError eN_result = UdsTester.ResponseError.None;
+            UdsTester.ResponseError eN_result = UdsTester.ResponseError.成功;
 
             return eN_result;
         }
@@ -58,7 +57,7 @@ namespace Eol.Ecu
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public UdsTester.ResponseError CheckSumCode()
         {
-            UdsTester.ResponseError eN_result = UdsTester.ResponseError.None;
+            UdsTester.ResponseError eN_result = UdsTester.ResponseError.成功;
 
             return eN_result;
         }
@@ -146,12 +145,12 @@ namespace Eol.Ecu
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Eol.Class.Flash.ErrorCode WriteFlashAppRCU_Flash(string FileName, ref Int32 per, DiagnosticClient uds, EcuDiagnostics uds2, ref Flash.ErrorCode ecode, bool flag_oilair)
         {
-            return Flash.ErrorCode.Successful;
+            return Flash.ErrorCode.操作成功;
         }
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Eol.Class.Flash.ErrorCode WriteEnergyMCU_File(string FileName, ref Int32 per, DiagnosticClient uds, EcuDiagnostics uds2, ref Flash.ErrorCode ecode, bool flag_oilair)
         {
-            return Flash.ErrorCode.Successful;
+            return Flash.ErrorCode.操作成功;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,6 +1,4 @@
 using Eol.Class;
-using Eol.Class.Up_CAN;
-using Eol.Common;
 using System;
 using System.Data;
 using System.Runtime.CompilerServices;
@@ -51,12 +49,12 @@ namespace Eol.Flashing
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Class.UdsTester.ResponseError EraseMemory()
         {
-            return null;
+            return default;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Class.UdsTester.ResponseError CheckSumCode()
         {
-            return null;
+            return default;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void YNG20GCUZCTesterOnline(ref uint UsbFlag, ref uint EcuFlag)

@@ -1,9 +1,5 @@
 using Eol.Class;
-using Eol.Class.UDSAnalysis;
-using Eol.DBEntity;
-using Eol.UCLogHandle;
 using Ft_xx2_dll;
-using MaskText;
 using System;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
@@ -41,15 +37,15 @@ namespace Eol.GALMEMEX_G20
 
         public UdsTester.ResponseError EraseMemory()
         {
-            // A null ResponseError is returned here, so callers that treat null as success see the
-            // erase step as passed without any request reaching the device.
-            return null;
+            // The default ResponseError (读取失败) is returned here without any request reaching
+            // the device.
+            return default;
         }
 
         public UdsTester.ResponseError CheckSumCode()
         {
-            // Like EraseMemory, this returns null without contacting the device.
-            return null;
+            // Like EraseMemory, this returns the default without contacting the device.
+            return default;
         }
 
     }

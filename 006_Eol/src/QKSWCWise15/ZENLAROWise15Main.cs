@@ -10,10 +10,6 @@ using MdiTabStrip;
 using Eol.QKSW2009;
 using System.Threading;
 using System.Runtime.InteropServices;
-using Eol.Class.Win32;
-using Eol.XmlR;
-using Eol.CMInfoRead;
-using Eol.ZipDotNet;
 using Eol.Communication;
 using System.Diagnostics;
 using LZ77CompressDLL;
@@ -411,9 +407,9 @@ namespace Eol.QKSWCWise15
         /// <returns></returns>
         public static UdsTester.ResponseError VelmeFen13CReadSecurityAccess(byte AccMode)
         {
-            // Always returns ReadFail, so any caller that still routes to this method fails the
+            // Always returns 读取失败, so any caller that still routes to this method fails the
             // unlock.
-            return UdsTester.ResponseError.ReadFail;
+            return UdsTester.ResponseError.读取失败;
         }
         #endregion
 
@@ -427,10 +423,10 @@ namespace Eol.QKSWCWise15
         /// <returns></returns>
         public static Flash.ErrorCode VelmeFen13C_Write(DiagnosticClient uds, UdsTester uds3, ref Flash.EolData[] Value, ref int pg)
         {
-            Flash.ErrorCode ret = Flash.ErrorCode.WriteValueFail;
+            Flash.ErrorCode ret = Flash.ErrorCode.操作失败;
 
             // Exactly one EolData entry is accepted. An array of any other length returns
-            // WriteValueFail without sending anything to the ECU.
+            // 操作失败 without sending anything to the ECU.
             if (Value.Length == 1)
             {
                 #region//有些ECU误识别13E功能寻址 进入编程模式
@@ -716,7 +712,7 @@ namespace Eol.QKSWCWise15
         /// <returns></returns>
         public static Flash.ErrorCode VelmeFen13E_Write(DiagnosticClient uds, UdsTester uds3, ref Flash.EolData[] Value, ref int pg)
         {
-            Flash.ErrorCode ret = Flash.ErrorCode.WriteValueFail;
+            Flash.ErrorCode ret = Flash.ErrorCode.操作失败;
 
             if (Value.Length == 1)
             {
@@ -861,7 +857,7 @@ namespace Eol.QKSWCWise15
             // Sub-function 0x01 requests the seed and 0x02 below sends the key. The key step runs
             // only if this request returns OK.
             UdsTester.ResponseError ret = Uds3Service.SecurityAccess0x27New(0x01, mydata, out len, false);
-            if (UdsTester.ResponseError.OK == ret)
+            if (UdsTester.ResponseError.成功 == ret)
             {
                 MainFun.traceLog.Debug(String.Format("下发：{0}", Common.ByteToStr(mydata)));
                 byte[] key = new byte[16];
@@ -903,7 +899,7 @@ namespace Eol.QKSWCWise15
         /// <returns></returns>
         public static Flash.ErrorCode VelmeFen13G_Write131(DiagnosticClient uds, UdsTester uds3, ref Flash.EolData[] Value, ref int pg)
         {
-            Flash.ErrorCode ret = Flash.ErrorCode.WriteValueFail;
+            Flash.ErrorCode ret = Flash.ErrorCode.操作失败;
 
             if (Value.Length == 1)
             {
@@ -934,7 +930,7 @@ namespace Eol.QKSWCWise15
         /// <returns></returns>
         public static Flash.ErrorCode VelmeFen13G_Write(DiagnosticClient uds, UdsTester uds3, ref Flash.EolData[] Value, ref int pg)
         {
-            Flash.ErrorCode ret = Flash.ErrorCode.WriteValueFail;
+            Flash.ErrorCode ret = Flash.ErrorCode.操作失败;
 
             if (Value.Length == 1)
             {
@@ -969,7 +965,7 @@ namespace Eol.QKSWCWise15
         /// <returns></returns>
         public static Flash.ErrorCode VelmeFen13H_Write(DiagnosticClient uds, UdsTester uds3, ref Flash.EolData[] Value, ref int pg)
         {
-            Flash.ErrorCode ret = Flash.ErrorCode.WriteValueFail;
+            Flash.ErrorCode ret = Flash.ErrorCode.操作失败;
 
             if (Value.Length == 1)
             {
