@@ -10,7 +10,6 @@ using MdiTabStrip;
 using Eol.QKSW2009;
 using System.Threading;
 using System.Runtime.InteropServices;
-using Eol.Communication;
 using System.Diagnostics;
 using LZ77CompressDLL;
 
