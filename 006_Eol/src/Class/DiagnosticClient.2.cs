@@ -856,5 +856,30 @@ namespace Eol.Class
         {
             return 0;
         }
+
+        /// <summary>
+        /// Sends one CAN frame (request) on canId through the station's box (CanBox; the box has one
+        /// channel) and waits up to timeout ms for a frame that begins with the expected bytes:
+        /// 1 when one came, 0 when none did or the box can't be opened.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public uint TestersendData(IntPtr handle, uint channel, int canId, int timeout, byte[] request, byte[] expected)
+        {
+            CALTEZA.Device box = CanBox;
+            if (box == null || !box.TransmitMessage(canId, request.Length, request))
+                return 0;
+            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+            while (clock.ElapsedMilliseconds < timeout)
+            {
+                int n = box.ReceiveMessage(0);
+                for (int k = 0; k < n && k < box.CAN_Message.Length; k++)
+                {
+                    byte[] data = box.CAN_Message[k].data;
+                    if (data != null && data.Length >= expected.Length && System.Linq.Enumerable.SequenceEqual(System.Linq.Enumerable.Take(data, expected.Length), expected))
+                        return 1;
+                }
+            }
+            return 0;
+        }
     }
 }

@@ -10,6 +10,7 @@ namespace Eol.Motor_48V
     public partial class Motor_48V_PFileWrite : Form
     {
         private Motor_48V_Main bty48v;
+        public delegate void Updatadata(Flash.ErrorCode msg);
         public Updatadata updata;
         public UpdatErrinfo uperr;
         /// <summary>
@@ -40,10 +41,10 @@ namespace Eol.Motor_48V
         private int pg;
         /// <summary>
         /// errcode, ErrCode and Ecode are three separate fields of the same enum type, all starting
-        /// at 成功. Their names differ only by case or form, so the field being checked must be
+        /// at 操作成功. Their names differ only by case or form, so the field being checked must be
         /// matched exactly.
         /// </summary>
-        private Flash.ErrorCode errcode = Flash.ErrorCode.成功;
+        private Flash.ErrorCode errcode = Flash.ErrorCode.操作成功;
         private string lscph;
         private string lsreason;
         /// <summary>
@@ -52,8 +53,8 @@ namespace Eol.Motor_48V
         /// </summary>
         private ulong timers = 0;
         private string PFileNames;
-        private Flash.ErrorCode ErrCode = Flash.ErrorCode.成功;
-        private Class.Flash.ErrorCode Ecode = Class.Flash.ErrorCode.成功;
+        private Flash.ErrorCode ErrCode = Flash.ErrorCode.操作成功;
+        private Class.Flash.ErrorCode Ecode = Class.Flash.ErrorCode.操作成功;
         /// <summary>
         /// This allocates only the array. All ten list slots start null, and each one must be
         /// assigned before it is used, or a NullReferenceException is thrown.
@@ -148,17 +149,17 @@ namespace Eol.Motor_48V
 
         public Flash.ErrorCode WriteBCU_Flash(string FileName, ref int per, DiagnosticClient uds, ref Flash.ErrorCode ecode)
         {
-            return Flash.ErrorCode.成功;
+            return Flash.ErrorCode.操作成功;
         }
 
         public Flash.ErrorCode Write_File(byte[] data, ref int per, DiagnosticClient uds, EcuDiagnostics uds2, ref Flash.ErrorCode ecode)
         {
-            return Flash.ErrorCode.成功;
+            return Flash.ErrorCode.操作成功;
         }
 
         public Flash.ErrorCode WriteBCU_File(VCUFileInfo FileName, ref int per, DiagnosticClient uds, ref Flash.ErrorCode ecode)
         {
-            return Flash.ErrorCode.成功;
+            return Flash.ErrorCode.操作成功;
         }
 
         public DiagnosticClient.ResponseError Motor_Check()

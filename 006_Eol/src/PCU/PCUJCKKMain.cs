@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Threading;

@@ -1,10 +1,8 @@
 using Eol;
 using Eol.Class;
 using static Eol.Class.Flash;
-using Eol.Ft_XX2;
 using Eol.PCU;
 using Eol.public_static;
-using SecurityAccessWrapper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -147,7 +145,7 @@ namespace Eol.PCU
         {
         }
 
-        public static PCUMain.ResponseError Ixdalin_SecurityAccess_Dyang(byte AccMode) => null;
+        public static PCUPublicMain.ResponseError Ixdalin_SecurityAccess_Dyang(byte AccMode) => default;
 
         private void downloadSobFile()
         {

@@ -302,15 +302,15 @@ public partial class PCUPFileWirteNew : Form
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static PCUMain.ResponseError Ixdalin_SecurityAccess_Dyang(byte AccMode, DiagnosticClient uds)
+    public static PCUPublicMain.ResponseError Ixdalin_SecurityAccess_Dyang(byte AccMode, DiagnosticClient uds)
     {
-        return null;
+        return default;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static PCUMain.ResponseError Ixdalin_SecurityAccess_619(byte AccMode, DiagnosticClient uds)
+    public static PCUPublicMain.ResponseError Ixdalin_SecurityAccess_619(byte AccMode, DiagnosticClient uds)
     {
-        return null;
+        return default;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -368,18 +368,18 @@ public partial class PCUPFileWirteNew : Form
     /// flag is passed through as a single byte, so only values from 0 to 255 are possible.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static PCUMain.ResponseError PCUEraseMemory(byte flag, DiagnosticClient uds)
+    public static PCUPublicMain.ResponseError PCUEraseMemory(byte flag, DiagnosticClient uds)
     {
-        return null;
+        return default;
     }
 
     /// <summary>
     /// index is one byte, so at most 256 distinct memory regions can be addressed.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public PCUMain.ResponseError CheckMemory(byte index, DiagnosticClient uds)
+    public PCUPublicMain.ResponseError CheckMemory(byte index, DiagnosticClient uds)
     {
-        return null;
+        return default;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

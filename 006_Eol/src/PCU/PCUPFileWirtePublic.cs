@@ -1,9 +1,7 @@
+using Eol.Class;
 using static Eol.Class.Flash;
 using Eol.eol_server;
-using Eol.Language;
-using Eol.Library;
 using Eol.Properties;
-using Eol.Reports;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -21,7 +19,7 @@ namespace Eol.PCU
 		/// </summary>
 		private Service fw = new Service();
 
-		public PCUPFileWirtePublic.UpdatErrinfo uperr;
+		public UpdatErrinfo uperr;
 
 		private Thread downThread = null;
 

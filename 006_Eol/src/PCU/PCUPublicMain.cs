@@ -1,14 +1,10 @@
 using System;
-using System.Data.SQLite;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Eol;
 using Eol.Class;
-using ICSharpCode.SharpZipLib.Zip;
-using AntdUI;
-using Eol.TAP;
 
 namespace Eol.PCU
 {

@@ -7,19 +7,13 @@ using System.Windows.Forms;
 using System.Management;
 using System.Net.Http;
 using System.Runtime.InteropServices;
-using CalveNex.ES274;
-using CalveNex.ES50;
 using System.Web;
-using CalveNex.ES274_Radar;
-using MdiTabStrip;
-using ZHGA.App;
-using CheckVinTool;
 
 namespace Eol.PCU_ECAS
 {
     public partial class PCU_ECASPFileWirteNewAlone : System.Windows.Forms.Form
     {
-        public PCU_ECASPFileWirteNewAlone.UpdatErrinfo uperr;
+        public UpdatErrinfo uperr;
         private byte[] phyLow;
 
         private Eol.eol_server.Service fw;
@@ -457,7 +451,7 @@ namespace Eol.PCU_ECAS
         private TabControl tabControl1;
         private TabPage tabPage1;
         private GroupBox groupBox2;
-        private DataGridView2 dataGridView21;
+        private Eol.Class.DataGridView2 dataGridView21;
         private System.Windows.Forms.Timer timer1;
 
         private void InitializeComponent()

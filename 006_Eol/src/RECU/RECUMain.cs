@@ -1,7 +1,6 @@
 using Eol.Class;
 using Eol.eol_server;
 using Eol.Properties;
-using Eol.Wirte_Software;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

@@ -1,9 +1,7 @@
-using ICSharpCode.SharpZipLib.Zip;
 using Eol.Class;
 using static Eol.Class.Flash;
 using Eol.eol_server;
 using Eol.Properties;
-using Eol.Wirte_Software;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,7 +10,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using Eol.eol_server;   
-using AntdUI;
 
 namespace Eol.RECU
 {
@@ -47,6 +44,7 @@ namespace Eol.RECU
 
         
         
+        public class UpdatErrinfo { }
         public UpdatErrinfo uperr = new UpdatErrinfo();
         /// <summary>
         /// A worker thread must not touch controls directly. Updates from it have to go through
