@@ -859,8 +859,8 @@ namespace Eol.Class
 
         /// <summary>
         /// Sends one CAN frame (request) on canId through the station's box (CanBox; the box has one
-        /// channel) and waits up to timeout ms for a frame that begins with the expected bytes:
-        /// 1 when one came, 0 when none did or the box can't be opened.
+        /// channel) and compares the first frame that comes back within timeout ms with the expected
+        /// bytes: 1 when it begins with them, 0 when it doesn't, none came or the box can't be opened.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public uint TestersendData(IntPtr handle, uint channel, int canId, int timeout, byte[] request, byte[] expected)
@@ -869,16 +869,14 @@ namespace Eol.Class
             if (box == null || !box.TransmitMessage(canId, request.Length, request))
                 return 0;
             System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
-            while (clock.ElapsedMilliseconds < timeout)
+            do
             {
-                int n = box.ReceiveMessage(0);
-                for (int k = 0; k < n && k < box.CAN_Message.Length; k++)
+                if (box.ReceiveMessage(0) > 0)
                 {
-                    byte[] data = box.CAN_Message[k].data;
-                    if (data != null && data.Length >= expected.Length && System.Linq.Enumerable.SequenceEqual(System.Linq.Enumerable.Take(data, expected.Length), expected))
-                        return 1;
+                    byte[] reply = box.CAN_Message[0].data;
+                    return reply != null && reply.Length >= expected.Length && System.Linq.Enumerable.SequenceEqual(System.Linq.Enumerable.Take(reply, expected.Length), expected) ? 1u : 0u;
                 }
-            }
+            } while (clock.ElapsedMilliseconds < timeout);
             return 0;
         }
     }
