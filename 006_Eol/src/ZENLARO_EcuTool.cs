@@ -5,8 +5,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Eol.Class;
 using System.Management;
-using VELVITIA.DAL;
-using SecurityAccessWrapper;
 using System.Xml.Linq;
 using System.Net.Http;
 
@@ -1665,7 +1663,7 @@ namespace Eol
 
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        public DataTable Wise15CGetSingleData(DataTable singlelist, DataTable lsjg, DateTime BeginTime, string SaveFileName, DiagnosticClient uds, UdsTester uds3, string ecu_type, TorleDor.ZhongQiApi zqapi)
+        public DataTable Wise15CGetSingleData(DataTable singlelist, DataTable lsjg, DateTime BeginTime, string SaveFileName, DiagnosticClient uds, UdsTester uds3, string ecu_type, TorleDor.MimeBex zqapi)
         {
             return null;
         }

@@ -43,7 +43,7 @@ namespace Eol.Tests
             for (int at = 0; at < data.Length; at += 16)
             {
                 var rec = new List<byte> { 0x15 };
-                rec.AddRange(BitConverter.GetBytes(address + (uint)at).Reverse());
+                rec.AddRange(Enumerable.Reverse(BitConverter.GetBytes(address + (uint)at)));
                 rec.AddRange(data.Skip(at).Take(16));
                 rec.Add((byte)~rec.Sum(b => b));
                 sb.Append("S3").Append(string.Concat(rec.Select(b => b.ToString("X2")))).Append("\r\n");
@@ -303,7 +303,7 @@ namespace Eol.Tests
             string support = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Support");
             string mot = Path.Combine(support, "WISE15C_EOL_1.mot");
             Directory.CreateDirectory(support);
-            File.WriteAllText(mot, S3(0x00010000, words.SelectMany(w => BitConverter.GetBytes(w).Reverse()).ToArray()) + "S70500000000FA\r\n");
+            File.WriteAllText(mot, S3(0x00010000, words.SelectMany(w => Enumerable.Reverse(BitConverter.GetBytes(w))).ToArray()) + "S70500000000FA\r\n");
             uint key = 0;
             foreach (byte b in new byte[] { 0x11, 0x22, 0x33, 0x44 })
                 key = (key >> 16) ^ words[(key ^ b) & 0xFF];

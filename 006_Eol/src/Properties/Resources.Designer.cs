@@ -47,6 +47,20 @@ namespace Eol.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap _1312122 {
+            get {
+                object obj = ResourceManager.GetObject("_1312122", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap _250110 {
+            get {
+                object obj = ResourceManager.GetObject("_250110", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap Image03x18 {
             get {
                 object obj = ResourceManager.GetObject("_03_18_", resourceCulture);
