@@ -913,6 +913,46 @@ namespace Eol.Class
             }
         }
 
+        /// <summary>
+        /// Link state the tester-online steps pass by reference (IxdalinEBS_UDS).
+        /// </summary>
+        public uint UsbFlag;
+        public uint EcuFlag;
+
+        /// <summary>
+        /// UDS service id of RoutineControl, the first byte of a routine request.
+        /// </summary>
+        public readonly byte SID_RoutineControl = 0x31;
+
+        /// <summary>
+        /// The reply to the last SendMessageSub (positive or 7F negative), null when none came.
+        /// </summary>
+        public byte[] HexArrMsgResq;
+
+        /// <summary>
+        /// Diagnostic request identifier of SendMessageSub: 29-bit physical 18DA, EBS at J1939
+        /// address 0x0B, tester 0xF1.
+        /// </summary>
+        private const int SendMessageSubId = 0x18DA0BF1;
+
+        /// <summary>
+        /// Sends one UDS request through the CAN box and returns the ECU's reply to it (positive or
+        /// negative, as received), also kept in HexArrMsgResq; null when no box or no reply.
+        /// </summary>
+        public byte[] SendMessageSub(byte[] req)
+        {
+            HexArrMsgResq = null;
+            CALTEZA.Device box = CanBox;
+            if (box == null)
+                return null;
+            List<byte> response = new List<byte>();
+            int result = box.TransmitReceive(SendMessageSubId, req, ref response);
+            if (result == 1 || result == 2)
+                return null;
+            HexArrMsgResq = response.ToArray();
+            return HexArrMsgResq;
+        }
+
         public enum ResponseCodeType
         {
             NULL_Response,

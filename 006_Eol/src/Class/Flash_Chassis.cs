@@ -1,6 +1,4 @@
-#if IXDALINEBS // IxdalinEBS/IxdalinEBS_UDS comes with its own issue
 using Eol.IxdalinEBS;
-#endif
 using Eol.MBSP;
 using System.Collections.Generic;
 using System.Data;
@@ -43,12 +41,10 @@ namespace Eol.Class
             return null;
         }
 
-#if IXDALINEBS
         public Flash_Chassis.ErrorCode WriteBOSCHEBSFlash(string filePath, ref int per, DiagnosticClient uds, IxdalinEBS_UDS Boschebsuds, ref Flash_Chassis.ErrorCode ecode, DataTable paramTable = null)
         {
             return default(Flash_Chassis.ErrorCode);
         }
-#endif
 
         private string GetParamValue(DataTable paramTable, string key)
         {
