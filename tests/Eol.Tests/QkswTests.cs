@@ -112,7 +112,7 @@ namespace Eol.Tests
             var session = new Ecu.EcuUdsSession(new DiagnosticClient());
             byte[] seed = Enumerable.Range(1, 12).Select(i => (byte)(i * 17)).ToArray();
             byte[] blind = seed.Concat(new byte[] { 82, 88, 87, 93 }).ToArray();
-            byte[] hash = SHA256.Create().ComputeHash(blind).Reverse().ToArray();
+            byte[] hash = Enumerable.Reverse(SHA256.Create().ComputeHash(blind)).ToArray();
             Assert.Equal(hash.Skip(8).Take(16).ToArray(), session.SecM_ComputeKey(seed, 1));
             // SecurityAccessWrapper stand-in, level 1: blind[i] ^ (0x11 + 7*i).
             Assert.Equal(blind.Select((b, i) => (byte)(b ^ ((0x11 + 7 * i) & 0xFF))).ToArray(), session.getKey(seed));
