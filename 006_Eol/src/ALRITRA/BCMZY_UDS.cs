@@ -29,9 +29,9 @@ namespace Eol.ALRITRA
         /// per and ecode are passed by ref, so the caller sees progress and error state as they
         /// change, even when a failure value is returned.
         /// </summary>
-        public ErrorCode WriteBCM_Flash(string FileName, ref int per, DiagnosticClient uds, UdsTester uds3, ref ErrorCode ecode) => null;
+        public ErrorCode WriteBCM_Flash(string FileName, ref int per, DiagnosticClient uds, UdsTester uds3, ref ErrorCode ecode) => default;
 
-        public ErrorCode WriteBCM_File(string[] ls_line, ref int per, DiagnosticClient uds, UdsTester uds3, ref ErrorCode ecode) => null;
+        public ErrorCode WriteBCM_File(string[] ls_line, ref int per, DiagnosticClient uds, UdsTester uds3, ref ErrorCode ecode) => default;
 
         #endregion
 
@@ -58,9 +58,9 @@ namespace Eol.ALRITRA
 
         public int ReadDataByIdentifier(byte[] IDs, ref byte[] bss, int Sleep, DiagnosticClient uds) => 0;
 
-        public ErrorCode WriteBCMDL_Flash(string FileName, ref int per, DiagnosticClient uds, UdsTester uds3, ref ErrorCode ecode) => null;
+        public ErrorCode WriteBCMDL_Flash(string FileName, ref int per, DiagnosticClient uds, UdsTester uds3, ref ErrorCode ecode) => default;
 
-        public ErrorCode WriteBCMDL_File(VCUFileInfo FileName, ref int per, DiagnosticClient uds, UdsTester uds3, ref ErrorCode ecode) => null;
+        public ErrorCode WriteBCMDL_File(VCUFileInfo FileName, ref int per, DiagnosticClient uds, UdsTester uds3, ref ErrorCode ecode) => default;
 
         public DiagnosticClient.ResponseError BCMDL_EraseMemory(byte[] StartAddress, byte[] AddressLen, DiagnosticClient uds) => null;
 

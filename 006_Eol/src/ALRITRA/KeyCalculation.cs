@@ -13,6 +13,13 @@ namespace Eol.ALRITRA
         public byte   securityLevel;
     }
 
+    /// <summary>
+    /// What KeyCalculation.Run hands back for one seed.
+    /// </summary>
+    public sealed class KeyResult
+    {
+    }
+
     public static class KeyCalculation
     {
         /// <summary>

@@ -1980,5 +1980,30 @@ namespace Eol.Class
         public void AOLIANACTesterOnlineSub(ref int UsbFlag, ref int EcuFlag, byte dex, byte firdata, byte baud, ref byte manufactory)
         {
         }
+
+        #region Tester named by the form that owns it (DCU70/SCRActiveTest)
+        public string TesterName;
+        /// <summary>
+        /// True while a test holds the link open; StopThread ends the link's traffic, Dispose lets
+        /// the client go.
+        /// </summary>
+        public bool isopen;
+
+        public UdsTester(string name)
+        {
+            TesterName = name;
+        }
+
+        public void StopThread()
+        {
+            isopen = false;
+        }
+
+        public void Dispose()
+        {
+            StopThread();
+            ls_uds = null;
+        }
+        #endregion
     }
 }

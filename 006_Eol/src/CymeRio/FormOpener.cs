@@ -1,10 +1,7 @@
 using System.Windows.Forms;
-using Config;
 using Ft_xx2_dll;
 using Eol.Properties;
-using Eol.Screen;
 using Eol.Class;
-using Eol.EOL;
 
 namespace Eol.CymeRio
 {

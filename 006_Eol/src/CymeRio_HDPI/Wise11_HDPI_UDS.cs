@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Runtime.CompilerServices;
 using Eol.Class;
-using Eol.Screen;
 
 namespace Eol.CymeRio_HDPI
 {

@@ -28,7 +28,7 @@ namespace Eol.GalvoZo {
         }
 
         public DiagnosticClient.ResponseError WISE11_NCheckSumEOLWriteE6(DiagnosticClient uds) {
-            return 0;
+            return null;
         }
 
         public int RoutineControlLoginWrite11_N(DiagnosticClient uds) {
@@ -36,11 +36,11 @@ namespace Eol.GalvoZo {
         }
 
         public DiagnosticClient.ResponseError SecurityAccessWise11_N(byte AccMode, DiagnosticClient uds) {
-            return 0;
+            return null;
         }
 
         public DiagnosticClient.ResponseError SecurityAccessWise11_N_2(byte AccMode, DiagnosticClient uds) {
-            return 0;
+            return null;
         }
     }
 }

@@ -85,8 +85,8 @@ namespace Eol.GalvoZo {
         /// <param name="ReturnByte">返回的Byte数</param>
         /// <returns></returns>
         public DiagnosticClient.ResponseError VelmeFenRequestDownload(byte[] StartAddress, byte[] Size, ref byte[] ReturnByte) {
-            // ReturnByte is left as passed, and the result is always the zero error code.
-            return 0;
+            // ReturnByte is left as passed, and the result is always null.
+            return null;
         }
 
         /// <summary>
@@ -95,8 +95,8 @@ namespace Eol.GalvoZo {
         /// <param name="data">数据包</param>
         /// <returns></returns>
         public DiagnosticClient.ResponseError TransferData(byte[] data) {
-            // Returns the zero error code for any data, including null or empty packets.
-            return 0;
+            // Returns null for any data, including null or empty packets.
+            return null;
         }
     }
 }

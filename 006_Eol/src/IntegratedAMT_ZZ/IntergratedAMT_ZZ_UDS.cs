@@ -110,11 +110,11 @@ namespace Eol.IntegratedAMT_ZZ
         }
 
         /// <summary>
-        /// Always returns null, and neither per nor ecode is changed.
+        /// Always returns default(ErrorCode), and neither per nor ecode is changed.
         /// </summary>
         public Eol.Class.Flash.ErrorCode Write_IntegratedAMT(string[] PFileName, ref int per, DiagnosticClient uds, ref Eol.Class.Flash.ErrorCode ecode, int FlashType, byte manufactory)
         {
-            return null;
+            return default;
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Eol.IntegratedAMT_ZZ
 
         public Eol.Class.Flash.ErrorCode Write_IntegratedAMT_YK(string[] PFileName, ref int per, DiagnosticClient uds, ref Eol.Class.Flash.ErrorCode ecode, int FlashType, byte manufactory)
         {
-            return null;
+            return default;
         }
 
         /// <summary>

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CanDevice;
-using ECANAPI;
 using Ft_xx2_dll;
 using Eol.Class;
 

@@ -1,16 +1,11 @@
 using Eol.Class;
 using Eol.eol_server1;
-using Eol.Ini;
-using Eol.file;
 using Eol.MD1Demo;
-using Eol.Secure;
-using Eol.WUDS;
 using Eol.QUANETOR;
 using Ft_xx2_dll;
 using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using ZhongQiApi;
 
 namespace Eol.QUANETOR{
 public class WPNG15FlashWrite{

@@ -1,12 +1,9 @@
 using Eol.Class;
-using Eol.Log;
-using LL_UART3;
 using Microsoft.VisualBasic;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ZhongQiApi;
 
 namespace EndOfLine.Mvcu;
 

@@ -92,12 +92,12 @@ namespace Eol.SYVOVEL.DCM
         public Flash.ErrorCode WriteZBCU_Flash(string FileName, ref int per, ref Flash.ErrorCode ecode)
         {
 
-            return null;
+            return default;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Flash.ErrorCode WriteCDZBCU_File(string FileName, ref int per, UDSBase uds, ref Flash.ErrorCode ecode)
         {
-            return null;
+            return default;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int ReadDataByID(byte[] ids, ref byte[] Data, int Sleep)
