@@ -20,6 +20,7 @@ namespace Eol.Tests
         [InlineData("CommRail", "CommRailECU_Config", typeof(CommRail.CommRailECU_Config))]
         [InlineData("DCU70", "SCRActiveTest", typeof(DCU70.SCRActiveTest))]
         [InlineData("ECAS", "ECASParawrite", typeof(ECAS.ECASParawrite))]
+        [InlineData("KNORREBS", "KNORREBSPFileWrite", typeof(KNORREBS.KNORREBSPFileWrite))]
         [InlineData("LANNOTIX", "LANNOTIX_TroubleCode", typeof(LANNOTIX.LANNOTIX_TroubleCode))]
         [InlineData("PEPS", "PEPS_Trouble", typeof(PEPS.PEPS_Trouble))]
         public void ToolsMenu_OpensFormAsMdiChild(string folder, string form, System.Type type)

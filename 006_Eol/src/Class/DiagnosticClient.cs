@@ -1006,5 +1006,18 @@ namespace Eol.Class
                 return responseErrorString;
             }
         }
+
+        /// <summary>
+        /// Closes the station's USB CAN box; the next use of CanBox opens it again.
+        /// </summary>
+        public void usb_close()
+        {
+            lock (canBoxLock)
+            {
+                if (canBox != null)
+                    canBox.ClosePort();
+                canBox = null;
+            }
+        }
     }
 }

@@ -1,11 +1,5 @@
 using CheckVIN;
 using Eol.Class;
-using Eol.KNORREBS_D2_D3;
-using Eol.KorweService;
-using Eol.ZXApi.TYJ;
-using Eol.ZXApi.XPT;
-using Eol.ZXApi.XPT.JAC;
-using HHBCM_UDS;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -141,6 +135,8 @@ namespace Eol.KNORREBS
 				}
 			}
 		}
+
+		public delegate void Updatadata(KNORREBSPFileWrite.ErrorCode msg);
 
 		public Updatadata updata;
 
@@ -291,7 +287,7 @@ namespace Eol.KNORREBS
 		/// returns. The returned ErrorCode is a separate value from ecode.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public KNORREBSPFileWrite.ErrorCode WriteKNORRABSFlash(string[] ls_line, ref int per, DiagnosticClient uds, KNORREBS_UDS udsebs, ref KNORREBSPFileWrite.ErrorCode ecode)
+		public KNORREBSPFileWrite.ErrorCode WriteKNORRABSFlash(string[] ls_line, ref int per, DiagnosticClient uds, IxdalinEBS.IxdalinEBS_UDS udsebs, ref KNORREBSPFileWrite.ErrorCode ecode)
 		{
 			return default(KNORREBSPFileWrite.ErrorCode);
 		}
