@@ -1008,6 +1008,19 @@ namespace Eol.Class
         }
 
         /// <summary>
+        /// Closes the station's USB CAN box; the next use of CanBox opens it again.
+        /// </summary>
+        public void usb_close()
+        {
+            lock (canBoxLock)
+            {
+                if (canBox != null)
+                    canBox.ClosePort();
+                canBox = null;
+            }
+        }
+
+        /// <summary>
         /// The identifier the requests of the members below go out on (the station's box sends every
         /// frame on its one identifier, so it only matters on other adapters).
         /// </summary>
@@ -1074,11 +1087,7 @@ namespace Eol.Class
         /// </summary>
         public void Close_ECU(int channel)
         {
-            lock (canBoxLock)
-            {
-                if (canBox != null)
-                    canBox.ClosePort();
-            }
+            usb_close();
         }
 
         /// <summary>

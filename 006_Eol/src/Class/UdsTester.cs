@@ -1981,6 +1981,31 @@ namespace Eol.Class
         {
         }
 
+        #region Tester named by the form that owns it (DCU70/SCRActiveTest)
+        public string TesterName;
+        /// <summary>
+        /// True while a test holds the link open; StopThread ends the link's traffic, Dispose lets
+        /// the client go.
+        /// </summary>
+        public bool isopen;
+
+        public UdsTester(string name)
+        {
+            TesterName = name;
+        }
+
+        public void StopThread()
+        {
+            isopen = false;
+        }
+
+        public void Dispose()
+        {
+            StopThread();
+            ls_uds = null;
+        }
+        #endregion
+
         #region WISE15 EOL
         /// <summary>
         /// What the tester knows of the ECU it talks to: its type (0x0C for 13C, 0x0E for 13E...)
