@@ -349,7 +349,7 @@ namespace Eol.Help
                 int count = GetByte(txtc, 1);
                 // 转换记录类型
                 // 发现八位记录文件
-                int type = GetByte(txtc, 3);
+                int type = GetByte(txtc, 7);
 
                 UInt32 address;
                 int i, val;
@@ -359,7 +359,7 @@ namespace Eol.Help
                     case 0x00:
                         // 有效地址进行合并
                         // 扩展地址为 32 位，高 32 位清 0 并加上当前 16 位地址：
-                        address = upperAddress | (UInt32)GetWord(txtc, 5);
+                        address = upperAddress | (UInt32)GetWord(txtc, 3);
                         // This chooses between two address layouts depending on whether
                         // targetStartAddr lies below User_C1_GetStartAddr.usedAddress.
                         if (targetStartAddr < User_C1_GetStartAddr.usedAddress)
@@ -369,7 +369,7 @@ namespace Eol.Help
                             {
                                 for (i = 9, val = 0; val < count; i += 2, val++)
                                 {
-                                    address = upperAddress | (UInt32)GetWord(txtc, 5);
+                                    address = upperAddress | (UInt32)GetWord(txtc, 3) + (uint)val;
                                     // 此处确保 key:address 写入，避免 addressDataMap[address] 时出现找不到key的错误。
                                     if (addressDataMap.ContainsKey(address) == false)
                                     {
@@ -390,7 +390,7 @@ namespace Eol.Help
                                     // Subtraction binds tighter than |, so 0x48 is taken off the
                                     // 16-bit record address before the upper part is ORed in.
                                     // Example: upper 0x10000 and word 0x0448 give 0x10400.
-                                    address = upperAddress | (UInt32)GetWord(txtc, 5) - 0X48;
+                                    address = upperAddress | (UInt32)GetWord(txtc, 3) - 0X48 + (uint)val;
                                     if (addressDataMap.ContainsKey(address) == false)
                                     {
                                         addressDataMap[address] = 0;
@@ -405,7 +405,7 @@ namespace Eol.Help
                             {
                                 for (i = 9, val = 0; val < count; i += 2, val++)
                                 {
-                                    address = upperAddress | (UInt32)GetWord(txtc, 5) - 0X48;
+                                    address = upperAddress | (UInt32)GetWord(txtc, 3) - 0X48 + (uint)val;
                                     if (addressDataMap.ContainsKey(address) == false)
                                     {
                                         addressDataMap[address] = 0;
@@ -428,7 +428,7 @@ namespace Eol.Help
                                         addressDataMap[address] = 0;
                                     }
 
-                                    address = upperAddress | (UInt32)GetWord(txtc, 5) - 0X48;
+                                    address = upperAddress | (UInt32)GetWord(txtc, 3) - 0X48 + (uint)val;
                                     // 逐字节加入
                                     addressDataMap[address] = (byte)GetByte(txtc, i);
                                 }
@@ -445,7 +445,7 @@ namespace Eol.Help
                                         addressDataMap[address] = 0;
                                     }
 
-                                    address = upperAddress | (UInt32)GetWord(txtc, 5);
+                                    address = upperAddress | (UInt32)GetWord(txtc, 3) + (uint)val;
                                     // 逐字节加入
                                     addressDataMap[address] = (byte)GetByte(txtc, i);
                                 }
@@ -461,9 +461,9 @@ namespace Eol.Help
                         for (i = 0; i < count * 2; i++)
                         {
                             // << 是左移符，左移4位实现地址对齐。这与我们计算有效地址一致。
-                            upperAddress = (upperAddress << 4) + (UInt32)GetByte(txtc, 9 + i);
+                            upperAddress = (upperAddress << 4) + Convert.ToUInt32(txtc.Substring(9 + i, 1), 16);
                         }
-                        //左移16位是为了让扩展地址成为高16位，与GetWord(recLine, 5)得到的低16位正好组成32位地址，
+                        //左移16位是为了让扩展地址成为高16位，与GetWord(recLine, 3)得到的低16位正好组成32位地址，
                         //这样就能把“256 KB内的偏移地址”与“完整的32位起始地址”拼到一起，确保你整段代码可以正确定位HEX文件里的数据。
                         //确保这16位被保留，upperAddress始终不为0
                         // 扩展地址对齐行地址4位
@@ -687,20 +687,20 @@ namespace Eol.Help
                 // 2 字节数长度 => count
                 int count = GetByte(codec, 1);
                 // 类型 => type
-                int type = GetByte(codec, 3);
+                int type = GetByte(codec, 7);
 
                 switch (type)
                 {
                     // 数据记录 => 0x00
                     case 0x00:
                         // 先只取 16 位
-                        UInt32 currentAddress = (UInt32)(upperAddress | GetWord(codec, 5));
+                        UInt32 currentAddress = (UInt32)(upperAddress | GetWord(codec, 3));
 
                         // 逐字节解析成实际地址 & 值，填入 addressDataMap
                         // 从字符串中下标 9 开始提取
                         for (int i = 9, j = 0; j < count; i += 2, j++)
                         {
-                            // upperAddress是x2，合并后就是8位地址。GetWord(recLine, 5)获得的8+8位是计算后所得。
+                            // upperAddress是x2，合并后就是8位地址。GetWord(recLine, 3)获得的8+8位是计算后所得。
                             // 合并有效的 32 bits
                             UInt32 byteAddress = currentAddress + (uint)j;
                             if (addressDataMap.ContainsKey(byteAddress) == false)
@@ -719,7 +719,7 @@ namespace Eol.Help
                         for (int i = 0; i < 4; i++)
                         {
                             // 每次左移 4 位然后加上新字符
-                            upperAddress = (upperAddress << 4) + (UInt32)GetByte(codec, 9 + i);
+                            upperAddress = (upperAddress << 4) + Convert.ToUInt32(codec.Substring(9 + i, 1), 16);
                         }
                         // 左移 16 位，得到 32 位地址的前半部分
                         upperAddress = upperAddress << 16;
@@ -801,10 +801,24 @@ namespace Eol.Help
                 // 16进制值
                 // byte => 0xXX，再除于2即为结果
                 // byte可以转char直接显示对应的ASCII，也可换成整数；如果是F，那就是37
-                asciiChars[i * MAX_RETURN_COUNT] = (char)(modifiedBytes[i] / 2);
+                asciiChars[i / 2] = (char)(modifiedBytes[i] / 2);
             }
 
-            return new string(asciiChars);
+            return new string(asciiChars, 0, byteCount / 2);
+        }
+
+        public string CategoryId { get; set; }
+
+        /// <summary>The byte written as two hex characters at charIndex of a HEX record line.</summary>
+        private int GetByte(string line, int charIndex)
+        {
+            return Convert.ToInt32(line.Substring(charIndex, 2), 16);
+        }
+
+        /// <summary>The 16-bit word written as four hex characters at charIndex of a HEX record line.</summary>
+        private int GetWord(string line, int charIndex)
+        {
+            return Convert.ToInt32(line.Substring(charIndex, 4), 16);
         }
     }
 }
