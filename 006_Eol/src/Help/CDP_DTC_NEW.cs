@@ -4,12 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using ECU.Properties;
-using Eol.Ixdalin;
-using Eol.Ixdalin_E6;
 using Eol.Class;
-using Eol.PowerDown;
-using ICSharpCode.SharpZipLib.Checksums;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -351,9 +346,9 @@ public partial class CDP_DTC_NEW : Form
 	/// </summary>
 	static CDP_DTC_NEW()
 	{
+		uds = new DiagnosticClient();
 		uds2 = new EcuDiagnostics(uds);
 		uds3 = new UdsTester(uds);
-		uds = new DiagnosticClient();
 		OpenEcuForm = "";
 	}
 }

@@ -5,9 +5,12 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
+using Eol.Class;
 
 namespace Eol.Help
 {
+    public delegate void ScrollValueChangedEventHandler(object sender, string value);
+
     /// <summary>
     /// Window that loads the fault-code table of the first configured control unit into a read-only
     /// grid and rebuilds it when the grid reports a language change.
@@ -15,7 +18,6 @@ namespace Eol.Help
     public class CDP_Start : Form
     {
         public event ScrollValueChangedEventHandler ScrollValueChanged;
-        public delegate void ScrollValueChangedEventHandler(object sender, string value);
         private DtcReadForm cdp;
         DataTable ls_datasuorce;
         int flag = 0;

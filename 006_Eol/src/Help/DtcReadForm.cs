@@ -12,26 +12,15 @@ using System.Threading;
 using System.Web;
 using System.Web.Services.Description;
 using System.Windows.Forms;
-using AntdUI;
 using Eol;
-using Eol.Ixdalin;
-using Eol.Ixdalin_E5;
-using Eol.Ixdalin_E6;
 using Eol.Class;
-using Eol.Common;
 using Eol.eol_server;
 using Eol.eol_server1;
-using Eol.interfaces;
-using Eol.Mib;
-using Eol.xml;
 using Ft_xx2_dll;
 using MdiTabStrip;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PdfiumViewer;
-using Spire.Pdf;
-using ZhongQiApi;
-using static Eol.Class.APVoltageHelper;
 using Application = System.Windows.Forms.Application;
 using Button = System.Windows.Forms.Button;
 using ComboBox = System.Windows.Forms.ComboBox;
@@ -170,7 +159,7 @@ namespace Eol.Help
 
         private IxdalinE6Main boschmain6;
 
-        public static KNORREBS.KNORREBS_UDS ebsuds;
+        public static IxdalinEBS.IxdalinEBS_UDS ebsuds;
 
         public static ECAS4PLUS.ECAS4PLUS_UDS ecas4uds;
 
@@ -338,13 +327,32 @@ namespace Eol.Help
             OpenEcuForm = "";
             // Takes the same shared client as uds2 and uds3, so requests from these wrappers go
             // through one client instance.
-            ebsuds = new KNORREBS.KNORREBS_UDS(uds);
+            ebsuds = new IxdalinEBS.IxdalinEBS_UDS(uds);
             ecas4uds = new ECAS4PLUS.ECAS4PLUS_UDS(uds);
         }
 
         public DtcReadForm()
         {
         }
+
+        /// <summary>
+        /// The CDP JSON file named by path, read into Construction_received_all; name is the window's title.
+        /// </summary>
+        public DtcReadForm(string fileName, string path) : this()
+        {
+            Text = fileName;
+            Construction_received_all = new CdpFile { json = JToken.Parse(System.IO.File.ReadAllText(path)) };
+        }
+
+        /// <summary>
+        /// A CDP file as read: its JSON content.
+        /// </summary>
+        public class CdpFile
+        {
+            public JToken json;
+        }
+
+        public CdpFile Construction_received_all;
 
         private void DtcReadForm_Load(object sender, EventArgs e)
         {

@@ -10,6 +10,10 @@ using System.Diagnostics;
 /// </summary>
 namespace Eol.Help
 {
+    public delegate void MessageHandler(string message);
+
+    public delegate void GreetingDelegate(string name);
+
     public partial class Testdelegate : Form
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -86,6 +86,44 @@ namespace Eol.QiTa
         {
         }
 
+        /// <summary>
+        /// Constructor for a new order when no order numbers are given (the record manager's add and
+        /// double-click; an edited record comes through OutEditRecord).
+        /// </summary>
+        public RepairOrderForm() : this(new List<string>())
+        {
+        }
+
+        /// <summary>
+        /// True once the form has built its result (ResultData), i.e. the order was saved.
+        /// </summary>
+        public bool IsSaved
+        {
+            get { return ResultData != null; }
+        }
+
+        /// <summary>
+        /// Takes a record of the record manager (ORDER_NO, VIN, CREATE_TIME, EndDate, BEFORE_CVN,
+        /// BEFORE_CALID, AFTER_CVN, AFTER_CALID, IS_UPLOADED) as the order to edit.
+        /// </summary>
+        public void OutEditRecord(object record)
+        {
+            dynamic r = record;
+            _editData = new RepairData
+            {
+                RepairOrderNo = r.ORDER_NO,
+                VIN = r.VIN,
+                CreateTime = r.CREATE_TIME,
+                CompleteTime = r.EndDate,
+                CVN_Before = r.BEFORE_CVN,
+                CALID_Before = r.BEFORE_CALID,
+                CVN_After = r.AFTER_CVN,
+                CALID_After = r.AFTER_CALID,
+                IsUploaded = r.IS_UPLOADED != "0"
+            };
+            _mode = FormMode.Edit;
+        }
+
         private void RepairOrderForm_Load(object sender, EventArgs e)
         {
         }
