@@ -2815,6 +2815,10 @@ namespace Eol.Class
 
             //2022
             维修模式失败=72,
+
+            // SProject (CANFlashPFile): a P file lacking a field; a software file missing after its download
+            PFileError,
+            APIFailed,
         }
          /// <summary>
         /// EOL读取的结构体

@@ -1,11 +1,8 @@
 using Eol.Class;
 using static Eol.Class.Flash;
-using Eol.CSharpToPython;
 using Eol.Sqlite;
-using Eol.SysData;
 using Eol.Tool;
 using Ft_xx2_dll;
-using MaskText;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -128,14 +125,14 @@ namespace Eol.SProject
                     Filetransformation.Restore_S19(file);
                 }
             }
-            if (err == ErrorCode.Scuuess)
+            if (err == ErrorCode.操作成功)
             {
                 CurrAddress = "";
                 return;
             }
         }
 
-        ErrorCode ec = ErrorCode.Bad;
+        ErrorCode ec = ErrorCode.操作失败;
 
         /// <summary>
         /// WriteDcu_USB runs directly on the UI thread here. Everything it queues with BeginInvoke
@@ -223,7 +220,7 @@ namespace Eol.SProject
                 // callee's parameter order has to match this.
                 ErrorCode kFlash = q7test.k_P5c76_FlashBF7L(pzh, by5, by4, by3, by2, by1, by, xlh, vin, bb);//刷写
                 ec = kFlash;
-                if (kFlash == ErrorCode.Scuuess)
+                if (kFlash == ErrorCode.操作成功)
                 {
                     Run.Writelog_Info("参数配置成功!");
 
@@ -238,7 +235,7 @@ namespace Eol.SProject
                     switch (kFlash)
                     {
 
-                        case ErrorCode.Scuuess:
+                        case ErrorCode.操作成功:
                             Run.Writelog_Info("刷写成功");
                             this.WriteProgressBar.Value = 100;
                             this.WriteProgressBar.Refresh();
@@ -264,7 +261,7 @@ namespace Eol.SProject
                             // GetResult sets ec through its out parameter. Success or failure here
                             // decides whether updatesuccess is cleared.
                             uperr = fts.GetResult(out ec);//写文件进行校验
-                            if (ec == ErrorCode.Scuuess)
+                            if (ec == ErrorCode.操作成功)
                             {
                                 Run.Writelog_Info("刷写完成！");
                                 pcodefind.Hex2Char(updata);
@@ -292,23 +289,23 @@ namespace Eol.SProject
                             }
 
                             break;
-                        // PFileError, NetDCUFileError and NotFindHex only log or show text. They
+                        // PFileError, 文件不存在或者网络错误 and 文件不存在 only log or show text. They
                         // leave updatesuccess and ec untouched, apart from ec holding the update
                         // result.
                         case ErrorCode.PFileError:
                             Run.Writelog_Info("P文件未下载遗失字段\r\n");
                             break;
-                        case ErrorCode.NetDCUFileError:
+                        case ErrorCode.文件不存在或者网络错误:
                             Run.Writelog_Info("下载服务器上刷写程序失败，删除下载链接库\r\n");
                             break;
-                        case ErrorCode.NotFindHex://没找到Hex文件
+                        case ErrorCode.文件不存在://没找到Hex文件
                             Run.DwLog.WriteLog1("没有找到符合此型号的Hex文件");
                             this.BeginInvoke(new Action(() =>
                             {
                                 WriteProgressLabel.Text = "没有找到符合此型号的Hex文件";
                             }));
                             break;
-                        case ErrorCode.HexCheckError:
+                        case ErrorCode.校验码错误:
                             Run.Writelog_Info("Hex文件校验失败");
                             this.BeginInvoke(new Action(() =>
                             {
@@ -320,7 +317,7 @@ namespace Eol.SProject
                         // Any code not listed above counts as a failed update, marks updatesuccess
                         // false and shows a communication error.
                         default:
-                            ec = ErrorCode.Bad;
+                            ec = ErrorCode.操作失败;
                             Eol.Run.updatesuccess = false;
                             update.Texts = update.Texts + "\r\n" + "软件更新失败！";
                             update.Color = Color.Red;
@@ -423,7 +420,7 @@ namespace Eol.SProject
                     Run_DSProject2 q7test = new Run_DSProject2();
                     ErrorCode kFlash = q7test.k_P5c76_FlashBF7L(pzh, by5, by4, by3, by2, by1, by, xlh, vin, bb);//刷写
                     ec = kFlash;
-                    if (kFlash == ErrorCode.Scuuess)
+                    if (kFlash == ErrorCode.操作成功)
                     {
                         Run.Writelog_Info("参数配置成功!");
                         this.BeginInvoke(new Action(() =>
@@ -445,7 +442,7 @@ namespace Eol.SProject
                         }
                         switch (kFlash)
                         {
-                            case ErrorCode.Scuuess:
+                            case ErrorCode.操作成功:
                                 lb_WriteTag.Text = " lb_WriteTag.Text " + "12";
                                 Run.Writelog_Info("刷写成功");
                                 WriteProgressBar.Value = 100;
@@ -468,7 +465,7 @@ namespace Eol.SProject
                                 FlashConsistencyAsync fts = new FlashConsistencyAsync(Eol.Run.MesStationName, null);
                                 uperr = fts.GetResult(out ec);//写文件进行校验
                                 lb_WriteTag.Text = " lb_WriteTag.Text " + "14";
-                                if (ec == ErrorCode.Scuuess)
+                                if (ec == ErrorCode.操作成功)
                                 {
                                     Run.Writelog_Info("刷写完成！");
                                     this.BeginInvoke(new Action(() =>
@@ -498,17 +495,17 @@ namespace Eol.SProject
                             case ErrorCode.PFileError:
                                 Run.Writelog_Info("P文件未下载遗失字段\r\n");
                                 break;
-                            case ErrorCode.NetDCUFileError:
+                            case ErrorCode.文件不存在或者网络错误:
                                 Run.Writelog_Info("下载服务器上刷写程序失败，删除下载链接库\r\n");
                                 break;
-                            case ErrorCode.NotFindHex://没找到Hex文件
+                            case ErrorCode.文件不存在://没找到Hex文件
                                 Run.DwLog.WriteLog1("没有找到符合此型号的Hex文件");
                                 this.BeginInvoke(new Action(() =>
                                 {
                                     WriteProgressLabel.Text = "没有找到符合此型号的Hex文件";
                                 }));
                                 break;
-                            case ErrorCode.HexCheckError:
+                            case ErrorCode.校验码错误:
                                 Run.Writelog_Info("Hex文件校验失败");
                                 this.BeginInvoke(new Action(() =>
                                 {
@@ -518,7 +515,7 @@ namespace Eol.SProject
                                 P_code p_code = new P_code();
                                 break;
                             default:
-                                ec = ErrorCode.Bad;
+                                ec = ErrorCode.操作失败;
                                 Eol.Run.updatesuccess = false;
                                 update.Texts = update.Texts + "\r\n" + "软件更新失败！";
                                 update.Color = Color.Red;
@@ -571,7 +568,7 @@ namespace Eol.SProject
             CurrDateTime = DateTime.Now;//刷写开始时间
 
             this.tabControl1.SelectedTab = this.tabPage1;
-            string url = "http://pfile-cloud.example:3000/api/v1/P_Files";
+            string url = Eol.Properties.Settings.Default.PFileCloudUrl + "/api/v1/P_Files";
 
             if (string.IsNullOrWhiteSpace(url))
             {
@@ -814,7 +811,7 @@ namespace Eol.SProject
                     {
                         // Success sets the global flags that later stations read, and remembers
                         // the chosen P file number.
-                        case ErrorCode.Scuuess:
+                        case ErrorCode.操作成功:
                             Run.writerSatae = MyDataFile;
                             Run.writerStatetime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             Run.updatesuccess = true;
@@ -825,7 +822,7 @@ namespace Eol.SProject
                         case ErrorCode.PFileError:
                             Run.Writelog_Info("P文件未下载遗失字段\r\n");
                             break;
-                        case ErrorCode.NetDCUFileError:
+                        case ErrorCode.文件不存在或者网络错误:
                             Run.Writelog_Info("下载服务器上刷写程序失败，删除下载链接库\r\n");
                             break;
                         // Any other result means the P file was not usable. The .S19 files are
@@ -1017,7 +1014,7 @@ namespace Eol.SProject
                 return;
 
             string presult_P;
-            string url_P = "http://pfile-cloud.example:3000/api/v1/Security/SecurityKeyQuery";
+            string url_P = Eol.Properties.Settings.Default.PFileCloudUrl + "/api/v1/Security/SecurityKeyQuery";
             presult_P = PostData(url_P, "");
 
             if (string.IsNullOrWhiteSpace(presult_P))
@@ -1327,7 +1324,7 @@ namespace Eol.SProject
             this.button2.TabIndex = 3;
             this.button2.Text = "查询";
             this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.button2.Click += new System.EventHandler(this.button3_Click);
             // 
             // panel2
             // 

@@ -6,14 +6,8 @@ using System.Windows.Forms;
 using Eol.Class;
 using static Eol.Class.Flash;
 using Eol.SProject;
-using Eol2009.Class;
-using TpFlsh;
-using XPPanel;
-using Eol.DateComp;
-using Eol2009_ALL.Properties;
 using System.Net.Http;
 using Newtonsoft.Json;
-using CefSharp;
 
 namespace Eol.SProject
 {
@@ -44,7 +38,7 @@ namespace Eol.SProject
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Label lb_times;
         private System.Windows.Forms.Button cancle;
-        private Eol.SProject.DataGridView2 dataGridView21;
+        private Eol.Class.DataGridView2 dataGridView21;
         private System.Windows.Forms.Button bt_write;
         private System.Windows.Forms.Label lb_WriteTag;
         private System.Windows.Forms.Label label1;
@@ -189,7 +183,7 @@ namespace Eol.SProject
             this.lb_WriteTag = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.WriteProgressLabel = new System.Windows.Forms.Label();
-            this.dataGridView21 = new Eol.SProject.DataGridView2();
+            this.dataGridView21 = new Eol.Class.DataGridView2();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView21)).BeginInit();
             this.SuspendLayout();
             // 
