@@ -2819,6 +2819,10 @@ namespace Eol.Class
             /// The P-file is written and the unit must be reset by hand (the YNG20 GCU-ZC writer).
             /// </summary>
             BGAacspEND = 73,
+
+            // SProject (CANFlashPFile): a P file lacking a field; a software file missing after its download
+            PFileError,
+            APIFailed,
         }
          /// <summary>
         /// EOL读取的结构体
