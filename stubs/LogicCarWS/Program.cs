@@ -1,7 +1,7 @@
 // Stand-in for the plant's MES web service LogicCarWS (SOAP 1.1, namespace http://tempuri.org/), which
 // hands out the VIN for a key (PullMesVin). The EHPS P-file tool (Eol.MIVITOR) calls it.
 // Data file: one "key = VIN" per line, '#' starts a comment; read again on every request.
-// Start: mono MesService.exe <data file> [port]  (port 18084 by default, 127.0.0.1 only).
+// Start: mono LogicCarWS.exe <data file> [port]  (port 18084 by default, 127.0.0.1 only).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,7 +11,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.Linq;
 
-namespace MesService
+namespace LogicCarWS
 {
     internal static class Program
     {
@@ -22,7 +22,7 @@ namespace MesService
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: MesService.exe <data file> [port]");
+                Console.Error.WriteLine("usage: LogicCarWS.exe <data file> [port]");
                 return 2;
             }
             int port = args.Length > 1 ? int.Parse(args[1]) : 18084;
