@@ -37,9 +37,9 @@ namespace Eol.Tests
                     Assert.Contains("收到: 68-FD-FC-23-00", log.Text);
                     Assert.Contains("停止四通阀: FD 02 FC23", log.Text);
                 }
-                // The sender listens until the bus stays silent for one 5 s receive; let that end so
-                // it takes no frame meant for a later test.
-                Thread.Sleep(6000);
+                // The sender sends FD 02 after its current 5 s receive and then listens 5 s more; let
+                // that end so it takes no frame meant for a later test.
+                Thread.Sleep(11000);
             }
             finally
             {
