@@ -11,7 +11,7 @@
 #include <string.h>
 #include "ecu.h"
 
-enum { FT_OK = 0, FT_INVALID_HANDLE = 1, FT_DEVICE_NOT_FOUND = 2, FT_INVALID_PARAMETER = 6 };
+enum { FT_OK = 0, FT_INVALID_HANDLE = 1, FT_DEVICE_NOT_FOUND = 2, FT_INVALID_PARAMETER = 6, FT_INVALID_BAUD_RATE = 7 };
 
 typedef struct {
     ecu *e;
@@ -20,6 +20,8 @@ typedef struct {
     uint8_t index;
     uint8_t pending[64];
     int npending;
+    uint32_t baud, read_timeout, write_timeout;
+    uint8_t word_length, stop_bits, parity;
 } box;
 
 int FT_Open(int device, void **handle)
@@ -92,5 +94,80 @@ int FT_Read(void *handle, uint8_t *buf, int count, int *read)
     }
     if (read)
         *read = n;
+    return FT_OK;
+}
+
+/* The box is the one FTDI device here: serial number "FT000001", description "USB CAN box".
+ * Flags as D2XX: FT_LIST_NUMBER_ONLY puts the count in *arg1; FT_LIST_BY_INDEX with
+ * FT_OPEN_BY_SERIAL_NUMBER/DESCRIPTION copies device (intptr_t)arg1's text into arg2;
+ * FT_LIST_ALL with either copies each device's text into the buffers of the array arg1 and the
+ * count into *arg2. Anything else: FT_INVALID_PARAMETER. */
+#define FT_LIST_NUMBER_ONLY 0x80000000u
+#define FT_LIST_BY_INDEX 0x40000000u
+#define FT_LIST_ALL 0x20000000u
+#define FT_OPEN_BY_SERIAL_NUMBER 1u
+#define FT_OPEN_BY_DESCRIPTION 2u
+
+int FT_ListDevices(void *arg1, void *arg2, uint32_t flags)
+{
+    const char *text = (flags & FT_OPEN_BY_DESCRIPTION) ? "USB CAN box" : "FT000001";
+    int by = (flags & (FT_OPEN_BY_SERIAL_NUMBER | FT_OPEN_BY_DESCRIPTION)) != 0;
+    if (flags == FT_LIST_NUMBER_ONLY) {
+        if (!arg1)
+            return FT_INVALID_PARAMETER;
+        *(uint32_t *)arg1 = 1;
+        return FT_OK;
+    }
+    if ((flags & FT_LIST_BY_INDEX) && by) {
+        if (!arg2)
+            return FT_INVALID_PARAMETER;
+        if ((intptr_t)arg1 != 0)
+            return FT_DEVICE_NOT_FOUND;
+        strcpy((char *)arg2, text);
+        return FT_OK;
+    }
+    if ((flags & FT_LIST_ALL) && by) {
+        char **buffers = (char **)arg1;
+        if (!buffers || !arg2 || !buffers[0])
+            return FT_INVALID_PARAMETER;
+        strcpy(buffers[0], text);
+        *(uint32_t *)arg2 = 1;
+        return FT_OK;
+    }
+    return FT_INVALID_PARAMETER;
+}
+
+int FT_SetBaudRate(void *handle, uint32_t baud)
+{
+    box *b = valid(handle);
+    if (!b)
+        return FT_INVALID_HANDLE;
+    if (baud == 0)
+        return FT_INVALID_BAUD_RATE;
+    b->baud = baud;
+    return FT_OK;
+}
+
+/* word length 7 or 8; stop bits 0 (one) or 2 (two); parity 0 none .. 4 space */
+int FT_SetDataCharacteristics(void *handle, uint8_t word_length, uint8_t stop_bits, uint8_t parity)
+{
+    box *b = valid(handle);
+    if (!b)
+        return FT_INVALID_HANDLE;
+    if ((word_length != 7 && word_length != 8) || (stop_bits != 0 && stop_bits != 2) || parity > 4)
+        return FT_INVALID_PARAMETER;
+    b->word_length = word_length;
+    b->stop_bits = stop_bits;
+    b->parity = parity;
+    return FT_OK;
+}
+
+int FT_SetTimeouts(void *handle, uint32_t read_timeout, uint32_t write_timeout)
+{
+    box *b = valid(handle);
+    if (!b)
+        return FT_INVALID_HANDLE;
+    b->read_timeout = read_timeout;
+    b->write_timeout = write_timeout;
     return FT_OK;
 }

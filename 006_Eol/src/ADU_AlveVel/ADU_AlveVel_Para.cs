@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
-using ZhongQiApi;
 namespace Eol.ADU_AlveVel
 {
     public partial class ADU_AlveVel_Para : Form

@@ -37,7 +37,7 @@ namespace Eol.BBM
         /// </summary>
         public string MyDBPath { get; set; }
 
-        private ErrorCode ec = ErrorCode.OK;
+        private ErrorCode ec = ErrorCode.操作成功;
         public UpdatErrinfo uperr;
 
         private System.ComponentModel.IContainer components = null;
@@ -97,6 +97,28 @@ namespace Eol.BBM
             // abort it.
             this.m_WriteDcu = new Thread(new System.Threading.ThreadStart(this.WriteDcu_Steps));
             this.m_WriteDcu.Start();
+        }
+
+        /// <summary>
+        /// The write thread: flashes the chosen P file (MyDataFile) through Flash.WriteBBM_WDH,
+        /// shows its progress, result and time, reports the result through updata and closes the
+        /// dialog through closed2.
+        /// </summary>
+        private void WriteDcu_Steps()
+        {
+            PFileNames = MyDataFile;
+            ErrorCode ecode = ErrorCode.操作成功;
+            ec = new Flash().WriteBBM_WDH(ref per, PFileNames, new DiagnosticClient(), ref ecode);
+            UciBbm.message = ec.ToString();
+            this.Invoke((MethodInvoker)delegate
+            {
+                WriteProgressBar.Value = Math.Max(WriteProgressBar.Minimum, Math.Min(WriteProgressBar.Maximum, per));
+                WriteProgressLabel.Text = per + "%";
+                lb_state.Text = ec.ToString();
+                lb_times.Text = (DateTime.Now - this.CurrDateTime).TotalSeconds.ToString("0.0") + " s";
+            });
+            updata?.Invoke(ec);
+            this.BeginInvoke((MethodInvoker)delegate { closed2(ec); });
         }
 
         private void CANFlashData_Load(object sender, EventArgs e)

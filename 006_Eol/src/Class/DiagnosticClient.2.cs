@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -856,5 +857,83 @@ namespace Eol.Class
         {
             return 0;
         }
+
+        /// <summary>The client's CAN channel (the shared canchannel).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int GetChannelID()
+        {
+            return canchannel;
+        }
+
+        /// <summary>A gateway configuration index that, when not 0, replaces the computed one.</summary>
+        public int GatewayGlc38342;
+
+        /// <summary>The unit's identity from its two identification bytes (first byte high).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public uint GetVINSub(byte high, byte low, ref byte manufactory)
+        {
+            return (uint)((high << 8) | low);
+        }
+
+        #region LIN/CAN box (ALIANAC, WELVOVIK module): stand-in
+        // Stands in for the members of the station's LIN/CAN USB box, which can't be had here. Requests
+        // (send_str, hex bytes) go to the ECU through the station's CAN box (CanBox); the box's link
+        // to the ECU is one state: up after the ECU is started or powered, down after a reset or a
+        // disconnect.
+        public string send_str;
+        public byte[] readevt = new byte[128];
+        public BoxProtection ProtectPart = new BoxProtection();
+        public static int UsbChannel;
+        public static bool ECUSET;
+        public static int WELVOVIKMoule;
+        public int BusChannel;
+        private static bool boxConnected;
+        private static bool ecuLinkUp;
+
+        public class BoxProtection
+        {
+            /// <summary>The box's dongle number.</summary>
+            public byte[] bUSBDNumber = new byte[16];
+        }
+
+        private bool SendStr()
+        {
+            string hex = (send_str ?? "").Replace(" ", "");
+            byte[] request = new byte[hex.Length / 2];
+            for (int i = 0; i < request.Length; i++)
+                request[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+            List<byte> reply = new List<byte>();
+            int code = CanBoxRequest(request, reply);
+            Array.Clear(readevt, 0, readevt.Length);
+            reply.CopyTo(0, readevt, 0, Math.Min(reply.Count, readevt.Length));
+            return code == 0;
+        }
+
+        /// <summary>Puts send_str in the box's mailbox: true when the box is there.</summary>
+        public bool Send_WELVOVIKMail() => CanBox != null && !string.IsNullOrWhiteSpace(send_str);
+        public bool CheckAOLIANANSWER(int channel, byte code, int timeout) => CanBox != null;
+        /// <summary>Sends send_str; true on a positive reply, which readevt then holds.</summary>
+        public bool HaveData0x27(int timeout, byte kind, byte index, int channel) => SendStr();
+        public bool SendCmdWithResponseAndResult(int cmd, int channel, byte sub, int timeout) => SendStr();
+        public void ALIANAC_LINCONNECT() => boxConnected = CanBox != null;
+        /// <summary>Settings the stand-in box has no use for.</summary>
+        public void ALIANAC_ECU_OPEN() { }
+        public void ALIANAC_LINSET(int usb, int mode) { }
+        public void Combin_CAN_BUS(int bus) { }
+        public void ALIANAC_BUS_RESET(int channel) => ecuLinkUp = false;
+        public bool ALIANAC_ECU_START(int bus, int mode) => ecuLinkUp = boxConnected;
+        public bool ALIANAC_LIN_WRITE(int channel) => ecuLinkUp;
+        public void ALIANAC_LINSETZERO(int channel) => ecuLinkUp = false;
+        public void LINF_Disconnect(int module) => ecuLinkUp = false;
+        /// <summary>0x01 once the link to the ECU is released, 0x00 while it is up.</summary>
+        public int ViVid(int usb) => ecuLinkUp ? 0x00 : 0x01;
+        /// <summary>Powers the ECU up through the box: 0x01 done, 0x00 no box.</summary>
+        public int cmd_usb_4(int usb, int mode, ushort power, int on, int timeout)
+        {
+            boxConnected = CanBox != null;
+            ecuLinkUp = boxConnected;
+            return boxConnected ? 0x01 : 0x00;
+        }
+        #endregion
     }
 }

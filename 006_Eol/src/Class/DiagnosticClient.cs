@@ -966,5 +966,144 @@ namespace Eol.Class
                 return responseErrorString;
             }
         }
+
+        /// <summary>
+        /// Sends request through CanBox (physical request identifier 18DA00F1); reply gets the ECU's
+        /// answer. Returns TransmitReceive's code: 0 positive, the NRC on 7F, 1 send failure (or no
+        /// box), 2 no reply.
+        /// </summary>
+        internal static int CanBoxRequest(byte[] request, List<byte> reply)
+        {
+            reply.Clear();
+            CALTEZA.Device box = CanBox;
+            if (box == null || request == null || request.Length == 0)
+                return 1;
+            lock (canBoxLock)
+                return box.TransmitReceive(0x18DA00F1, request, ref reply);
+        }
+
+        /// <summary>
+        /// Closes the station's CAN box; the next use of CanBox opens it again.
+        /// </summary>
+        public void closeCan()
+        {
+            lock (canBoxLock)
+            {
+                canBox?.ClosePort();
+                canBox = null;
+            }
+        }
+
+        public enum SID : byte
+        {
+            SessionControl = 0x10,
+            SecurityAccess = 0x27,
+            RoutineControl = 0x31,
+        }
+
+        /// <summary>The out targets of the request/response calls below.</summary>
+        public byte[] suoresponse;
+        public byte[] ddderesponse;
+        public byte[] defaultresponse;
+
+        /// <summary>
+        /// Exchanges of SendRequest, oldest first: the exchange code (as CanBoxRequest) and the
+        /// reply as WaitResponse/Readresult hand it on (two length bytes, big-endian, then the UDS
+        /// reply). One queue, as there is one bus.
+        /// </summary>
+        private static readonly Queue<KeyValuePair<int, byte[]>> answers = new Queue<KeyValuePair<int, byte[]>>();
+
+        public void SendRequest(SID sid, byte[] data)
+        {
+            byte[] request = new byte[data.Length + 1];
+            request[0] = (byte)sid;
+            data.CopyTo(request, 1);
+            List<byte> reply = new List<byte>();
+            int code = CanBoxRequest(request, reply);
+            reply.InsertRange(0, new byte[] { (byte)(reply.Count >> 8), (byte)reply.Count });
+            lock (answers)
+                answers.Enqueue(new KeyValuePair<int, byte[]>(code, code == 1 || code == 2 ? null : reply.ToArray()));
+        }
+
+        /// <summary>
+        /// The answer to the oldest request sent: OK positive, Negative on 7F, Error when it could
+        /// not be sent, NoReply when none came (or nothing was sent).
+        /// </summary>
+        public ResponseError WaitResponse(SID sid, out byte[] response, int timeout)
+        {
+            switch (Readresult(out response, timeout))
+            {
+                case 1: return ResponseError.OK;
+                case 2: return ResponseError.Error;
+                case 4: return ResponseError.Negative;
+                default: return ResponseError.NoReply;
+            }
+        }
+
+        /// <summary>The oldest answer: 1 positive, 2 not sent, 3 no reply (response null), 4 NRC.</summary>
+        public int Readresult(out byte[] response, int timeout)
+        {
+            KeyValuePair<int, byte[]> answer;
+            lock (answers)
+                answer = answers.Count > 0 ? answers.Dequeue() : new KeyValuePair<int, byte[]>(2, null);
+            response = answer.Value;
+            return answer.Key == 0 ? 1 : answer.Key == 1 ? 2 : answer.Key == 2 ? 3 : 4;
+        }
+
+        public T[] ArrayAdd<T>(T[] a, T[] b)
+        {
+            T[] all = new T[a.Length + b.Length];
+            a.CopyTo(all, 0);
+            b.CopyTo(all, a.Length);
+            return all;
+        }
+
+        /// <summary>
+        /// The AEB/LDW camera's seed/key. Its algorithm is not in the repository; this is a plain
+        /// rule of its own: four key bytes, key[i] = seed[i % n] XOR (0xA5 + i).
+        /// </summary>
+        public void SeedToKey(byte[] seed, ref List<byte> key)
+        {
+            key.Clear();
+            for (int i = 0; i < 4 && seed.Length > 0; i++)
+                key.Add((byte)(seed[i % seed.Length] ^ (0xA5 + i)));
+        }
+
+        /// <summary>The INI file at path, or null when there is none.</summary>
+        public Eol.Configutil.INIClass ReadINIFile(string path)
+        {
+            return File.Exists(path) ? new Eol.Configutil.INIClass(path) : null;
+        }
+
+        public static class Tools
+        {
+            /// <summary>The text's characters as bytes (ASCII).</summary>
+            public static byte[] StringToByteArray(string text)
+            {
+                return Encoding.ASCII.GetBytes(text ?? "");
+            }
+        }
+
+        /// <summary>Where the station keeps its configuration libraries (ends with a separator).</summary>
+        public StationPaths tyield = new StationPaths();
+
+        public class StationPaths
+        {
+            public string ConfigDll_Path = Application.StartupPath + "\\";
+        }
+
+        /// <summary>The operator's tip line; each tip goes to the main log.</summary>
+        public TipPanel Ucp = new TipPanel();
+
+        /// <summary>Set when a link step failed and the operator must reconnect before testing.</summary>
+        public bool Approval2;
+
+        public class TipPanel
+        {
+            public void RefreshTipData(string tip)
+            {
+                new LogBll().insertlog("Ucp", "tip", tip);
+            }
+        }
     }
 }

@@ -2815,6 +2815,10 @@ namespace Eol.Class
 
             //2022
             维修模式失败=72,
+            TerminateByForce = 73,
+            lowvoltageerr = 74,
+            peakvoltageerr = 75,
+            ChangeModeErr = 76,
         }
          /// <summary>
         /// EOL读取的结构体
@@ -2885,5 +2889,79 @@ namespace Eol.Class
         }
 
         #endregion
+
+        /// <summary>
+        /// Sets the station supply (volts) and its low limit. The station's power supply has no
+        /// interface in this program, so the request goes to the main log.
+        /// </summary>
+        public void setvoltage(double voltage, double lowLimit)
+        {
+            new LogBll().insertlog("Flash", "setvoltage", voltage + " V / " + lowLimit + " V");
+        }
+
+        /// <summary>One region of a flash build script (an INI section with a regionAddress key).</summary>
+        public class IniInfo
+        {
+            public string regionAddress;
+        }
+
+        /// <summary>Data bytes of a HEX file and their sum.</summary>
+        public class ParsingResult
+        {
+            public uint Count;
+            public uint CheckSum;
+        }
+
+        /// <summary>
+        /// The regions of the build scripts (*.ini) in path\Flash: one IniInfo per section that
+        /// has a regionAddress key, in file and section order.
+        /// </summary>
+        public System.Collections.IList GetFlashIniInfoList(string path)
+        {
+            List<IniInfo> list = new List<IniInfo>();
+            string dir = path + "\\Flash";
+            if (!Directory.Exists(dir))
+                return list;
+            string[] files = Directory.GetFiles(dir, "*.ini");
+            Array.Sort(files, StringComparer.Ordinal);
+            foreach (string file in files)
+                foreach (string raw in File.ReadAllLines(file))
+                {
+                    string line = raw.Trim();
+                    int eq = line.IndexOf('=');
+                    if (eq > 0 && line.Substring(0, eq).Trim().Equals("regionAddress", StringComparison.OrdinalIgnoreCase))
+                        list.Add(new IniInfo { regionAddress = line.Substring(eq + 1).Trim() });
+                }
+            return list;
+        }
+
+        /// <summary>Counts and sums the data bytes of the Intel HEX file's data records.</summary>
+        public ParsingResult GetPareCodeCountCheckSum(string file)
+        {
+            ParsingResult result = new ParsingResult();
+            foreach (string raw in File.ReadAllLines(file))
+            {
+                string line = raw.Trim();
+                if (line.Length < 11 || line[0] != ':' || line.Substring(7, 2) != "00")
+                    continue;
+                int n = Convert.ToInt32(line.Substring(1, 2), 16);
+                for (int i = 0; i < n; i++)
+                    result.CheckSum += Convert.ToByte(line.Substring(9 + 2 * i, 2), 16);
+                result.Count += (uint)n;
+            }
+            return result;
+        }
+
+        /// <summary>The file as given when it exists, else the file of that name in path\Flash.</summary>
+        public string GetHevCutFilePath(string file, string path)
+        {
+            return File.Exists(file) ? file : path + "\\Flash\\" + Path.GetFileName(file);
+        }
+
+        /// <summary>The answer to the oldest request sent through a DiagnosticClient (one bus).</summary>
+        public DiagnosticClient.ResponseError WaitResoponse(DiagnosticClient.SID sid, out byte[] response, int timeout)
+        {
+            return new DiagnosticClient().WaitResponse(sid, out response, timeout);
+        }
     }
 }

@@ -1,7 +1,5 @@
 using Eol.Class;
 using Eol.Class.FrameWork;
-using Eol.EOL_TX;
-using Eol.Ext;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,6 +14,8 @@ namespace Eol.ECASRL;
 
 public partial class ECASRLPFileWirte : Form
 {
+    public delegate void Updatadata(Control c, string text);
+
     public Updatadata updata;
 
     public UpdatErrinfo uperr;
@@ -131,7 +131,7 @@ public partial class ECASRLPFileWirte : Form
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void btll1_Click(object sender, EventArgs e)
     {
-        tb_pfiles.Text = Class.File.AddFileReturnFilePath();
+        tb_pfiles.Text = Class.FrameWork.File.AddFileReturnFilePath();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

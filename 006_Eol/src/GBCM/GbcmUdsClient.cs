@@ -385,7 +385,7 @@ namespace Eol.GBCM
 
 		public static bool Zreadpvalve;
 
-		private EcuTool ecuTool;
+		private GbcmEcuTool ecuTool = new GbcmEcuTool();
 
 		public static byte manufactory;
 

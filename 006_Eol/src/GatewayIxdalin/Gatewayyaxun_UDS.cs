@@ -435,7 +435,7 @@ namespace Eol.GatewayIxdalin
             key = SeedToKey(key);
 
             var reSeed = Int32ToByte((int)key);
-            // The key must yield four bytes in reSeed, because indices 0..3 are sent after the
+            // reSeed holds the key most significant byte first; its four bytes follow the
             // sub-function.
             if (!UDSApi.UDSTransmit(configIndex, (uint)UDSPhysicalStyle.UDS_API_PHYSICAL,
                     new byte[] { (byte)UDSIndex.UDS_SECURITY, ((byte)((byte)AccMode + 1)), reSeed[0], reSeed[1], reSeed[2], reSeed[3] },
@@ -468,7 +468,7 @@ namespace Eol.GatewayIxdalin
         #region 重组-改
         public static byte[] Int32ToByte(int u)
         {
-            return new byte[0];
+            return new byte[] { (byte)(u >> 24), (byte)(u >> 16), (byte)(u >> 8), (byte)u };
         }
 
         public byte[] CopyArray(byte[] SourcArray, byte[] TagerArray, uint SourceStartIndex, uint TagerStartIndex)

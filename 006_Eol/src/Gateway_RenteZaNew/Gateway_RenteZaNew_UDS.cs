@@ -4,14 +4,11 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Eol.ELVORA;
-using Blf.ReMap;
 using System.Resources;
 using EolBase;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Engines;
 using Org.BouncyCastle.Crypto.Parameters;
-using CalveNex.App.ht; // 添加GZIPStream命名空间
-using ComPDUTest;
 using System.Diagnostics;
 namespace Eol.Gateway_RenteZaNew
 {
@@ -171,7 +168,7 @@ namespace Eol.Gateway_RenteZaNew
                         }
                         else
                         {
-                            UsbFlag = (uint)ra.Next(0x7fffff00, UInt16.MaxValue);
+                            UsbFlag = (uint)ra.Next(0xff00, UInt16.MaxValue);
                         }
                         // There are at most four handshake attempts of up to 2000 ms each. The
                         // first answered one ends the loop, so sendrev after the loop reflects
@@ -438,7 +435,7 @@ namespace Eol.Gateway_RenteZaNew
                             // others use the UInt16 bound.
                             if (EolWinForm.NewFormText1 != "DCBCML3" && EolWinForm.NewFormText1 != "DCP20/22BAT" && EolWinForm.NewFormText1 != "DCP352HV")
                             {
-                                UsbFlag = (uint)ra.Next(0x7fffff00, UInt16.MaxValue);
+                                UsbFlag = (uint)ra.Next(0xff00, UInt16.MaxValue);
                             }
                             else
                             {

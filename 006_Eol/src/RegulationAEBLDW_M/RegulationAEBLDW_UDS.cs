@@ -166,8 +166,8 @@ namespace Eol.RegulationAEBLDW_M
             DiagnosticClient.ResponseError d = add_uds.WaitResponse(DiagnosticClient.SID.SessionControl, out ds, 4000);
             if (d == DiagnosticClient.ResponseError.Error)
             {
-                ecode = Eol.Class.Flash.ErrorCode.ErrorSessionControl;
-                return Eol.Class.Flash.ErrorCode.ErrorSessionControl;
+                ecode = Eol.Class.Flash.ErrorCode.进入Session失败;
+                return Eol.Class.Flash.ErrorCode.进入Session失败;
             }
 
             Eol.Class.Flash.ParsingResult ppp;
@@ -216,8 +216,8 @@ namespace Eol.RegulationAEBLDW_M
                 Thread.Sleep(20);
                 if (rm == DiagnosticClient.ResponseError.Negative)
                 {
-                    ecode = Eol.Class.Flash.ErrorCode.ErrorRoutineControl;
-                    return Eol.Class.Flash.ErrorCode.ErrorRoutineControl;
+                    ecode = Eol.Class.Flash.ErrorCode.Routine失败;
+                    return Eol.Class.Flash.ErrorCode.Routine失败;
                 }
                 else if (rm == DiagnosticClient.ResponseError.OK)
                 {
@@ -229,8 +229,8 @@ namespace Eol.RegulationAEBLDW_M
                     DiagnosticClient.ResponseError err = flash.WaitResoponse(DiagnosticClient.SID.SessionControl, out ds, 5000);
                     if (err != DiagnosticClient.ResponseError.OK)
                     {
-                        ecode = Eol.Class.Flash.ErrorCode.ErrorWriteMemoryTransfer;  //待定
-                        return Eol.Class.Flash.ErrorCode.ErrorWriteMemoryTransfer;
+                        ecode = Eol.Class.Flash.ErrorCode.数据传输失败;  //待定
+                        return Eol.Class.Flash.ErrorCode.数据传输失败;
                     }
                     Resultflag = 1;
                     break;
@@ -238,12 +238,12 @@ namespace Eol.RegulationAEBLDW_M
             }
             if (Resultflag == 0)
             {
-                ecode = Eol.Class.Flash.ErrorCode.ErrorWriteMemoryTransfer;  //待定
-                return Eol.Class.Flash.ErrorCode.ErrorWriteMemoryTransfer;
+                ecode = Eol.Class.Flash.ErrorCode.数据传输失败;  //待定
+                return Eol.Class.Flash.ErrorCode.数据传输失败;
             }
 
 
-            return Eol.Class.Flash.ErrorCode.OK;
+            return Eol.Class.Flash.ErrorCode.操作成功;
         }
 
         private static byte[] ConvertStringToAsciiBytes(string str)

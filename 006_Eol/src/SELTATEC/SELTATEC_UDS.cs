@@ -1,5 +1,4 @@
 using Eol.Class;
-using Eol.Model;
 using ICSharpCode.SharpZipLib.Core;
 using Newtonsoft.Json;
 using System;
@@ -9,7 +8,6 @@ using System.IO;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
-using static Eol.Web.Aspx.Authenticate;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace Eol.SELTATEC
@@ -36,6 +34,7 @@ namespace Eol.SELTATEC
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SELTATEC_UDS(DiagnosticClient uds)
         {
+            add_uds = uds;
             // Open returns the device handle that every later call uses, so it has to run before
             // the channel and init calls below.
             hDevice = GS8K_05B_API.Open();//第一步，先打开设备，并使用返回值作为后续的操作的句柄
@@ -44,9 +43,7 @@ namespace Eol.SELTATEC
             // retry result is not checked, so a second failure carries on with the invalid handle.
             if (hDevice == INVALID_HANDLE_VALUE)//返回-无效句柄
             {
-                // add_uds is the static field, and nothing in this constructor assigns it from the
-                // uds parameter. closeCan therefore depends on add_uds having been set somewhere
-                // before this instance is created.
+                // add_uds is the static field, set above from the uds parameter.
                 add_uds.closeCan();
                 hDevice = GS8K_05B_API.Open();//第一步，先打开设备，并使用返回值作为后续的操作的句柄
             }

@@ -1,0 +1,59 @@
+// Stand-in for the vendor CAN box library GS8K_05B_API (a USB box of four CAN channels), which can't
+// be had here: the calls SELTATEC makes, on a box that is always plugged in. Handles are small
+// numbers; -1 is the invalid handle. Open hands out a device handle, pFile_Write/pFile_Read a write
+// or read handle for channel 0..3 of an open device, Write_Init readies the channel of a write
+// handle (1 done, 0 not: unknown handle).
+using System;
+using System.Collections.Generic;
+
+public static class GS8K_05B_API
+{
+    const int Channels = 4;
+    static readonly object gate = new object();
+    static readonly HashSet<long> devices = new HashSet<long>();
+    // write or read handle -> (device, channel)
+    static readonly Dictionary<long, KeyValuePair<long, uint>> channels = new Dictionary<long, KeyValuePair<long, uint>>();
+    static readonly HashSet<long> ready = new HashSet<long>();
+    static long next = 0x100;
+
+    static readonly IntPtr Invalid = new IntPtr(-1);
+
+    public static IntPtr Open()
+    {
+        lock (gate)
+        {
+            long h = next++;
+            devices.Add(h);
+            return new IntPtr(h);
+        }
+    }
+
+    public static IntPtr pFile_Write(IntPtr device, uint channel) => Channel(device, channel);
+
+    public static IntPtr pFile_Read(IntPtr device, uint channel) => Channel(device, channel);
+
+    static IntPtr Channel(IntPtr device, uint channel)
+    {
+        lock (gate)
+        {
+            if (!devices.Contains(device.ToInt64()) || channel >= Channels)
+                return Invalid;
+            long h = next++;
+            channels[h] = new KeyValuePair<long, uint>(device.ToInt64(), channel);
+            return new IntPtr(h);
+        }
+    }
+
+    /// <summary>Readies the channel of the write handle; channel gets its index.</summary>
+    public static int Write_Init(IntPtr write, ref uint channel)
+    {
+        lock (gate)
+        {
+            if (!channels.TryGetValue(write.ToInt64(), out var ch))
+                return 0;
+            channel = ch.Value;
+            ready.Add(write.ToInt64());
+            return 1;
+        }
+    }
+}
