@@ -858,6 +858,29 @@ namespace Eol.Class
             return 0;
         }
 
+        /// <summary>
+        /// Sends one CAN frame (request) on canId through the station's box (CanBox; the box has one
+        /// channel) and compares the first frame that comes back within timeout ms with the expected
+        /// bytes: 1 when it begins with them, 0 when it doesn't, none came or the box can't be opened.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public uint TestersendData(IntPtr handle, uint channel, int canId, int timeout, byte[] request, byte[] expected)
+        {
+            CALTEZA.Device box = CanBox;
+            if (box == null || !box.TransmitMessage(canId, request.Length, request))
+                return 0;
+            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+            do
+            {
+                if (box.ReceiveMessage(0) > 0)
+                {
+                    byte[] reply = box.CAN_Message[0].data;
+                    return reply != null && reply.Length >= expected.Length && System.Linq.Enumerable.SequenceEqual(System.Linq.Enumerable.Take(reply, expected.Length), expected) ? 1u : 0u;
+                }
+            } while (clock.ElapsedMilliseconds < timeout);
+            return 0;
+        }
+
         /// <summary>The client's CAN channel (the shared canchannel).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetChannelID()
