@@ -1008,6 +1008,19 @@ namespace Eol.Class
         }
 
         /// <summary>
+        /// Closes the station's USB CAN box; the next use of CanBox opens it again.
+        /// </summary>
+        public void usb_close()
+        {
+            lock (canBoxLock)
+            {
+                if (canBox != null)
+                    canBox.ClosePort();
+                canBox = null;
+            }
+        }
+
+        /// <summary>
         /// Sends request through CanBox (physical request identifier 18DA00F1); reply gets the ECU's
         /// answer. Returns TransmitReceive's code: 0 positive, the NRC on 7F, 1 send failure (or no
         /// box), 2 no reply.
@@ -1020,18 +1033,6 @@ namespace Eol.Class
                 return 1;
             lock (canBoxLock)
                 return box.TransmitReceive(0x18DA00F1, request, ref reply);
-        }
-
-        /// <summary>
-        /// Closes the station's CAN box; the next use of CanBox opens it again.
-        /// </summary>
-        public void closeCan()
-        {
-            lock (canBoxLock)
-            {
-                canBox?.ClosePort();
-                canBox = null;
-            }
         }
 
         public enum SID : byte

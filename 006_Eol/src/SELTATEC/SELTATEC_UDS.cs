@@ -44,7 +44,7 @@ namespace Eol.SELTATEC
             if (hDevice == INVALID_HANDLE_VALUE)//返回-无效句柄
             {
                 // add_uds is the static field, set above from the uds parameter.
-                add_uds.closeCan();
+                add_uds.usb_close();
                 hDevice = GS8K_05B_API.Open();//第一步，先打开设备，并使用返回值作为后续的操作的句柄
             }
             
@@ -60,7 +60,7 @@ namespace Eol.SELTATEC
             // device handle.
             if (hWrite == INVALID_HANDLE_VALUE)
             {
-                add_uds.closeCan();
+                add_uds.usb_close();
                 hDevice = GS8K_05B_API.Open();
                 hWrite = GS8K_05B_API.pFile_Write(hDevice, tmpIndex);
                 hRead = GS8K_05B_API.pFile_Read(hDevice, tmpIndex);
