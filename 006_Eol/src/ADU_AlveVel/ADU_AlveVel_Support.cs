@@ -72,13 +72,13 @@ namespace Eol.ADU_AlveVel
             byte[] request = new byte[did.Length + 1];
             request[0] = 0x22;
             did.CopyTo(request, 1);
-            List<byte> reply = new List<byte>();
             for (int i = 0; i < tries; i++)
             {
-                int code = DiagnosticClient.CanBoxRequest(request, reply);
+                int code = SharedUds.Exchange(request, out byte[] reply);
                 if (code == 0)
                 {
-                    data = reply.GetRange(Math.Min(reply.Count, request.Length), reply.Count - Math.Min(reply.Count, request.Length)).ToArray();
+                    data = new byte[Math.Max(0, reply.Length - request.Length)];
+                    Array.Copy(reply, reply.Length - data.Length, data, 0, data.Length);
                     return (int)ResponseError.成功;
                 }
                 if (code > 2)

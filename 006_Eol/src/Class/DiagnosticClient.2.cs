@@ -1018,10 +1018,10 @@ namespace Eol.Class
             byte[] request = new byte[hex.Length / 2];
             for (int i = 0; i < request.Length; i++)
                 request[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
-            List<byte> reply = new List<byte>();
-            int code = CanBoxRequest(request, reply);
+            int code = Exchange(request, out byte[] reply);
             Array.Clear(readevt, 0, readevt.Length);
-            reply.CopyTo(0, readevt, 0, Math.Min(reply.Count, readevt.Length));
+            if (reply != null)
+                Array.Copy(reply, readevt, Math.Min(reply.Length, readevt.Length));
             return code == 0;
         }
 

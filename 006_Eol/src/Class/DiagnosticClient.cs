@@ -1152,21 +1152,6 @@ namespace Eol.Class
             }
         }
 
-        /// <summary>
-        /// Sends request through CanBox (physical request identifier 18DA00F1); reply gets the ECU's
-        /// answer. Returns TransmitReceive's code: 0 positive, the NRC on 7F, 1 send failure (or no
-        /// box), 2 no reply.
-        /// </summary>
-        internal static int CanBoxRequest(byte[] request, List<byte> reply)
-        {
-            reply.Clear();
-            CALTEZA.Device box = CanBox;
-            if (box == null || request == null || request.Length == 0)
-                return 1;
-            lock (canBoxLock)
-                return box.TransmitReceive(0x18DA00F1, request, ref reply);
-        }
-
         public enum SID : byte
         {
             SessionControl = 0x10,
@@ -1180,7 +1165,7 @@ namespace Eol.Class
         public byte[] defaultresponse;
 
         /// <summary>
-        /// Exchanges of SendRequest, oldest first: the exchange code (as CanBoxRequest) and the
+        /// Exchanges of SendRequest, oldest first: the exchange code (as Exchange) and the
         /// reply as WaitResponse/Readresult hand it on (two length bytes, big-endian, then the UDS
         /// reply). One queue, as there is one bus.
         /// </summary>
@@ -1192,7 +1177,9 @@ namespace Eol.Class
             request[0] = (byte)sid;
             data.CopyTo(request, 1);
             List<byte> reply = new List<byte>();
-            int code = CanBoxRequest(request, reply);
+            int code = Exchange(request, out byte[] answer);
+            if (answer != null)
+                reply.AddRange(answer);
             reply.InsertRange(0, new byte[] { (byte)(reply.Count >> 8), (byte)reply.Count });
             lock (answers)
                 answers.Enqueue(new KeyValuePair<int, byte[]>(code, code == 1 || code == 2 ? null : reply.ToArray()));

@@ -54,7 +54,7 @@ namespace Eol.Class.FrameWork
         /// <summary>Returns the ECU to its default session (10 01) through the station's CAN box.</summary>
         public static void ExitDiagSession(int device)
         {
-            DiagnosticClient.CanBoxRequest(new byte[] { 0x10, 0x01 }, new List<byte>());
+            new DiagnosticClient().Exchange(new byte[] { 0x10, 0x01 }, out _);
         }
     }
 }

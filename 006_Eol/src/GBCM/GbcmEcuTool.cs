@@ -14,15 +14,16 @@ namespace Eol.GBCM
     /// </summary>
     public class GbcmEcuTool
     {
-        private static ResponseError Request(byte[] request)
+        private readonly DiagnosticClient uds = new DiagnosticClient();
+
+        private ResponseError Request(byte[] request)
         {
-            List<byte> reply = new List<byte>();
-            int code = CanBoxRequest(request, reply);
+            int code = uds.Exchange(request, out byte[] reply);
             ResponseError result = new ResponseError(code == 0 ? ResponseCodeType.ACK
                 : code == 0x35 ? ResponseCodeType.Security_invalidKey
                 : code == 1 || code == 2 ? ResponseCodeType.NULL_Response
                 : ResponseCodeType.NACK_InvalidFormat);
-            result.Info = reply.ToArray();
+            result.Info = reply ?? new byte[0];
             return result;
         }
 
