@@ -82,34 +82,32 @@ namespace Eol.ELVORA
     {
         /// <summary>
         /// Runs a synchronous send "SynSend:&lt;bus&gt;-&lt;channel&gt;/&lt;SM&gt;/&lt;ID hex&gt;/&lt;interval&gt;/&lt;script&gt;":
-        /// the 数据域 of the pending HEX row (continueSend) goes to ID as a UDS request through the
-        /// program's CAN box; reply is the ECU's answer as hex. False when no answer came.
+        /// the 数据域 of the pending HEX row (continueSend) goes to ID as a UDS request through uds;
+        /// reply is the ECU's answer as hex. False when no answer came.
         /// </summary>
         public static bool SendInstructionApi_C3(DiagnosticClient uds, string instruction, out string reply)
         {
             string[] fields = instruction.Substring(instruction.IndexOf(':') + 1).Split('/');
             DataRow row = continueSend.Hextable.Rows[continueSend.hexNum];
-            return Exchange(int.Parse(fields[2], NumberStyles.HexNumber), row["数据域"].ToString(), out reply);
+            return Send(uds, int.Parse(fields[2], NumberStyles.HexNumber), row["数据域"].ToString(), out reply);
         }
 
         /// <summary>
         /// Sends the hex request to id and waits for the reply (positive or negative).
         /// </summary>
-        internal static bool Exchange(int id, string requestHex, out string reply)
+        internal static bool Send(DiagnosticClient uds, int id, string requestHex, out string reply)
         {
             reply = "";
             string digits = requestHex.Replace(" ", "");
             byte[] request = new byte[digits.Length / 2];
             for (int i = 0; i < request.Length; i++)
                 request[i] = byte.Parse(digits.Substring(i * 2, 2), NumberStyles.HexNumber);
-            CALTEZA.Device box = DiagnosticClient.CanBox;
-            List<byte> response = new List<byte>();
-            if (box == null || request.Length == 0)
+            if (request.Length == 0)
                 return false;
-            int result = box.TransmitReceive(id, request, ref response);
-            if (result == 1 || result == 2)
+            int result = uds.Exchange(id, request, out byte[] answer);
+            if (result == 1 || result == 2 || answer == null)
                 return false;
-            reply = BitConverter.ToString(response.ToArray()).Replace("-", " ");
+            reply = BitConverter.ToString(answer).Replace("-", " ");
             return true;
         }
 
@@ -140,7 +138,7 @@ namespace Eol.ELVORA
         {
             DataRow row = continueSend.Hextable.Rows[num];
             if (!int.TryParse(fs, NumberStyles.HexNumber, null, out int id)
-                || !ELVORAInstructionExecutor.Exchange(id, row["数据域"].ToString(), out string reply))
+                || !ELVORAInstructionExecutor.Send(this, id, row["数据域"].ToString(), out string reply))
                 return false;
             ELVORAInstructionExecutor.WriteResult(row, reply);
             return true;
