@@ -261,6 +261,38 @@ namespace Eol.Ixdalin_CN6
             Close();
         }
 
+        private void save_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void textBox1_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void save2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btll1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void w_pfile_wirte_Load(object sender, EventArgs e)
+        {
+        }
+
 
         /// <summary>
         /// timer1 and imageList1 were created with components as their container, so disposing
@@ -846,6 +878,22 @@ namespace Eol.Ixdalin_CN6
         private void exit_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        private void save2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btll1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void w_pfile_wirte_Load(object sender, EventArgs e)
+        {
         }
 
 

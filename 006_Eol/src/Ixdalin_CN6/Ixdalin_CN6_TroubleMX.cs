@@ -1,5 +1,6 @@
 using Eol.Document;
 using Eol.LogControl;
+using Eol.Properties;
 using System;
 using System.Collections;
 using System.ComponentModel;

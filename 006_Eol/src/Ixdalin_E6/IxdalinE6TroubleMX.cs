@@ -212,10 +212,10 @@ namespace Eol.Ixdalin_E6
                                     ((IxdalinE6DTCClass)IxdalinE6Control.E6TroubleMX[i]).BMDCM = "";
                                     // The entry is added to lsdtcclass before RemoveAt so the same
                                     // object keeps a live reference once it leaves E6TroubleMX.
-                                    Control.lsdtcclass.Add(IxdalinE6Control.E6TroubleMX[i]);
+                                    IxdalinE6Control.lsdtcclass.Add(IxdalinE6Control.E6TroubleMX[i]);
                                     // Appends "code FMI;" per moved fault, e.g. P0601 with FMI 5
                                     // adds "P0601 5;" to lsdtcview.
-                                    Control.lsdtcview += ((IxdalinE6DTCClass)IxdalinE6Control.E6TroubleMX[i]).DTCCode + " " + ((IxdalinE6DTCClass)IxdalinE6Control.E6TroubleMX[i]).FMI + ";";
+                                    IxdalinE6Control.lsdtcview += ((IxdalinE6DTCClass)IxdalinE6Control.E6TroubleMX[i]).DTCCode + " " + ((IxdalinE6DTCClass)IxdalinE6Control.E6TroubleMX[i]).FMI + ";";
                                     IxdalinE6Control.E6TroubleMX.RemoveAt(i);
                                 }
                             }
@@ -466,6 +466,7 @@ namespace Eol.Ixdalin_E6
 
         private Label label1;
         private Service fw;
+        public delegate void UpdatErrinfo(string msg);
         public IxdalinE6PFileWirte_LF.UpdatErrinfo uperr = null;
 
         /// <summary>
