@@ -159,6 +159,10 @@ namespace Eol.CYDEVIA
                 ew.Columns.Add("RealVal", System.Type.GetType("System.Decimal"));
                 ew.Columns.Add("DefvalState", System.Type.GetType("System.Decimal"));
                 ew.Columns.Add("Right", System.Type.GetType("System.Int32"));
+                // WriteToGroup also reads these. SPSX_V92 gives each parameter's default only, so the
+                // value written is that default, as one byte (Length 1, Sgin 1) at scale 1.
+                foreach (string column in new[] { "Length", "Sgin", "vartype", "Val", "DefVal", "Vale", "vxishu", "CanSignal" })
+                    ew.Columns.Add(column, typeof(string));
                  // Each entry has the form "ID,IDMC:Default,...". Only the first default is kept.
                  string[] SsplitSPSXs = jbs.Trim().Split(';');
                 foreach (string VARs in SsplitSPSXs)
@@ -174,6 +178,11 @@ namespace Eol.CYDEVIA
                     DataRow["IDMC"] = ids[1];
                     DataRow["RealVal"] = 0;
                     DataRow["DefvalState"] = defs[0];
+                    DataRow["DefVal"] = defs[0];
+                    DataRow["Vale"] = defs[0];
+                    DataRow["Length"] = "1";
+                    DataRow["Sgin"] = "1";
+                    DataRow["vxishu"] = "1";
                     // Holds the count of split entries, including a trailing empty one. Example:
                     // "a,b:1;c,d:2;" gives 3.
                     DataRow["Right"] = SsplitSPSXs.Length;

@@ -953,6 +953,67 @@ namespace Eol.Class
             return HexArrMsgResq;
         }
 
+        /// <summary>
+        /// Read by identifier in two steps (CYDEVIA): request(did) sends 22 DID through the CAN box,
+        /// response(ref count) hands over the data of the reply.
+        /// </summary>
+        public readonly DidRead ds2 = new DidRead();
+
+        /// <summary>
+        /// Turns physical values into signal bytes (CYDEVIA).
+        /// </summary>
+        public readonly SignalValue xld = new SignalValue();
+
+        public class DidRead
+        {
+            /// <summary>
+            /// Diagnostic request identifier: 29-bit physical 18DA, ECU at address 00, tester F1.
+            /// </summary>
+            private const int RequestId = 0x18DA00F1;
+
+            private int did;
+            private int result = 2;
+            private List<byte> reply = new List<byte>();
+
+            public void request(int did)
+            {
+                this.did = did;
+                reply = new List<byte>();
+                CALTEZA.Device box = CanBox;
+                result = box == null ? 1 : box.TransmitReceive(RequestId, new byte[] { 0x22, (byte)(did >> 8), (byte)did }, ref reply);
+            }
+
+            /// <summary>
+            /// The data of the positive reply to the last request (after 62 DID), count its length.
+            /// Throws when that request got no positive reply.
+            /// </summary>
+            public byte[] response(ref int count)
+            {
+                if (result != 0 || reply.Count < 3)
+                    throw new InvalidOperationException("22 " + did.ToString("X4") + ": " + (result == 1 ? "not sent" : result == 2 ? "no reply" : "negative reply " + result.ToString("X2")));
+                byte[] data = reply.GetRange(3, reply.Count - 3).ToArray();
+                count = data.Length;
+                return data;
+            }
+        }
+
+        public class SignalValue
+        {
+            /// <summary>
+            /// Raw value of value with factor and offset (raw = (value - offset) / factor, rounded),
+            /// written into buf from startByte on, most significant byte first when motorola, else
+            /// least significant first. Returns the raw value.
+            /// </summary>
+            public long GetValue(double value, double factor, double offset, byte[] buf, bool motorola, int startByte)
+            {
+                long raw = (long)Math.Round((value - offset) / factor);
+                int n = buf.Length - startByte;
+                for (int i = 0; i < n; i++)
+                    buf[startByte + (motorola ? n - 1 - i : i)] = (byte)(raw >> (8 * i));
+                return raw;
+            }
+        }
+
         public enum ResponseCodeType
         {
             NULL_Response,

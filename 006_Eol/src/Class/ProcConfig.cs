@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using Eol.sys;
+
+namespace Eol.Class
+{
+    /// <summary>
+    /// Parameters of the station's procedures, in the program's config.ini: one section per
+    /// procedure, e.g. [CYDEVIA] SPSX_V92=320,VIN:0;...
+    /// </summary>
+    public static class ProcConfig
+    {
+        /// <summary>
+        /// The value of key in procedure's section; "" when there is none.
+        /// </summary>
+        public static string GetProcPara(string procedure, string key)
+        {
+            return new IniFile().GetValString(procedure, key, "", Application.StartupPath + "\\config.ini");
+        }
+    }
+
+    /// <summary>
+    /// The procedure this station runs: config.ini [ProcStations] procedureName.
+    /// </summary>
+    public static class ProcStations
+    {
+        public static string procedureName = new IniFile().GetValString("ProcStations", "procedureName", "", Application.StartupPath + "\\config.ini");
+    }
+}
