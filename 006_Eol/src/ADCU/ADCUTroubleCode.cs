@@ -301,20 +301,18 @@ namespace Eol.ADCU
 							int num3 = array[5] >> 5 & 7;
 							string text2 = Convert.ToString(num3, 2);
 							// The priority's binary digits are appended to the two-character
-							// second part. Convert.ToByte with base 16 below needs the whole
-							// string to fit in one byte, or it throws OverflowException.
+							// second part.
 							hexCode[1] += text2;
 							string text3 = hexCode[0];
 							string text4 = hexCode[1];
 							string text5 = num2.ToString("X2");
 							// The byte writes overlap the record being decoded. Byte 5 is
 							// overwritten first, but array holds a copy, so reading from it stays
-							// correct.
-							dtccode[7 * (i - 1) + 5] = Convert.ToByte(text4, 16);
-							// Converting a four-character code to one byte throws
-							// OverflowException for values above 0xFF. The catch turns that into a
-							// return of 0.
-							dtccode[7 * (i - 1) + 6] = Convert.ToByte(text3, 16);
+							// correct. The four-digit code goes into two bytes, high first, where
+							// DesTrouble reads the SPN.
+							int spn = Convert.ToInt32(text3, 16);
+							dtccode[7 * (i - 1) + 5] = (byte)(spn >> 8);
+							dtccode[7 * (i - 1) + 6] = (byte)spn;
 							dtccode[7 * (i - 1) + 7] = Convert.ToByte(text5, 16);
 						}
                         return 1;

@@ -4,8 +4,8 @@ using Eol.sys;
 namespace Eol.Class
 {
     /// <summary>
-    /// Parameters of the station's procedures, in the program's config.ini: one section per
-    /// procedure, e.g. [CYDEVIA] SPSX_V92=320,VIN:0;...
+    /// Parameters of the station's procedures, in ProcConfig.ini beside the program: one section
+    /// per procedure, e.g. [CYDEVIA] SPSX_V92=320,VIN:0;...
     /// </summary>
     public static class ProcConfig
     {
@@ -14,7 +14,7 @@ namespace Eol.Class
         /// </summary>
         public static string GetProcPara(string procedure, string key)
         {
-            return new IniFile().GetValString(procedure, key, "", Application.StartupPath + "\\config.ini");
+            return new IniFile().GetValString(procedure, key, "", Application.StartupPath + "\\ProcConfig.ini");
         }
     }
 
