@@ -163,5 +163,23 @@ namespace Eol.Tests
                 File.Delete(ini);
             }
         }
+
+        /// <summary>The hollow forms open from the menu as MDI children.</summary>
+        [Theory]
+        [InlineData(typeof(Ixdalin_CN6.Ixdalin_CN6_PFileWirte))]
+        [InlineData(typeof(Ixdalin_CN6.Ixdalin_CN6_PFileWirte_LF))]
+        [InlineData(typeof(Ixdalin_CN6.IxdalinDeepDTC_CN6_Apply))]
+        [InlineData(typeof(Ixdalin_E6.IxdalinE6PFileWirte_LF))]
+        [InlineData(typeof(Ixdalin.Ixdalin_WriteDataPop))]
+        public void Forms_Open(Type type)
+        {
+            using (var main = new MdiMain())
+            {
+                main.Show();
+                var form = (Form)Activator.CreateInstance(type);
+                main.ShowChild(form);
+                Assert.True(form.Visible);
+            }
+        }
     }
 }
