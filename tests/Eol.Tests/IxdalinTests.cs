@@ -169,6 +169,7 @@ namespace Eol.Tests
         [InlineData(typeof(Ixdalin_CN6.Ixdalin_CN6_PFileWirte))]
         [InlineData(typeof(Ixdalin_CN6.Ixdalin_CN6_PFileWirte_LF))]
         [InlineData(typeof(Ixdalin_CN6.IxdalinDeepDTC_CN6_Apply))]
+        [InlineData(typeof(Ixdalin_E6.IxdalinE6PFileWirte))]
         [InlineData(typeof(Ixdalin_E6.IxdalinE6PFileWirte_LF))]
         [InlineData(typeof(Ixdalin.Ixdalin_WriteDataPop))]
         public void Forms_Open(Type type)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -879,5 +880,176 @@ namespace Eol.Class
             } while (clock.ElapsedMilliseconds < timeout);
             return 0;
         }
+
+        /// <summary>
+        /// DiagnosticSessionControl (10 mode): true when the ECU answers positively.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool GoToSessionMode(byte mode)
+        {
+            return Exchange(new byte[] { 0x10, mode }, out _) == 0;
+        }
+
+        /// <summary>
+        /// RoutineControl (31 sub rid...): None on a positive reply, whose routine status record
+        /// (after 71, sub and rid) comes back in result; else the failure (result empty).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ResponseError RoutineControl(byte sub, byte[] rid, out byte[] result)
+        {
+            byte[] request = new byte[2 + rid.Length];
+            request[0] = 0x31;
+            request[1] = sub;
+            Array.Copy(rid, 0, request, 2, rid.Length);
+            int rc = Exchange(request, out byte[] reply);
+            result = new byte[0];
+            if (rc == 0 && reply.Length > request.Length)
+            {
+                result = new byte[reply.Length - request.Length];
+                Array.Copy(reply, request.Length, result, 0, result.Length);
+            }
+            return ToResponseError(rc, ResponseError.None);
+        }
+
+        /// <summary>
+        /// RoutineControl of an EOL routine 02rid (31 sub 02 rid data..., as the WISE15 helpers
+        /// log it: 31 01 02 12): OK on a positive reply, which then stays in RequestCommands from
+        /// the routine identifier on (02 rid status...).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ResponseError RoutineControl(byte sub, byte rid, byte[] data)
+        {
+            int length = data == null ? 0 : data.Length;
+            byte[] request = new byte[4 + length];
+            request[0] = 0x31;
+            request[1] = sub;
+            request[2] = 0x02;
+            request[3] = rid;
+            if (length > 0)
+                Array.Copy(data, 0, request, 4, length);
+            int rc = Exchange(request, out byte[] reply);
+            if (rc == 0)
+            {
+                RequestCommands = new byte[Math.Max(0, reply.Length - 2)];
+                Array.Copy(reply, reply.Length - RequestCommands.Length, RequestCommands, 0, RequestCommands.Length);
+            }
+            return ToResponseError(rc, ResponseError.OK);
+        }
+
+        /// <summary>
+        /// ReadMemoryByAddress (23, address format, address, length): 0 when the ECU answers with
+        /// the bytes, which then fill data (up to length); else the box result (Exchange).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int ReadDataByAddress(byte length, byte[] address, ref byte[] data)
+        {
+            byte[] request = new byte[3 + address.Length];
+            request[0] = 0x23;
+            request[1] = (byte)(0x10 | address.Length);
+            Array.Copy(address, 0, request, 2, address.Length);
+            request[request.Length - 1] = length;
+            int rc = Exchange(request, out byte[] reply);
+            if (rc == 0)
+                Array.Copy(reply, 1, data, 0, Math.Min(data.Length, reply.Length - 1));
+            return rc;
+        }
+
+        /// <summary>
+        /// Sends request after delay ms and waits up to timeout ms for its reply; the outcome is
+        /// left in RequestCommands (the positive reply, else null) for UdsTester.Receive.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void USDTSend(Eol.Communication.Request request, int delay, int timeout)
+        {
+            System.Threading.Thread.Sleep(delay);
+            int saved = TELMEZO.ECUConfig.ecuConfigStruct.recWaitTime;
+            TELMEZO.ECUConfig.ecuConfigStruct.recWaitTime = timeout;
+            try
+            {
+                Exchange(request.Bytes, out _);
+            }
+            finally
+            {
+                TELMEZO.ECUConfig.ecuConfigStruct.recWaitTime = saved;
+            }
+        }
+
+        /// <summary>The client's CAN channel (the shared canchannel).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int GetChannelID()
+        {
+            return canchannel;
+        }
+
+        /// <summary>A gateway configuration index that, when not 0, replaces the computed one.</summary>
+        public int GatewayGlc38342;
+
+        /// <summary>The unit's identity from its two identification bytes (first byte high).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public uint GetVINSub(byte high, byte low, ref byte manufactory)
+        {
+            return (uint)((high << 8) | low);
+        }
+
+        #region LIN/CAN box (ALIANAC, WELVOVIK module): stand-in
+        // Stands in for the members of the station's LIN/CAN USB box, which can't be had here. Requests
+        // (send_str, hex bytes) go to the ECU through the station's CAN box (CanBox); the box's link
+        // to the ECU is one state: up after the ECU is started or powered, down after a reset or a
+        // disconnect.
+        public string send_str;
+        public byte[] readevt = new byte[128];
+        public BoxProtection ProtectPart = new BoxProtection();
+        public static int UsbChannel;
+        public static bool ECUSET;
+        public static int WELVOVIKMoule;
+        public int BusChannel;
+        private static bool boxConnected;
+        private static bool ecuLinkUp;
+
+        public class BoxProtection
+        {
+            /// <summary>The box's dongle number.</summary>
+            public byte[] bUSBDNumber = new byte[16];
+        }
+
+        private bool SendStr()
+        {
+            string hex = (send_str ?? "").Replace(" ", "");
+            byte[] request = new byte[hex.Length / 2];
+            for (int i = 0; i < request.Length; i++)
+                request[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+            int code = Exchange(request, out byte[] reply);
+            Array.Clear(readevt, 0, readevt.Length);
+            if (reply != null)
+                Array.Copy(reply, readevt, Math.Min(reply.Length, readevt.Length));
+            return code == 0;
+        }
+
+        /// <summary>Puts send_str in the box's mailbox: true when the box is there.</summary>
+        public bool Send_WELVOVIKMail() => CanBox != null && !string.IsNullOrWhiteSpace(send_str);
+        public bool CheckAOLIANANSWER(int channel, byte code, int timeout) => CanBox != null;
+        /// <summary>Sends send_str; true on a positive reply, which readevt then holds.</summary>
+        public bool HaveData0x27(int timeout, byte kind, byte index, int channel) => SendStr();
+        public bool SendCmdWithResponseAndResult(int cmd, int channel, byte sub, int timeout) => SendStr();
+        public void ALIANAC_LINCONNECT() => boxConnected = CanBox != null;
+        /// <summary>Settings the stand-in box has no use for.</summary>
+        public void ALIANAC_ECU_OPEN() { }
+        public void ALIANAC_LINSET(int usb, int mode) { }
+        public void Combin_CAN_BUS(int bus) { }
+        public void ALIANAC_BUS_RESET(int channel) => ecuLinkUp = false;
+        public bool ALIANAC_ECU_START(int bus, int mode) => ecuLinkUp = boxConnected;
+        public bool ALIANAC_LIN_WRITE(int channel) => ecuLinkUp;
+        public void ALIANAC_LINSETZERO(int channel) => ecuLinkUp = false;
+        public void LINF_Disconnect(int module) => ecuLinkUp = false;
+        /// <summary>0x01 once the link to the ECU is released, 0x00 while it is up.</summary>
+        public int ViVid(int usb) => ecuLinkUp ? 0x00 : 0x01;
+        /// <summary>Powers the ECU up through the box: 0x01 done, 0x00 no box.</summary>
+        public int cmd_usb_4(int usb, int mode, ushort power, int on, int timeout)
+        {
+            boxConnected = CanBox != null;
+            ecuLinkUp = boxConnected;
+            return boxConnected ? 0x01 : 0x00;
+        }
+        #endregion
     }
 }

@@ -14,9 +14,7 @@ using System.Net.Sockets;
 using Newtonsoft.Json.Linq;
 using LZ77CompressDLL;
 using Eol.MD1Demo;
-#if IXDALIN_E6 // Ixdalin_E6/IxdalinE6PFileWirte comes with its own issue
 using Eol.Ixdalin_E6;
-#endif
 using System.Runtime.CompilerServices;
 
 namespace Eol.Class
@@ -1154,13 +1152,11 @@ namespace Eol.Class
         /// <param name="ecode">返回操作状态</param>
         /// <param name="sbl_line">SBL1文件路径</param>
         /// <returns>bool 是否操作成功</returns>
-#if IXDALIN_E6
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ErrorCode WriteECU_Ixdalin_CodeAndData_E6_680CB(string[] PFileName, ref int per, DiagnosticClient uds, ref ErrorCode ecode, int type, ref string packagegetinto76times, IxdalinE6PFileWirte.FlashComponent ftp)
         {
             return new ErrorCode();
         }
-#endif
         /// <summary>
         /// 写新型博世控制器-华东-619
         /// </summary>
@@ -1172,13 +1168,11 @@ namespace Eol.Class
         /// <param name="ecode">返回操作状态</param>
         /// <param name="sbl_line">SBL1文件路径</param>
         /// <returns>bool 是否操作成功</returns>
-#if IXDALIN_E6
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ErrorCode WriteECU_Ixdalin_CodeAndData_E6_619(string[] PFileName, ref int per, DiagnosticClient uds, ref ErrorCode ecode, int type, ref string packagegetinto76times, IxdalinE6PFileWirte.FlashComponent ftp)
         {
             return new ErrorCode();
         }
-#endif
         /// <summary>
         /// 获取以页为单元的文件 非南京大陆 -华东
         /// </summary>
@@ -2653,13 +2647,11 @@ namespace Eol.Class
         /// <param name="ecode"></param>
         /// <param name="uds"></param>
         /// <returns></returns>
-#if IXDALIN_E6
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ErrorCode WriteECU_Ixdalin_CodeAndData_E6_685(string[] PFileName, ref int per, DiagnosticClient uds, ref ErrorCode ecode, int type, ref string packagegetinto76times, IxdalinE6PFileWirte.FlashComponent ftp)
         {
             return new ErrorCode();
         }
-#endif
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool LXSession(byte type, DiagnosticClient uds)
         {
@@ -2815,6 +2807,18 @@ namespace Eol.Class
 
             //2022
             维修模式失败=72,
+            /// <summary>
+            /// The P-file is written and the unit must be reset by hand (the YNG20 GCU-ZC writer).
+            /// </summary>
+            BGAacspEND = 73,
+
+            // SProject (CANFlashPFile): a P file lacking a field; a software file missing after its download
+            PFileError,
+            APIFailed,
+            TerminateByForce = 76,
+            lowvoltageerr = 77,
+            peakvoltageerr = 78,
+            ChangeModeErr = 79,
         }
          /// <summary>
         /// EOL读取的结构体
@@ -2845,6 +2849,11 @@ namespace Eol.Class
             /// </summary>
             public uint DataLen { get; set; }
             public byte[] Value { get; set; }
+            /// <summary>
+            /// The value as text (hex digits, or plain text that the writers turn into its
+            /// character codes first).
+            /// </summary>
+            public string Data { get; set; }
         }
 
         /// <summary>
@@ -2885,5 +2894,102 @@ namespace Eol.Class
         }
 
         #endregion
+
+        /// <summary>
+        /// The local checksum of the first n bytes of the image this Flash holds, with its two
+        /// extra sums (data, parameters). This class keeps no image (its file readers are empty),
+        /// so the sums are 0.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public uint Get_CheckSum(int n, ref uint CheckSumExD, ref uint CheckSumExP)
+        {
+            CheckSumExD = 0;
+            CheckSumExP = 0;
+            return 0;
+        }
+
+        /// <summary>
+        /// The end address of the code block of size bytes from start: the first address after it
+        /// (start + size), where the next block of a chain begins.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void GetCodeEndAddressOaf(uint start, uint size, ref uint end)
+        {
+            end = start + size;
+        }
+
+        /// <summary>
+        /// Sets the station supply (volts) and its low limit. The station's power supply has no
+        /// interface in this program, so the request goes to the main log.
+        /// </summary>
+        public void setvoltage(double voltage, double lowLimit)
+        {
+            new LogBll().insertlog("Flash", "setvoltage", voltage + " V / " + lowLimit + " V");
+        }
+
+        /// <summary>One region of a flash build script (an INI section with a regionAddress key).</summary>
+        public class IniInfo
+        {
+            public string regionAddress;
+        }
+
+        /// <summary>Data bytes of a HEX file and their sum.</summary>
+        public class ParsingResult
+        {
+            public uint Count;
+            public uint CheckSum;
+        }
+
+        /// <summary>
+        /// The regions of the build scripts (*.ini) in path\Flash: one IniInfo per section that
+        /// has a regionAddress key, in file and section order.
+        /// </summary>
+        public System.Collections.IList GetFlashIniInfoList(string path)
+        {
+            List<IniInfo> list = new List<IniInfo>();
+            string dir = path + "\\Flash";
+            if (!Directory.Exists(dir))
+                return list;
+            string[] files = Directory.GetFiles(dir, "*.ini");
+            Array.Sort(files, StringComparer.Ordinal);
+            foreach (string file in files)
+                foreach (string raw in File.ReadAllLines(file))
+                {
+                    string line = raw.Trim();
+                    int eq = line.IndexOf('=');
+                    if (eq > 0 && line.Substring(0, eq).Trim().Equals("regionAddress", StringComparison.OrdinalIgnoreCase))
+                        list.Add(new IniInfo { regionAddress = line.Substring(eq + 1).Trim() });
+                }
+            return list;
+        }
+
+        /// <summary>Counts and sums the data bytes of the Intel HEX file's data records.</summary>
+        public ParsingResult GetPareCodeCountCheckSum(string file)
+        {
+            ParsingResult result = new ParsingResult();
+            foreach (string raw in File.ReadAllLines(file))
+            {
+                string line = raw.Trim();
+                if (line.Length < 11 || line[0] != ':' || line.Substring(7, 2) != "00")
+                    continue;
+                int n = Convert.ToInt32(line.Substring(1, 2), 16);
+                for (int i = 0; i < n; i++)
+                    result.CheckSum += Convert.ToByte(line.Substring(9 + 2 * i, 2), 16);
+                result.Count += (uint)n;
+            }
+            return result;
+        }
+
+        /// <summary>The file as given when it exists, else the file of that name in path\Flash.</summary>
+        public string GetHevCutFilePath(string file, string path)
+        {
+            return File.Exists(file) ? file : path + "\\Flash\\" + Path.GetFileName(file);
+        }
+
+        /// <summary>The answer to the oldest request sent through a DiagnosticClient (one bus).</summary>
+        public DiagnosticClient.ResponseError WaitResoponse(DiagnosticClient.SID sid, out byte[] response, int timeout)
+        {
+            return new DiagnosticClient().WaitResponse(sid, out response, timeout);
+        }
     }
 }
