@@ -14,9 +14,7 @@ using System.Net.Sockets;
 using Newtonsoft.Json.Linq;
 using LZ77CompressDLL;
 using Eol.MD1Demo;
-#if IXDALIN_E6 // Ixdalin_E6/IxdalinE6PFileWirte comes with its own issue
 using Eol.Ixdalin_E6;
-#endif
 using System.Runtime.CompilerServices;
 
 namespace Eol.Class
@@ -1154,13 +1152,11 @@ namespace Eol.Class
         /// <param name="ecode">返回操作状态</param>
         /// <param name="sbl_line">SBL1文件路径</param>
         /// <returns>bool 是否操作成功</returns>
-#if IXDALIN_E6
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ErrorCode WriteECU_Ixdalin_CodeAndData_E6_680CB(string[] PFileName, ref int per, DiagnosticClient uds, ref ErrorCode ecode, int type, ref string packagegetinto76times, IxdalinE6PFileWirte.FlashComponent ftp)
         {
             return new ErrorCode();
         }
-#endif
         /// <summary>
         /// 写新型博世控制器-华东-619
         /// </summary>
@@ -1172,13 +1168,11 @@ namespace Eol.Class
         /// <param name="ecode">返回操作状态</param>
         /// <param name="sbl_line">SBL1文件路径</param>
         /// <returns>bool 是否操作成功</returns>
-#if IXDALIN_E6
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ErrorCode WriteECU_Ixdalin_CodeAndData_E6_619(string[] PFileName, ref int per, DiagnosticClient uds, ref ErrorCode ecode, int type, ref string packagegetinto76times, IxdalinE6PFileWirte.FlashComponent ftp)
         {
             return new ErrorCode();
         }
-#endif
         /// <summary>
         /// 获取以页为单元的文件 非南京大陆 -华东
         /// </summary>
@@ -2653,13 +2647,11 @@ namespace Eol.Class
         /// <param name="ecode"></param>
         /// <param name="uds"></param>
         /// <returns></returns>
-#if IXDALIN_E6
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ErrorCode WriteECU_Ixdalin_CodeAndData_E6_685(string[] PFileName, ref int per, DiagnosticClient uds, ref ErrorCode ecode, int type, ref string packagegetinto76times, IxdalinE6PFileWirte.FlashComponent ftp)
         {
             return new ErrorCode();
         }
-#endif
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool LXSession(byte type, DiagnosticClient uds)
         {
