@@ -26,15 +26,14 @@ namespace Eol.Tests
 
         /// <summary>
         /// The chosen P-file is listed with its MD5 and the VIN of its rows; the flash requests the
-        /// default session from the ECU, shows its reply and stops at security access.
+        /// default session from the ECU, shows its reply, parses the file's rows and stops at security
+        /// access (its body is empty in the first commit).
         /// </summary>
         [Fact]
         public void PFileWrite_ListsFileThenSessionAndAuthorization()
         {
             string pfile = Path.Combine(dir, "ehps.pfile");
             File.WriteAllLines(pfile, new[] { "# EHPS", "0;1;文件名;EHPS用户数据库烧录文件", "0;2;四位版本号;0102", "0;3;VIN码;VIN:0102LZGJLN528KX012345" }, Encoding.Default);
-            string header = Path.Combine(dir, "header.pfile");
-            File.WriteAllLines(header, new[] { "# EHPS", "# no data rows" }, Encoding.Default);
             string table = Path.Combine(dir, "ecu.txt");
             File.WriteAllText(table, "10 01 = 50 01 00 32 01 F4\n");
             Environment.SetEnvironmentVariable("EOL_ECU_TABLE", table);
@@ -48,7 +47,7 @@ namespace Eol.Tests
 
                 int per = 0;
                 var code = default(EHPS_PFileWrite.ErrorCode);
-                Assert.Equal(EHPS_PFileWrite.ErrorCode.安全认证失败, form.PFileFlash(header, ref per, MIVITOR_Form.eps_uds, ref code));
+                Assert.Equal(EHPS_PFileWrite.ErrorCode.安全认证失败, form.PFileFlash(pfile, ref per, MIVITOR_Form.eps_uds, ref code));
                 var state = (Label)typeof(EHPS_PFileWrite).GetField("lb_state", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 Assert.Equal("50 01 00 32 01 F4", state.Text);
             }

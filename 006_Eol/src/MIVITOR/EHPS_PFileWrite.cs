@@ -358,20 +358,6 @@ namespace Eol.MIVITOR
                 }
 
                 uperr?.Invoke(ErrorCode.正在解析文件.ToString());
-                string pattern = ";";
-
-                for (int i = 0; i < PfileLines.Length; i++)
-                {
-                    if (PfileLines[i].StartsWith("#")) continue;
-                    if (Regex.IsMatch(PfileLines[i], pattern))
-                    {
-                        while (Regex.IsMatch(PfileLines[i], pattern))
-                        {
-                            string s = PfileLines[i].Replace(pattern, "");
-                            PfileLines[i] = Regex.Replace(PfileLines[i], pattern, s);
-                        }
-                    }
-                }
                 List<HexFileAnalysis> hexList = new List<HexFileAnalysis>(); 
                 // An empty merge list means only the default segment rows are collected.
                 GetHexData(PfileLines, out hexList,string.Empty);
