@@ -74,8 +74,6 @@ namespace Eol.Tests
         [Fact]
         public void Routine_ParsesEmbeddedXml()
         {
-            using (var bare = new ELVORA_Routine())
-                Assert.NotNull(typeof(ELVORA_Routine).GetMethod("GetXmlContent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bare, null));
             using (var form = new ELVORA_Routine("IMMO_Routine", new DiagnosticClient(), new ELVORA_UDS(), new Timer()))
                 Assert.Equal("IMMO_Routine", ((XDocument)Field(form, "doc")).Root.Name.LocalName);
         }

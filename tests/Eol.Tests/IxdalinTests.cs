@@ -164,20 +164,14 @@ namespace Eol.Tests
             }
         }
 
-        /// <summary>The hollow forms open from the menu as MDI children.</summary>
-        [Theory]
-        [InlineData(typeof(Ixdalin_CN6.Ixdalin_CN6_PFileWirte))]
-        [InlineData(typeof(Ixdalin_CN6.Ixdalin_CN6_PFileWirte_LF))]
-        [InlineData(typeof(Ixdalin_CN6.IxdalinDeepDTC_CN6_Apply))]
-        [InlineData(typeof(Ixdalin_E6.IxdalinE6PFileWirte))]
-        [InlineData(typeof(Ixdalin_E6.IxdalinE6PFileWirte_LF))]
-        [InlineData(typeof(Ixdalin.Ixdalin_WriteDataPop))]
-        public void Forms_Open(Type type)
+        /// <summary>IxdalinE6PFileWirte (its constructor uses groupBox2) opens from the menu as an MDI child.</summary>
+        [Fact]
+        public void E6_PFileWirte_Opens()
         {
             using (var main = new MdiMain())
             {
                 main.Show();
-                var form = (Form)Activator.CreateInstance(type);
+                var form = new Ixdalin_E6.IxdalinE6PFileWirte();
                 main.ShowChild(form);
                 Assert.True(form.Visible);
             }

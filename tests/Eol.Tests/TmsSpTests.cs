@@ -37,9 +37,9 @@ namespace Eol.Tests
                     Assert.Contains("收到: 68-FD-FC-23-00", log.Text);
                     Assert.Contains("停止四通阀: FD 02 FC23", log.Text);
                 }
-                // The sender sends FD 02 after its current 5 s receive and then listens 5 s more; let
-                // that end so it takes no frame meant for a later test.
-                Thread.Sleep(11000);
+                // The sender still sends FD 02 and listens after it; wait for it to end so it takes
+                // no frame meant for a later test.
+                ((Thread)typeof(EOLMainControl).GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance))?.Join();
             }
             finally
             {

@@ -8,11 +8,8 @@ namespace Eol.ELVORA
     /// </summary>
     public class ControlProcessor
     {
-        public Form Form { get; }
-
         public ControlProcessor(Form form)
         {
-            Form = form;
         }
     }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using Eol.Class;
+using Eol.Function;
 
 namespace Eol.ELVORA
 {
@@ -98,10 +99,7 @@ namespace Eol.ELVORA
         internal static bool Send(DiagnosticClient uds, int id, string requestHex, out string reply)
         {
             reply = "";
-            string digits = requestHex.Replace(" ", "");
-            byte[] request = new byte[digits.Length / 2];
-            for (int i = 0; i < request.Length; i++)
-                request[i] = byte.Parse(digits.Substring(i * 2, 2), NumberStyles.HexNumber);
+            byte[] request = jc.StringToByteArray(requestHex, true);
             if (request.Length == 0)
                 return false;
             int result = uds.Exchange(id, request, out byte[] answer);

@@ -1,17 +1,17 @@
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
-using System.Globalization;
 using System.Threading;
 using Eol.Class;
+using Eol.Function;
 
 namespace Eol.TMS_SP
 {
     /// <summary>
-    /// The station's CAN sender and receive buffer. SendPackage queues a package; one background
-    /// thread sends its frames in order through the program's CAN box (DiagnosticClient.CanBox),
-    /// then listens on the bus and keeps every frame received in CanBuffer until the bus has been
-    /// silent for one receive wait.
+    /// The station's CAN sender and receive buffer. SendPackage queues a package; a background
+    /// thread sends the queued frames in order through the program's CAN box
+    /// (DiagnosticClient.CanBox), then keeps every frame received in CanBuffer until the bus has
+    /// been silent for one receive wait, and ends; the next package starts it again.
     /// </summary>
     public sealed class EOLMainControl
     {
@@ -19,7 +19,7 @@ namespace Eol.TMS_SP
 
         public CanBuffer CanBuffer { get; } = new CanBuffer();
 
-        private readonly BlockingCollection<TxPackage> packages = new BlockingCollection<TxPackage>();
+        private readonly ConcurrentQueue<TxPackage> packages = new ConcurrentQueue<TxPackage>();
         private Thread worker;
 
         private EOLMainControl()
@@ -28,9 +28,9 @@ namespace Eol.TMS_SP
 
         public void SendPackage(TxPackage package)
         {
-            packages.Add(package);
             lock (packages)
             {
+                packages.Enqueue(package);
                 if (worker == null)
                 {
                     worker = new Thread(Run) { IsBackground = true, Name = "EOLMainControl" };
@@ -44,14 +44,25 @@ namespace Eol.TMS_SP
             bool listening = false;
             while (true)
             {
-                if (packages.TryTake(out TxPackage package, listening ? 0 : Timeout.Infinite))
+                if (packages.TryDequeue(out TxPackage package))
                 {
                     Send(package);
                     listening = true;
                 }
-                else
+                else if (listening)
                 {
                     listening = Receive();
+                }
+                else
+                {
+                    lock (packages)
+                    {
+                        if (packages.IsEmpty)
+                        {
+                            worker = null;
+                            return;
+                        }
+                    }
                 }
             }
         }
@@ -83,7 +94,7 @@ namespace Eol.TMS_SP
                 CALTEZA.CANMessage message = box.CAN_Message[k];
                 if (message.data == null || message.direction == "TX_MSG")
                     continue;
-                CanBuffer.Put(new FrameData { Id = message.id, DLC = message.dlc, Data = (byte[])message.data.Clone() });
+                CanBuffer.Put(new FrameData { DLC = message.dlc, Data = (byte[])message.data.Clone() });
                 received = true;
             }
             return received;
@@ -115,7 +126,6 @@ namespace Eol.TMS_SP
 
     public class FrameData
     {
-        public int Id;
         public int DLC;
         public byte[] Data;
     }
@@ -138,18 +148,16 @@ namespace Eol.TMS_SP
 
     /// <summary>
     /// One CAN frame. way and StrWayOfSend name the station's route for it; the box has one
-    /// channel, so they are kept with the frame only.
+    /// channel, so they go unused.
     /// </summary>
     public class CanFrame
     {
-        public string Way { get; }
         public int CanId { get; }
         public string StrWayOfSend { get; set; }
         public byte[] Data { get; private set; } = new byte[0];
 
         public CanFrame(string way, int canId)
         {
-            Way = way;
             CanId = canId;
         }
 
@@ -158,11 +166,7 @@ namespace Eol.TMS_SP
         /// </summary>
         public void SetData(string hex)
         {
-            string digits = hex.Replace(" ", "");
-            byte[] data = new byte[digits.Length / 2];
-            for (int i = 0; i < data.Length; i++)
-                data[i] = byte.Parse(digits.Substring(i * 2, 2), NumberStyles.HexNumber);
-            Data = data;
+            Data = jc.StringToByteArray(hex, true);
         }
     }
 
