@@ -13,10 +13,17 @@ using System.Xml.Linq;
 
 namespace LogicCarWS
 {
-    internal static class Program
+    internal sealed class Program : Stubs.LoopbackHttpServer
     {
         private const string Ns = "http://tempuri.org/";
         private const string SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
+
+        private readonly string dataFile;
+
+        private Program(int port, string dataFile) : base(port)
+        {
+            this.dataFile = dataFile;
+        }
 
         private static int Main(string[] args)
         {
@@ -26,17 +33,10 @@ namespace LogicCarWS
                 return 2;
             }
             int port = args.Length > 1 ? int.Parse(args[1]) : 18084;
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
+            var server = new Program(port, args[0]);
             Console.WriteLine("MES service on http://127.0.0.1:" + port + "/ , data from " + args[0]);
-            while (true)
-            {
-                HttpListenerContext ctx = listener.GetContext();
-                try { Handle(ctx, args[0]); }
-                catch (Exception ex) { Console.Error.WriteLine(ex); }
-                finally { ctx.Response.Close(); }
-            }
+            server.Run();
+            return 0;
         }
 
         /// <summary>The VIN of each key in the data file.</summary>
@@ -53,7 +53,7 @@ namespace LogicCarWS
             return vins;
         }
 
-        private static void Handle(HttpListenerContext ctx, string dataFile)
+        protected override void Handle(HttpListenerContext ctx)
         {
             XDocument req;
             using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))

@@ -11,67 +11,33 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using Newtonsoft.Json;
 
 namespace Mes
 {
-    public sealed class MesServer
+    public sealed class MesServer : Stubs.LoopbackHttpServer
     {
-        private readonly HttpListener listener = new HttpListener();
         private readonly string store;
         private readonly object storeLock = new object();
 
-        public MesServer(int port, string store)
+        public MesServer(int port, string store) : base(port)
         {
             this.store = store;
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
-        /// <summary>Starts listening and serves requests on a background thread.</summary>
-        public void Start()
+        protected override void Handle(HttpListenerContext ctx)
         {
-            listener.Start();
-            new Thread(Serve) { IsBackground = true }.Start();
-        }
-
-        /// <summary>Listens and serves requests on the calling thread until stopped.</summary>
-        public void Run()
-        {
-            listener.Start();
-            Serve();
-        }
-
-        public void Stop()
-        {
-            listener.Close();
-        }
-
-        private void Serve()
-        {
-            while (true)
-            {
-                HttpListenerContext ctx;
-                try { ctx = listener.GetContext(); }
-                catch (Exception) { return; }
-                try
-                {
-                    string body;
-                    using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                        body = reader.ReadToEnd();
-                    string path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
-                    string answer = string.Equals(path, "/api/mes/FinalJudgement", StringComparison.OrdinalIgnoreCase)
-                        ? Judge(JsonConvert.DeserializeObject<Dictionary<string, string>>(body)) : null;
-                    Console.WriteLine(DateTime.Now.ToString("HH:mm:ss") + " " + path + " -> " + (answer ?? "404"));
-                    ctx.Response.StatusCode = answer == null ? 404 : 200;
-                    ctx.Response.ContentType = "application/json; charset=utf-8";
-                    byte[] bytes = Encoding.UTF8.GetBytes(answer ?? "not found");
-                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                }
-                catch (Exception ex) { Console.Error.WriteLine(ex.Message); }
-                try { ctx.Response.Close(); }
-                catch (ObjectDisposedException) { } // a request the listener itself answered (e.g. 411)
-            }
+            string body;
+            using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                body = reader.ReadToEnd();
+            string path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
+            string answer = string.Equals(path, "/api/mes/FinalJudgement", StringComparison.OrdinalIgnoreCase)
+                ? Judge(JsonConvert.DeserializeObject<Dictionary<string, string>>(body)) : null;
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss") + " " + path + " -> " + (answer ?? "404"));
+            ctx.Response.StatusCode = answer == null ? 404 : 200;
+            ctx.Response.ContentType = "application/json; charset=utf-8";
+            byte[] bytes = Encoding.UTF8.GetBytes(answer ?? "not found");
+            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
         }
 
         private string Judge(Dictionary<string, string> data)

@@ -8,64 +8,27 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
 namespace PlantService
 {
-    public sealed class PlantServer
+    public sealed class PlantServer : Stubs.LoopbackHttpServer
     {
         private const string Ns = "http://tempuri.org/";
         private const string SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
         // Parameters the client sends encrypted with FoMatter.Encrypt use this key (the one the program names).
         private const int CipherKey = 100820100;
 
-        private readonly HttpListener listener = new HttpListener();
         private readonly string dataFile;
-        private Thread thread;
 
-        public PlantServer(int port, string dataFile)
+        public PlantServer(int port, string dataFile) : base(port)
         {
             this.dataFile = dataFile;
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
-        /// <summary>Starts listening and serves requests on a background thread.</summary>
-        public void Start()
-        {
-            listener.Start();
-            thread = new Thread(Serve) { IsBackground = true };
-            thread.Start();
-        }
-
-        /// <summary>Listens and serves requests on the calling thread until stopped.</summary>
-        public void Run()
-        {
-            listener.Start();
-            Serve();
-        }
-
-        public void Stop()
-        {
-            listener.Close();
-        }
-
-        private void Serve()
-        {
-            while (true)
-            {
-                HttpListenerContext ctx;
-                try { ctx = listener.GetContext(); }
-                catch (Exception) { return; }
-                try { Handle(ctx); }
-                catch (Exception ex) { Console.Error.WriteLine(ex); }
-                finally { ctx.Response.Close(); }
-            }
-        }
-
-        private void Handle(HttpListenerContext ctx)
+        protected override void Handle(HttpListenerContext ctx)
         {
             string op = "?";
             object result;

@@ -8,58 +8,21 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace RepairServer
 {
-    public sealed class RepairHttpServer
+    public sealed class RepairHttpServer : Stubs.LoopbackHttpServer
     {
-        private readonly HttpListener listener = new HttpListener();
         private readonly RecordStore store;
-        private Thread thread;
 
-        public RepairHttpServer(int port, string storeFile)
+        public RepairHttpServer(int port, string storeFile) : base(port)
         {
             store = new RecordStore(storeFile);
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
-        /// <summary>Starts listening and serves requests on a background thread.</summary>
-        public void Start()
-        {
-            listener.Start();
-            thread = new Thread(Serve) { IsBackground = true };
-            thread.Start();
-        }
-
-        /// <summary>Listens and serves requests on the calling thread until stopped.</summary>
-        public void Run()
-        {
-            listener.Start();
-            Serve();
-        }
-
-        public void Stop()
-        {
-            listener.Close();
-        }
-
-        private void Serve()
-        {
-            while (true)
-            {
-                HttpListenerContext ctx;
-                try { ctx = listener.GetContext(); }
-                catch (Exception) { return; }
-                try { Handle(ctx); }
-                catch (Exception ex) { Console.Error.WriteLine(ex); }
-                finally { ctx.Response.Close(); }
-            }
-        }
-
-        private void Handle(HttpListenerContext ctx)
+        protected override void Handle(HttpListenerContext ctx)
         {
             HttpListenerRequest req = ctx.Request;
             string[] parts = req.Url.AbsolutePath.Trim('/').Split('/');

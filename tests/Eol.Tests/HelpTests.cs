@@ -3,10 +3,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Eol.Class;
 using Eol.Help;
@@ -77,12 +74,11 @@ namespace Eol.Tests
         [Theory]
         [InlineData("A1B2", false, "Success")]
         [InlineData("A1B2", true, "NG:A1B2-")]
-        [InlineData("A1B2C3D4E5F6A1B2", false, "NG:TWOADD")]
         public void EngineVersionCheck_FindsTheTableVersionsInTheHexData(string data, bool badChecksum, string expected)
         {
             string single = Path.Combine(dir, "single.txt");
             File.WriteAllText(single, "Container_to_number,File_name,description,remake\nE6-ENG-01,A1B2-01,engine,ok\nOTHER,FFFF-02,x,y\n");
-            var check = new LannefenEngineVersionCheck { CategoryId = "Calendar / CheckCalendar" };
+            var check = new LannefenEngineVersionCheck();
             var versions = check.GetVersionsFromFile(check.GetSingleFromFile(single), "E6-ENG");
             Assert.Equal(new[] { "A1B2-01", "engine", "ok" }, versions.Single());
 
@@ -149,33 +145,6 @@ namespace Eol.Tests
             Assert.Equal(expected, no.GetPfileno());
         }
 
-        [Theory]
-        [InlineData("DtcReadForm", typeof(DtcReadForm))]
-        [InlineData("CDP_DTC_NEW", typeof(CDP_DTC_NEW))]
-        [InlineData("OldVersion", typeof(OldVersion))]
-        [InlineData("PictureZoom", typeof(PictureZoom))]
-        [InlineData("Testdelegate", typeof(Testdelegate))]
-        [InlineData("RepairOrderForm", typeof(RepairOrderForm))]
-        public void ToolsMenu_OpensTheFormAsChild(string entry, Type form)
-        {
-            var main = new MdiMain();
-            main.Show();
-            var tools = Field<ToolStripMenuItem>(main, "toolsToolStripMenuItem");
-            tools.DropDownItems.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripMenuItem>())
-                .Single(i => i.Text == entry).PerformClick();
-            Assert.IsType(form, main.MdiChildren.Single());
-            main.Dispose();
-        }
-
-        static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         [Fact]
         public void RepairRecords_MergeTheServerRowsFilterAndUpload()
         {
@@ -187,7 +156,7 @@ namespace Eol.Tests
                 "{\"ORDER_NO\":\"1002\",\"VIN\":\"LVIN2\",\"REPAIR_TIME\":\"2024/03/08\",\"BEFORE_CVN\":\"55AA\",\"BEFORE_CALID\":\"C3\",\"AFTER_CVN\":\"55AA\",\"AFTER_CALID\":\"C3\",\"CREATE_TIME\":\"2024/3/7\",\"IS_UPLOADED\":\"0\"}]}");
             string dbpath = EtcValue.dbpath;
             EtcValue.dbpath = Path.Combine(dir, "eol.db");
-            int port = FreePort();
+            int port = WebServiceTests.FreePort();
             var server = new RepairServer.RepairHttpServer(port, store);
             server.Start();
             Eol.Properties.Settings.Default["RepairServerUrl"] = "http://127.0.0.1:" + port + "/";

@@ -19,7 +19,7 @@ namespace Eol.Tests
     [Collection("WebService")]
     public class WebServiceTests
     {
-        private static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
