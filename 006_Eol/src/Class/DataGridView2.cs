@@ -30,35 +30,14 @@ namespace Eol.Class
 		public event Help.ScrollValueChangedEventHandler ScrollValueChanged;
 
 		/// <summary>
-		/// When true the selected cells are drawn like the others while the grid has not the focus.
+		/// Whether the selection is hidden while the grid has not the focus; the forms set it to
+		/// false, the grid's own way.
 		/// </summary>
 		public bool HideSelection { get; set; }
 
 		public DataGridView2()
 		{
 			llenguatge.SelectedIndexChanged += (s, e) => ScrollValueChanged?.Invoke(this, llenguatge.Text);
-		}
-
-		protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
-		{
-			if (HideSelection && !Focused && e.CellStyle != null)
-			{
-				e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
-				e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
-			}
-			base.OnCellPainting(e);
-		}
-
-		protected override void OnEnter(System.EventArgs e)
-		{
-			base.OnEnter(e);
-			if (HideSelection) Invalidate();
-		}
-
-		protected override void OnLeave(System.EventArgs e)
-		{
-			base.OnLeave(e);
-			if (HideSelection) Invalidate();
 		}
 	}
 }

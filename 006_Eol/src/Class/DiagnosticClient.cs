@@ -941,15 +941,9 @@ namespace Eol.Class
         /// </summary>
         public byte[] SendMessageSub(byte[] req)
         {
-            HexArrMsgResq = null;
-            CALTEZA.Device box = CanBox;
-            if (box == null)
-                return null;
-            List<byte> response = new List<byte>();
-            int result = box.TransmitReceive(SendMessageSubId, req, ref response);
+            int result = Exchange(SendMessageSubId, req, out HexArrMsgResq);
             if (result == 1 || result == 2)
-                return null;
-            HexArrMsgResq = response.ToArray();
+                HexArrMsgResq = null;
             return HexArrMsgResq;
         }
 
@@ -966,21 +960,14 @@ namespace Eol.Class
 
         public class DidRead
         {
-            /// <summary>
-            /// Diagnostic request identifier: 29-bit physical 18DA, ECU at address 00, tester F1.
-            /// </summary>
-            private const int RequestId = 0x18DA00F1;
-
             private int did;
             private int result = 2;
-            private List<byte> reply = new List<byte>();
+            private byte[] reply;
 
             public void request(int did)
             {
                 this.did = did;
-                reply = new List<byte>();
-                CALTEZA.Device box = CanBox;
-                result = box == null ? 1 : box.TransmitReceive(RequestId, new byte[] { 0x22, (byte)(did >> 8), (byte)did }, ref reply);
+                result = new DiagnosticClient().Exchange(new byte[] { 0x22, (byte)(did >> 8), (byte)did }, out reply);
             }
 
             /// <summary>
@@ -989,10 +976,11 @@ namespace Eol.Class
             /// </summary>
             public byte[] response(ref int count)
             {
-                if (result != 0 || reply.Count < 3)
+                if (result != 0 || reply == null || reply.Length < 3)
                     throw new InvalidOperationException("22 " + did.ToString("X4") + ": " + (result == 1 ? "not sent" : result == 2 ? "no reply" : "negative reply " + result.ToString("X2")));
-                byte[] data = reply.GetRange(3, reply.Count - 3).ToArray();
-                count = data.Length;
+                count = reply.Length - 3;
+                byte[] data = new byte[count];
+                Array.Copy(reply, 3, data, 0, count);
                 return data;
             }
         }

@@ -1982,7 +1982,6 @@ namespace Eol.Class
         }
 
         #region Tester named by the form that owns it (DCU70/SCRActiveTest)
-        public string TesterName;
         /// <summary>
         /// True while a test holds the link open; StopThread ends the link's traffic, Dispose lets
         /// the client go.
@@ -1991,7 +1990,6 @@ namespace Eol.Class
 
         public UdsTester(string name)
         {
-            TesterName = name;
         }
 
         public void StopThread()
@@ -2146,11 +2144,11 @@ namespace Eol.Class
         public const int CHN1_ID = 0;
 
         /// <summary>
-        /// Closes CAN channel A of the program's CAN box (the serial box keeps its one channel open).
+        /// Closes CAN channel A of the program's CAN box (the box has one); its next use opens it again.
         /// </summary>
         public static void CANPie_CloseChannel_A(int channel)
         {
-            DiagnosticClient.CanBox?.ClosePort();
+            new DiagnosticClient().usb_close();
         }
     }
 }
