@@ -7,7 +7,7 @@ namespace Eol
     /// Text helpers of the tool windows (the WISE15 EOL writers log the bytes they send and turn
     /// plain-text EOL values into the hex digits that go to the ECU).
     /// </summary>
-    public static partial class Common
+    public static class Common
     {
         /// <summary>
         /// The bytes as hex pairs separated by spaces, e.g. {0x01, 0x00} gives "01 00"; null or

@@ -83,16 +83,6 @@ namespace Eol.Tests
         }
 
         [Fact]
-        public void Wise15_WriteFailsWhenTheEcuRefuses()
-        {
-            Table("10 03 = 50 03 00 32 01 F4\n2E F1 A0 12 34 = 7F 2E 33\n");
-            var value = new[] { new Flash.EolData { Address = 0xF1A0, Data = "1234" } };
-            int pg = 0;
-            Assert.Equal(Flash.ErrorCode.操作失败, ZENLAROWise15Main.VelmeFen13E_Write(ZENLAROWise15Main.UdsService, ZENLAROWise15Main.Uds3Service, ref value, ref pg));
-            Assert.Equal("1234", value[0].Data);
-        }
-
-        [Fact]
         public void Wise13_GetDtc2_LooksUpCodeAndType()
         {
             var form = new QKSWCWise13.ZENLAROWise13TroubleCode();

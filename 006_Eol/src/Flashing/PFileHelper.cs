@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Windows.Forms;
 using Eol.Class;
+using Eol.sys;
 
 namespace Eol.Flashing
 {
@@ -23,7 +23,7 @@ namespace Eol.Flashing
         public class Gsxcf
         {
             /// <summary>
-            /// Every key of the section with its value.
+            /// The keys of the section with their values.
             /// </summary>
             public Dictionary<string, string> server_gsxx = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
@@ -55,28 +55,18 @@ namespace Eol.Flashing
         public static int BGrepairInfo;
 
         /// <summary>
-        /// The company settings, read from config.ini now (no section: none).
+        /// The company settings, read from config.ini now (those of the keys the writer reads that the
+        /// file holds).
         /// </summary>
         public Gsxcf get_Gsxcf()
         {
             Gsxcf info = new Gsxcf();
-            string path = Application.StartupPath + "\\config.ini";
-            if (!File.Exists(path))
-                return info;
-            bool inSection = false;
-            foreach (string raw in File.ReadAllLines(path))
+            IniFile ini = new IniFile();
+            foreach (string key in new[] { "Gsmc", "Gsbm", "STCD", "MSTDownLoadPackage", "MSTPFileDownLoad" })
             {
-                string line = raw.Trim();
-                if (line.Length == 0 || line[0] == ';' || line[0] == '#')
-                    continue;
-                if (line[0] == '[')
-                {
-                    inSection = string.Equals(line.Trim('[', ']').Trim(), "Gsxcf", StringComparison.OrdinalIgnoreCase);
-                    continue;
-                }
-                int eq = line.IndexOf('=');
-                if (inSection && eq > 0)
-                    info.server_gsxx[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
+                string value = ini.GetValString("Gsxcf", key, null, Application.StartupPath + "\\config.ini");
+                if (value != null)
+                    info.server_gsxx[key] = value;
             }
             return info;
         }

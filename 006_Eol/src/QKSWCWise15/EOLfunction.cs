@@ -3,10 +3,8 @@ using System;
 namespace Eol.QKSW2009
 {
     /// <summary>
-    /// The toolbar functions of the WISE15 CBCU window (ZENLAROWise15Main forwards its Load and
-    /// its toolbar clicks here, handing on its tab strip where a function shows a window in it).
-    /// Nothing in the repository tells what each function does beyond its name and the window's
-    /// calls, so their bodies are empty, as are seven of the window's own toolbar handlers.
+    /// The functions ZENLAROWise15Main forwards its Load and toolbar clicks to. Nothing in the
+    /// repository tells what they do, so their bodies are empty.
     /// </summary>
     public static class EOLfunction
     {

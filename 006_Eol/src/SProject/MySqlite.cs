@@ -1,7 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.Data.SQLite;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Eol.Class;
 
@@ -19,34 +19,14 @@ namespace Eol.Sqlite
         /// </summary>
         public static string G_ReadSql(string sql)
         {
-            try
-            {
-                using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + EtcValue.dbpath))
-                {
-                    conn.Open();
-                    string schema = Application.StartupPath + "\\eol.sql";
-                    if (File.Exists(schema))
-                    {
-                        using (SQLiteCommand create = new SQLiteCommand(File.ReadAllText(schema), conn))
-                            create.ExecuteNonQuery();
-                    }
-                    using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
-                    using (SQLiteDataReader reader = cmd.ExecuteReader())
-                    {
-                        if (!reader.Read())
-                            return "";
-                        List<string> values = new List<string>();
-                        for (int i = 0; i < reader.FieldCount; i++)
-                            values.Add(reader.IsDBNull(i) ? "" : Convert.ToString(reader.GetValue(i)));
-                        return string.Join("+", values);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                Run.Writelog_Info("读取数据库失败：" + sql + "：" + ex.Message);
+            SQLiteHelper db = new SQLiteHelper(EtcValue.dbpath);
+            string schema = Application.StartupPath + "\\eol.sql";
+            if (File.Exists(schema))
+                db.ExecuteNonQuery(File.ReadAllText(schema), EtcValue.dbpassword);
+            DataSet data = db.GetData(sql, EtcValue.dbpassword);
+            if (data == null || data.Tables.Count == 0 || data.Tables[0].Rows.Count == 0)
                 return "";
-            }
+            return string.Join("+", data.Tables[0].Rows[0].ItemArray.Select(v => Convert.ToString(v)));
         }
     }
 }
