@@ -15,7 +15,7 @@ namespace Eol.Sqlite
     {
         /// <summary>
         /// The first row of the query's result, its columns joined by '+' (e.g. P1601a,P1900 gives
-        /// "20210901+K2Q3X7M9A"); "" when there is no row or the query fails.
+        /// "20210901+K2Q3X7M9A"); "" when there is no row or the query fails (SQLiteHelper shows why).
         /// </summary>
         public static string G_ReadSql(string sql)
         {
