@@ -16,7 +16,7 @@ namespace Eol.ALVALOR
         /// </summary>
         public static string sLine1 = "", result1 = string.Empty, sLine2 = "", result2 = string.Empty, sLine3 = "", result3 = string.Empty, sLine4 = "", result4 = string.Empty, sLine5 = "", result5 = string.Empty, sLine6 = "", result6 = string.Empty;
         private ErrorCode errcode;
-        private ALVALOR_Main.ResponseError CHECKERROR;
+        private RECU.RECUMain.ResponseError CHECKERROR;
         int ret;
         /// <summary>
         /// This field initializer builds a new ALVALOR_Main each time the dialog is constructed,

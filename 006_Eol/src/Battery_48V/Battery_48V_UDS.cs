@@ -8,7 +8,7 @@ namespace Eol.Battery_48V
 {
     public class Battery_48V_UDS
     {
-        private Battery_48V_Main bty48v;
+        private Motor_48V.Motor_48V_Main bty48v;
         private DiagnosticClient add_uds;   
         #region Main变量
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Eol.Class;
 using System.Windows.Forms;
 

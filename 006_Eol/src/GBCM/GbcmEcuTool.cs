@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using Eol.Class;
 using static Eol.Class.DiagnosticClient;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -33,10 +34,7 @@ namespace Eol.Class
     {
         public static byte[] AddBytes(byte[] a, byte[] b)
         {
-            byte[] all = new byte[a.Length + b.Length];
-            a.CopyTo(all, 0);
-            b.CopyTo(all, a.Length);
-            return all;
+            return a.Concat(b).ToArray();
         }
     }
 

@@ -2,17 +2,11 @@ using System;
 
 namespace Eol.Configutil
 {
-    /// <summary>
-    /// An INI file that DiagnosticClient.ReadINIFile found: its path; values are read with
-    /// IniFile.GetValString.
-    /// </summary>
-    public class INIClass : Eol.sys.IniFile
+    /// <summary>An INI file that DiagnosticClient.ReadINIFile found; nothing reads it.</summary>
+    public class INIClass
     {
-        public readonly string Path;
-
         public INIClass(string path)
         {
-            Path = path;
         }
     }
 }
