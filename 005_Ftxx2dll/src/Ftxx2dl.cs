@@ -941,18 +941,16 @@ namespace Ft_xx2_dll
                 long time1 = 0;
                 long time2 = 0;
                 long time3 = 0;
-                // Stopwatch reads the same high-resolution counter as kernel32's
-                // QueryPerformanceCounter, and also runs where kernel32 is absent (Mono).
-                this.freq = Stopwatch.Frequency;
+                QueryPerformanceFrequency(ref this.freq);
                 // delay_Time is in milliseconds and is converted to counter ticks. For example,
                 // 0.1 ms at a 10 MHz counter is 1000 ticks.
                 long delay_end = (long)(delay_Time * freq / 1000);
-                time2 = Stopwatch.GetTimestamp();
+                QueryPerformanceCounter(ref time2);
                 // This busy-waits on the performance counter for sub-millisecond accuracy. It
                 // holds a core for the whole delay.
                 do
                 {
-                    time1 = Stopwatch.GetTimestamp();
+                    QueryPerformanceCounter(ref time1);
                     time3 = time1 - time2;
                 } while (time3 < delay_end);
                 return;

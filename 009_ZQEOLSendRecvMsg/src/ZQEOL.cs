@@ -573,13 +573,13 @@ namespace ZQEOLSendRecvMsg
                 long starttime = 0;//用于存放该软件启动时的系统滴答定时器值  
                 long endtime;//用于存放要求延时多少滴结束时的计数值  
                 long realtime;//从软件启动起过去了多少个滴答定时器计数值	
-                freq = System.Diagnostics.Stopwatch.Frequency;//这一步是必须的，取出 offset value or frequency value即时钟频率
+                QueryPerformanceFrequency(ref freq);//这一步是必须的，取出 offset value or frequency value即时钟频率
                 //因为计数值对不同芯片不成固定关系，所以接下来的语句必不可少，用于得到毫秒延时函数和滴答定时计数值的对应关系
                 endtime = (long)(delay_Time * freq / 1000);//endtime是delay_time所代表的计数值	
-                starttime = System.Diagnostics.Stopwatch.GetTimestamp();//取得系统滴答定时器当前值
+                QueryPerformanceCounter(ref starttime);//取得系统滴答定时器当前值
                 do
                 {
-                    Initial = System.Diagnostics.Stopwatch.GetTimestamp();//不断读取系统滴答定时计数值
+                    QueryPerformanceCounter(ref Initial);//不断读取系统滴答定时计数值
                     realtime = Initial - starttime;//通过当前值与初始值相减，即得到这段延时内过去了多少个系统滴答定时器计数值
                 } while (realtime < endtime);//判断，若没有达到endtime（需求的计数值）则继续执行do循环中的判断语句
             }

@@ -1,9 +1,13 @@
-/* Stand-in for the kernel32.dll event calls (CreateEvent, SetEvent, WaitForSingleObject,
- * CloseHandle) that the Vector XL receive path uses: CANDevice waits with WaitForSingleObject on
- * the notification event that the vxlapi_NET20 stand-in creates and sets. An event is a Linux
- * eventfd; a wait that finds it set also resets it (auto-reset), as the XL notification does. */
+/* Stand-in for the kernel32.dll calls the libraries make: the event calls (CreateEvent, SetEvent,
+ * WaitForSingleObject) of the Vector XL receive path, where CANDevice waits with
+ * WaitForSingleObject on the notification event that the vxlapi_NET20 stand-in creates and sets,
+ * and the performance counter (QueryPerformanceCounter/Frequency) of the microsecond delays of
+ * 005's Ftxx2dl and 009's ZQEOL.
+ * An event is a Linux eventfd; a wait that finds it set also resets it (auto-reset), as the XL
+ * notification does. The counter is CLOCK_MONOTONIC in nanoseconds. */
 #include <stdint.h>
 #include <poll.h>
+#include <time.h>
 #include <unistd.h>
 #include <sys/eventfd.h>
 
@@ -37,7 +41,16 @@ int WaitForSingleObject(intptr_t handle, int timeout)
     return WAIT_OBJECT_0;
 }
 
-int CloseHandle(intptr_t handle)
+short QueryPerformanceCounter(int64_t *count)
 {
-    return close((int)handle) == 0;
+    struct timespec now;
+    clock_gettime(CLOCK_MONOTONIC, &now);
+    *count = (int64_t)now.tv_sec * 1000000000 + now.tv_nsec;
+    return 1;
+}
+
+short QueryPerformanceFrequency(int64_t *frequency)
+{
+    *frequency = 1000000000;
+    return 1;
 }
