@@ -20,8 +20,6 @@ typedef struct {
     uint8_t index;
     uint8_t pending[64];
     int npending;
-    uint32_t baud, read_timeout, write_timeout;
-    uint8_t word_length, stop_bits, parity;
 } box;
 
 int FT_Open(int device, void **handle)
@@ -139,35 +137,26 @@ int FT_ListDevices(void *arg1, void *arg2, uint32_t flags)
 
 int FT_SetBaudRate(void *handle, uint32_t baud)
 {
-    box *b = valid(handle);
-    if (!b)
+    if (!valid(handle))
         return FT_INVALID_HANDLE;
     if (baud == 0)
         return FT_INVALID_BAUD_RATE;
-    b->baud = baud;
     return FT_OK;
 }
 
 /* word length 7 or 8; stop bits 0 (one) or 2 (two); parity 0 none .. 4 space */
 int FT_SetDataCharacteristics(void *handle, uint8_t word_length, uint8_t stop_bits, uint8_t parity)
 {
-    box *b = valid(handle);
-    if (!b)
+    if (!valid(handle))
         return FT_INVALID_HANDLE;
     if ((word_length != 7 && word_length != 8) || (stop_bits != 0 && stop_bits != 2) || parity > 4)
         return FT_INVALID_PARAMETER;
-    b->word_length = word_length;
-    b->stop_bits = stop_bits;
-    b->parity = parity;
     return FT_OK;
 }
 
 int FT_SetTimeouts(void *handle, uint32_t read_timeout, uint32_t write_timeout)
 {
-    box *b = valid(handle);
-    if (!b)
+    if (!valid(handle))
         return FT_INVALID_HANDLE;
-    b->read_timeout = read_timeout;
-    b->write_timeout = write_timeout;
     return FT_OK;
 }

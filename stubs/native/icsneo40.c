@@ -26,7 +26,6 @@ typedef struct {
 typedef struct {
     ecu *e;
     int open;
-    int bitrate;
     struct timespec start;
     icsSpyMessage *q;
     int qn, qcap;
@@ -82,7 +81,6 @@ int icsneoSetBitRate(int handle, int bitrate, int network)
 {
     if (handle != 1 || !dev.open || bitrate <= 0)
         return 0;
-    dev.bitrate = bitrate;
     return 1;
 }
 

@@ -17,8 +17,6 @@ enum { OK = 0, NOT_INIT = 1, BUS_CLOSED = 2, BAD_PARAM = 3, NO_DATA = 4 };
 typedef struct { uint32_t id, stamp; uint8_t len, d[8]; } msg;
 
 static int inited, busopen, listening;
-static uint16_t baud;
-static uint32_t kbaud = 10400;
 static ecu *can, *kline;
 static msg *rxq;
 static int rxn, rxcap;
@@ -53,7 +51,6 @@ uint32_t OpenCanBus(uint16_t rate, uint8_t btr0, uint8_t btr1)
 {
     if (!inited) return NOT_INIT;
     if (rate == 0) return BAD_PARAM;
-    baud = rate;
     busopen = 1;
     return OK;
 }
@@ -162,7 +159,6 @@ uint32_t UpdateKLineBaudrate(uint32_t rate)
 {
     if (!inited) return NOT_INIT;
     if (rate == 0) return BAD_PARAM;
-    kbaud = rate;
     return OK;
 }
 

@@ -82,7 +82,6 @@ namespace vxlapi_NET20
             public int handle;
             public ulong accessMask;
             public bool active;
-            public uint bitrate;
             public IntPtr notify = IntPtr.Zero;
             public long clockStart = Stopwatch.GetTimestamp();
             public Queue<XLClass.xl_event> queue = new Queue<XLClass.xl_event>();
@@ -171,78 +170,63 @@ namespace vxlapi_NET20
             return p;
         }
 
-        public XLClass.XLstatus XL_CanSetChannelBitrate(int portHandle, ulong accessMask, uint bitrate)
+        /// <summary>Runs act on the port under the bus lock; XL_ERR_INVALID_PORT when there is no such port.</summary>
+        XLClass.XLstatus OnPort(int portHandle, Action<Port> act)
         {
             lock (bus)
             {
                 Port p = Find(portHandle);
                 if (p == null)
                     return XLClass.XLstatus.XL_ERR_INVALID_PORT;
-                p.bitrate = bitrate;
+                act(p);
             }
             return XLClass.XLstatus.XL_SUCCESS;
+        }
+
+        public XLClass.XLstatus XL_CanSetChannelBitrate(int portHandle, ulong accessMask, uint bitrate)
+        {
+            return OnPort(portHandle, p => { });
         }
 
         public XLClass.XLstatus XL_ActivateChannel(int portHandle, ulong accessMask, uint busType, uint flags)
         {
-            lock (bus)
-            {
-                Port p = Find(portHandle);
-                if (p == null)
-                    return XLClass.XLstatus.XL_ERR_INVALID_PORT;
-                p.active = true;
-            }
-            return XLClass.XLstatus.XL_SUCCESS;
+            return OnPort(portHandle, p => p.active = true);
         }
 
         public XLClass.XLstatus XL_ResetClock(int portHandle)
         {
-            lock (bus)
-            {
-                Port p = Find(portHandle);
-                if (p == null)
-                    return XLClass.XLstatus.XL_ERR_INVALID_PORT;
-                p.clockStart = Stopwatch.GetTimestamp();
-            }
-            return XLClass.XLstatus.XL_SUCCESS;
+            return OnPort(portHandle, p => p.clockStart = Stopwatch.GetTimestamp());
         }
 
         public XLClass.XLstatus XL_SetNotification(int portHandle, ref int eventHandle, int queueLevel)
         {
-            lock (bus)
+            int handle = 0;
+            XLClass.XLstatus status = OnPort(portHandle, p =>
             {
-                Port p = Find(portHandle);
-                if (p == null)
-                    return XLClass.XLstatus.XL_ERR_INVALID_PORT;
                 if (p.notify == IntPtr.Zero)
                     p.notify = CreateEvent(IntPtr.Zero, false, p.queue.Count > 0, null);
-                eventHandle = (int)p.notify;
-            }
-            return XLClass.XLstatus.XL_SUCCESS;
+                handle = (int)p.notify;
+            });
+            if (status == XLClass.XLstatus.XL_SUCCESS)
+                eventHandle = handle;
+            return status;
         }
 
         public XLClass.XLstatus XL_CanResetAcceptance(int portHandle, ulong accessMask, uint idRange)
         {
-            lock (bus)
+            return OnPort(portHandle, p =>
             {
-                Port p = Find(portHandle);
-                if (p == null)
-                    return XLClass.XLstatus.XL_ERR_INVALID_PORT;
                 if ((idRange & (uint)XLClass.XLacceptanceFilter.XL_CAN_STD) != 0)
                     p.stdCode = p.stdMask = 0;
                 if ((idRange & (uint)XLClass.XLacceptanceFilter.XL_CAN_EXT) != 0)
                     p.extCode = p.extMask = 0;
-            }
-            return XLClass.XLstatus.XL_SUCCESS;
+            });
         }
 
         public XLClass.XLstatus XL_CanSetChannelAcceptance(int portHandle, ulong accessMask, uint code, uint mask, XLClass.XLacceptanceFilter idRange)
         {
-            lock (bus)
+            return OnPort(portHandle, p =>
             {
-                Port p = Find(portHandle);
-                if (p == null)
-                    return XLClass.XLstatus.XL_ERR_INVALID_PORT;
                 if (idRange == XLClass.XLacceptanceFilter.XL_CAN_STD)
                 {
                     p.stdCode = code & 0x7FF;
@@ -253,8 +237,7 @@ namespace vxlapi_NET20
                     p.extCode = code & 0x1FFFFFFF;
                     p.extMask = mask & 0x1FFFFFFF;
                 }
-            }
-            return XLClass.XLstatus.XL_SUCCESS;
+            });
         }
 
         static bool Accepts(Port p, uint id)
