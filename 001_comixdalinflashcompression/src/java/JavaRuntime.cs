@@ -352,7 +352,6 @@ namespace java.nio
         private readonly byte[] hb;
         private int position;
         private int lim;
-        private int markPos = -1;
 
         private ByteBuffer(byte[] array)
         {
@@ -368,13 +367,12 @@ namespace java.nio
         public ByteBuffer rewind()
         {
             position = 0;
-            markPos = -1;
             return this;
         }
 
+        /// <summary>Nothing here returns to a mark (no reset()), so marking changes nothing.</summary>
         public ByteBuffer mark()
         {
-            markPos = position;
             return this;
         }
 
@@ -385,8 +383,6 @@ namespace java.nio
             lim = newLimit;
             if (position > lim)
                 position = lim;
-            if (markPos > lim)
-                markPos = -1;
             return this;
         }
 
