@@ -15,28 +15,8 @@ namespace Eol.Tests
     /// SELTATEC. The ECU behind the station's CAN box (and the gateway box) answers from a table.
     /// </summary>
     [Collection("EcuTable")]
-    public class BbmTests : IDisposable
+    public class BbmTests : EcuTableTest
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "bbm-" + Guid.NewGuid().ToString("N"));
-
-        public BbmTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
-            Directory.Delete(dir, true);
-        }
-
-        void Ecu(string table)
-        {
-            string path = Path.Combine(dir, "ecu.txt");
-            File.WriteAllText(path, table);
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", path);
-        }
-
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 

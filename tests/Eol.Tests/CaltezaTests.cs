@@ -9,33 +9,9 @@ using Xunit;
 
 namespace Eol.Tests
 {
-    /// <summary>Tests that name the ECU stand-ins' reply table (EOL_ECU_TABLE) run one at a time.</summary>
-    [CollectionDefinition("EcuTable", DisableParallelization = true)]
-    public class EcuTableCollection { }
-
     [Collection("EcuTable")]
-    public class CaltezaTests : IDisposable
+    public class CaltezaTests : EcuTableTest
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "calteza-" + Guid.NewGuid().ToString("N"));
-
-        public CaltezaTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
-            Directory.Delete(dir, true);
-        }
-
-        string Write(string name, string text)
-        {
-            string path = Path.Combine(dir, name);
-            File.WriteAllText(path, text);
-            return path;
-        }
-
         /// <summary>S3 records of 16 bytes from address on.</summary>
         static string S3(uint address, byte[] data)
         {
@@ -215,7 +191,7 @@ namespace Eol.Tests
         [InlineData(USBDevice.viaCAN)]
         public void Device_TalksToTheEcuThroughNeoViAndViaCan(USBDevice adapter)
         {
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", Write("ecu.txt", "22 F1 90 = 62 F1 90 41 42 43 44 45 46 47 48\n"));
+            Ecu("22 F1 90 = 62 F1 90 41 42 43 44 45 46 47 48\n");
             var device = new Device(adapter);
             Assert.True(device.OpenPort(500000));
             try
@@ -308,15 +284,14 @@ namespace Eol.Tests
             foreach (byte b in new byte[] { 0x11, 0x22, 0x33, 0x44 })
                 key = (key >> 16) ^ words[(key ^ b) & 0xFF];
 
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", Write("ecu.txt",
-                "3E 00 = 7E 00\n" +
+            Ecu("3E 00 = 7E 00\n" +
                 "10 61 = 50 61\n" +
                 "27 01 = 67 01 11 22 33 44\n" +
                 "27 02 " + key.ToString("X8") + " = 67 02   # only the right key unlocks\n" +
                 "2E F1 90 31 32 33 34 35 36 37 38 = 6E F1 90\n" +
                 "11 01 = 51 01\n" +
                 "22 F1 90 = 62 F1 90 41 42 43 44 45 46 47 48\n" +
-                "23 14 80 03 20 10 0A = 7F 23 78 ; 63 00 01 02 03 04 05 06 07 08 09\n"));
+                "23 14 80 03 20 10 0A = 7F 23 78 ; 63 00 01 02 03 04 05 06 07 08 09\n");
             try
             {
                 var api = new MimeBex(IntPtr.Zero);

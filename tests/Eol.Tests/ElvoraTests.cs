@@ -11,21 +11,8 @@ using Xunit;
 namespace Eol.Tests
 {
     [Collection("EcuTable")]
-    public class ElvoraTests : IDisposable
+    public class ElvoraTests : EcuTableTest
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "elvora-" + Guid.NewGuid().ToString("N"));
-
-        public ElvoraTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
-            Directory.Delete(dir, true);
-        }
-
         static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -42,8 +29,7 @@ namespace Eol.Tests
             Directory.CreateDirectory(Path.Combine(dir, "SubSys", "边缘计算", "校准"));
             File.WriteAllText(Path.Combine(dir, "SubSys", "刷写", "param", "param.dt"), "SM,MC,ID,循环间隔,时间,是否发送\nbms,can,7e0,0,0,Y\n");
             File.WriteAllText(Path.Combine(dir, "SubSys", "边缘计算", "校准", "CANCFG_C1.INI"), "[CAN]\nID=7E0\n");
-            File.WriteAllText(Path.Combine(dir, "ecu.txt"), "22 F1 90 = 62 F1 90 41 42 43\n");
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", Path.Combine(dir, "ecu.txt"));
+            Ecu("22 F1 90 = 62 F1 90 41 42 43\n");
 
             using (var form = new ELVORA_Calibration("C1", new UDS04(), new Timer()))
             {

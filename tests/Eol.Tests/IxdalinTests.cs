@@ -13,28 +13,8 @@ namespace Eol.Tests
 {
     /// <summary>Issue 12: Ixdalin_CN6, Ixdalin_E6, Ixdalin, IxdalinEBS, ADCU, CYDEVIA.</summary>
     [Collection("EcuTable")]
-    public class IxdalinTests : IDisposable
+    public class IxdalinTests : EcuTableTest
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "ixdalin-" + Guid.NewGuid().ToString("N"));
-
-        public IxdalinTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
-            Directory.Delete(dir, true);
-        }
-
-        void Ecu(string table)
-        {
-            string path = Path.Combine(dir, "ecu.txt");
-            File.WriteAllText(path, table);
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", path);
-        }
-
         /// <summary>KNORR angle calibration: routine 31 01 00, its status byte decides the result.</summary>
         [Theory]
         [InlineData("31 01 00 = 71 01 00 31", 0)]

@@ -9,21 +9,8 @@ using Xunit;
 namespace Eol.Tests
 {
     [Collection("EcuTable")]
-    public class MivitorTests : IDisposable
+    public class MivitorTests : EcuTableTest
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "mivitor-" + Guid.NewGuid().ToString("N"));
-
-        public MivitorTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
-            Directory.Delete(dir, true);
-        }
-
         /// <summary>
         /// The chosen P-file is listed with its MD5 and the VIN of its rows; the flash requests the
         /// default session from the ECU, shows its reply, parses the file's rows and stops at security
@@ -34,9 +21,7 @@ namespace Eol.Tests
         {
             string pfile = Path.Combine(dir, "ehps.pfile");
             File.WriteAllLines(pfile, new[] { "# EHPS", "0;1;文件名;EHPS用户数据库烧录文件", "0;2;四位版本号;0102", "0;3;VIN码;VIN:0102LZGJLN528KX012345" }, Encoding.Default);
-            string table = Path.Combine(dir, "ecu.txt");
-            File.WriteAllText(table, "10 01 = 50 01 00 32 01 F4\n");
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", table);
+            Ecu("10 01 = 50 01 00 32 01 F4\n");
 
             using (var form = new EHPS_PFileWrite())
             {

@@ -10,21 +10,8 @@ namespace Eol.Tests
 {
     /// <summary>PCU, PCU_ECAS, RECU, Motor_48V: the P-file list and the RECU online check.</summary>
     [Collection("EcuTable")]
-    public class PcuRecuTests : IDisposable
+    public class PcuRecuTests : EcuTableTest
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "pcu-" + Guid.NewGuid().ToString("N"));
-
-        public PcuRecuTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
-            Directory.Delete(dir, true);
-        }
-
         [Fact]
         public void PCUPFileWirte_LoadListsThePFileFolder()
         {
@@ -64,9 +51,7 @@ namespace Eol.Tests
         [InlineData("raw 10 03 = 7F 10 22 00 00 00 00 00", 0u)]
         public void RECUTesterOnline_ChecksTheEcuAnswer(string table, uint expected)
         {
-            string path = Path.Combine(dir, "ecu.txt");
-            File.WriteAllText(path, table + "\n");
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", path);
+            Ecu(table + "\n");
             uint usb = 3, ecu = 3;
             RECUMain.recuds.RECUTesterOnline(ref usb, ref ecu);
             Assert.Equal(expected, ecu);

@@ -17,28 +17,8 @@ namespace Eol.Tests
     /// ECU behind the station's box (the ftd2xx stand-in answering from EOL_ECU_TABLE).
     /// </summary>
     [Collection("EcuTable")]
-    public class QkswTests : IDisposable
+    public class QkswTests : EcuTableTest
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "qksw-" + Guid.NewGuid().ToString("N"));
-
-        public QkswTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
-            Directory.Delete(dir, true);
-        }
-
-        void Table(string table)
-        {
-            string path = Path.Combine(dir, "ecu.txt");
-            File.WriteAllText(path, table);
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", path);
-        }
-
         internal static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -53,7 +33,7 @@ namespace Eol.Tests
         public void Wise15_SeedKey13G_Routine0212_EolWrite_ReadAddress()
         {
             // G131 stand-in: key[i] = (seed[i] ^ A5) + 13*i.
-            Table("27 01 = 67 01 11 22 33 44\n27 02 B4 9A BC 1A = 67 02\n" +
+            Ecu("27 01 = 67 01 11 22 33 44\n27 02 B4 9A BC 1A = 67 02\n" +
                 "31 01 02 12 = 71 01 02 12\n31 03 02 12 = 71 03 02 12 00 5A 3C\n" +
                 "10 03 = 50 03 00 32 01 F4\n2E F1 A0 57 50 31 = 6E F1 A0\n" +
                 "23 14 00 10 20 30 04 = 63 DE AD BE EF\n");
@@ -78,7 +58,7 @@ namespace Eol.Tests
         [InlineData("31 03 02 12 = 7F 31 22\n", "ReqCorrectlyRcvd_RspPend")]
         public void Wise15_RoutineResultStatus(string table, string expected)
         {
-            Table(table);
+            Ecu(table);
             Assert.Equal(expected, ZENLAROWise15Main.QuestRoutineResults13G().ToString());
         }
 
@@ -107,7 +87,7 @@ namespace Eol.Tests
             // SecurityAccessWrapper stand-in, level 1: blind[i] ^ (0x11 + 7*i).
             Assert.Equal(blind.Select((b, i) => (byte)(b ^ ((0x11 + 7 * i) & 0xFF))).ToArray(), session.getKey(seed));
 
-            Table("31 02 FF 02 = 71 02 FF 02 AB CD\n3E 00 = 7E 00\n");
+            Ecu("31 02 FF 02 = 71 02 FF 02 AB CD\n3E 00 = 7E 00\n");
             var crc = new byte[2];
             Assert.Equal(DiagnosticClient.ResponseError.None, session.FlashDriverCheckSumVCU(0, crc));
             Assert.Equal(new byte[] { 0xAB, 0xCD }, crc);
@@ -118,7 +98,7 @@ namespace Eol.Tests
             uint usb = 0, ecu = 0;
             new GALMEMEX_G20ZC.EcuFlashService(new DiagnosticClient()).YNG20ZCTesterOnline(ref usb, ref ecu, null);
             Assert.Equal(new uint[] { 1, 1 }, new[] { usb, ecu });
-            Table("");
+            Ecu("");
             new GALMEMEX_G20ZC.EcuFlashService(new DiagnosticClient()).YNG20ZCTesterOnline(ref usb, ref ecu, null);
             Assert.Equal(0u, ecu);
         }
@@ -142,7 +122,7 @@ namespace Eol.Tests
         [Fact]
         public void Yng20PFileWriter_DownloadRunsAndDidsArePrinted()
         {
-            Table("10 03 = 50 03 00 32 01 F4\n22 00 30 = 62 00 30 00\n" +
+            Ecu("10 03 = 50 03 00 32 01 F4\n22 00 30 = 62 00 30 00\n" +
                 "22 F1 90 = 62 F1 90 4C 5A 47 4A 4C 4E 35 32 38 4B 58 30 31 32 33 34 35 C9 00 00 00\n" +
                 "22 F1 2A = 62 F1 2A 47 43 55\n22 F1 2B = 62 F1 2B 01 02\n22 F1 50 = 62 F1 50 32 30\n");
             string p1 = Path.Combine(dir, "a.P1");
