@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -64,7 +62,7 @@ namespace Eol.Tests
             Run.dc.Clear();
             Run.Register = false;
 
-            int cloudPort = FreePort(), mesPort = FreePort();
+            int cloudPort = WebServiceTests.FreePort(), mesPort = WebServiceTests.FreePort();
             cloud = new PFileCloud.CloudServer(cloudPort, Path.Combine(dir, "cloud.txt"));
             mes = new Mes.MesServer(mesPort, Path.Combine(dir, "mes.txt"));
             cloud.Start();
@@ -98,15 +96,6 @@ namespace Eol.Tests
         static string Did(string did, string value)
         {
             return "2E " + did + " " + BitConverter.ToString(Encoding.ASCII.GetBytes(value)).Replace("-", " ") + " = 6E " + did;
-        }
-
-        static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         static T Field<T>(object form, string name)
