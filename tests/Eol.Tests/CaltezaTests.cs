@@ -191,7 +191,7 @@ namespace Eol.Tests
         [InlineData(USBDevice.viaCAN)]
         public void Device_TalksToTheEcuThroughNeoViAndViaCan(USBDevice adapter)
         {
-            Ecu("22 F1 90 = 62 F1 90 41 42 43 44 45 46 47 48\n");
+            Ecu("22 F1 90 = 62 F1 90 41 42 43 44 45 46 47 48\n31 01 FF 00 = 7F 31 78 ; 71 01 FF 00\n");
             var device = new Device(adapter);
             Assert.True(device.OpenPort(500000));
             try
@@ -199,6 +199,9 @@ namespace Eol.Tests
                 var reply = new List<byte>();
                 Assert.Equal(0, device.TransmitReceive(0x18DA00F1, new byte[] { 0x22, 0xF1, 0x90 }, ref reply));
                 Assert.Equal("62F190" + "4142434445464748", string.Concat(reply.Select(b => b.ToString("X2"))));
+                // Response pending and the final reply in one read.
+                Assert.Equal(0, device.TransmitReceive(0x18DA00F1, new byte[] { 0x31, 0x01, 0xFF, 0x00 }, ref reply));
+                Assert.Equal("7101FF00", string.Concat(reply.Select(b => b.ToString("X2"))));
             }
             finally
             {

@@ -72,7 +72,8 @@ namespace CALTEZA
                 if (sent)
                     continue;
                 int n = ReceiveMessage(0);
-                for (int k = 0; k < n && k < CAN_Message.Length && reply == null; k++)
+                // A response-pending reply does not end the read: the final reply may follow in it.
+                for (int k = 0; k < n && k < CAN_Message.Length && (reply == null || reply.Length >= 3 && reply[0] == 0x7F && reply[2] == 0x78); k++)
                 {
                     if (CAN_Message[k].data == null || CAN_Message[k].direction == "TX_MSG")
                         continue;
