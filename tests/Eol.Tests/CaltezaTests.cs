@@ -211,9 +211,10 @@ namespace Eol.Tests
 
         /// <summary>
         /// A J1939 node at address 00 that answers a request for PGN FEEC with the payload, either
-        /// peer to peer (RTS, then data packets per CTS until the end-of-message ack) or as a BAM.
+        /// peer to peer (RTS allowing perCts packets per CTS, FF: no limit, then data packets per CTS
+        /// until the end-of-message ack) or as a BAM.
         /// </summary>
-        static void J1939Node(CANDevice node, byte[] payload, bool bam)
+        static void J1939Node(CANDevice node, byte[] payload, bool bam, byte perCts)
         {
             int packets = (payload.Length + 6) / 7;
             Action<int, int, int> send = (id, first, count) =>
@@ -233,7 +234,7 @@ namespace Eol.Tests
                     int pf = (m.id >> 16) & 0xFF;
                     if (pf == 0xEA && m.data[0] == 0xEC && m.data[1] == 0xFE && m.data[2] == 0x00)
                     {
-                        byte[] cm = { (byte)(bam ? 0x20 : 0x10), (byte)payload.Length, 0, (byte)packets, (byte)(bam ? 0xFF : packets), 0xEC, 0xFE, 0x00 };
+                        byte[] cm = { (byte)(bam ? 0x20 : 0x10), (byte)payload.Length, 0, (byte)packets, perCts, 0xEC, 0xFE, 0x00 };
                         node.TransmitMessage(bam ? 0x1CECFF00 : 0x1CECF900, 8, cm);
                         if (!bam)
                             continue;
@@ -249,9 +250,11 @@ namespace Eol.Tests
         }
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void Sae1939_ReceivesMultiPacketReply(bool bam)
+        [InlineData(false, 3)]
+        [InlineData(false, 2)]
+        [InlineData(false, 0xFF)]
+        [InlineData(true, 0xFF)]
+        public void Sae1939_ReceivesMultiPacketReply(bool bam, byte perCts)
         {
             byte[] payload = Encoding.ASCII.GetBytes("VIN LFWADRJF1J1001");
             CANDevice tester = new CANDevice(USBDevice.CANcaseXL), node = OpenXl();
@@ -259,7 +262,7 @@ namespace Eol.Tests
             try
             {
                 Assert.Equal((int)enResult.OK, j1939.DeviceOpen((int)CANDevice.enCANType.vCanCAS, 250));
-                var answer = System.Threading.Tasks.Task.Run(() => J1939Node(node, payload, bam));
+                var answer = System.Threading.Tasks.Task.Run(() => J1939Node(node, payload, bam, perCts));
                 int id = 0x18EA00F9;
                 var rx = new List<byte>();
                 Assert.Equal((int)enResult.OK, j1939.SAERec(new byte[] { 0xEC, 0xFE, 0x00 }, ref id, ref rx, 0x00));

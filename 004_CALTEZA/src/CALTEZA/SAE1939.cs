@@ -326,8 +326,8 @@ namespace CALTEZA
                     // data[2]=0x00 gives 45 bytes, which is seven frames of up to seven bytes
                     // each.
                     num_rec = Convert.ToInt32(CAN_Device.CAN_Message[iNumRea].data[2] * 0x100 + CAN_Device.CAN_Message[iNumRea].data[1]);//获得数据包的连锁方式发送的总字节数
-                    // num_pack comes from byte 4 of the request and sets how many packets each
-                    // clear-to-send grants; num_rac is the next packet number to ask for and
+                    // num_pack comes from byte 4 of the RTS, the most packets one clear-to-send
+                    // may grant (FF: no limit); num_rac is the next packet number to ask for and
                     // starts at 1.
                     int num_pack = CAN_Device.CAN_Message[iNumRea].data[4], num_rac = 1;
                     bDataRec.Clear();
@@ -342,6 +342,7 @@ namespace CALTEZA
                     for (int j1521 = 0; bDataRec.Count < num_rec; )
                     {
                         bData = new byte[] { 0x11, 0x00, 0x00, 0xFF, 0xFF, 0x00, 0x00, 0x00 };
+                        num_pack = Math.Min(num_pack, (num_rec - bDataRec.Count + 6) / 7);
                         bData[1] = (byte)num_pack;
                         bData[2] = (byte)num_rac;
                         bData[5] = bPS;
@@ -355,7 +356,7 @@ namespace CALTEZA
                         // The next clear-to-send starts right after the block just granted.
                         // Example: with num_pack 3 the windows start at packets 1, 4, 7 and so on.
                         num_rac = num_rac + num_pack;
-                        for (int ikl = 1; ikl <= num_pack; )
+                        for (int ikl = num_rac - num_pack; ikl < num_rac; )
                         {
                             // j1521 counts every receive attempt across the whole transfer and is
                             // never reset, so more than five polls in total ends the transfer with
