@@ -72,6 +72,19 @@ namespace Eol.Tests
             Assert.Contains("S315800320001111ABCD111111111111111111111111E1", File.ReadAllLines(Path.Combine(dir, "a-modify.s19")));
         }
 
+        [Theory]
+        [InlineData("hex", ":02000004800377", ":10200000000102030405060708090A0B0C0D0E0F58", ":10300000101112131415161718191A1B1C1D1E1F48", ":00000001FF",
+            ":04200800A1A2A3A44A", ":102000000001020304050607A1A2A3A40C0D0E0FF4")]
+        [InlineData("s19", "S00600004844521B", "S31580032000000102030405060708090A0B0C0D0E0FCF", "S31580033000101112131415161718191A1B1C1D1E1FBF", "S70500000000FA",
+            "S30980032008A1A2A3A4C1", "S315800320000001020304050607A1A2A3A40C0D0E0F6B")]
+        public void Data_ComposesIntoTheFirstOfTwoAreas(string ext, string head, string area1, string area2, string end, string patch, string patched)
+        {
+            string one = Write("a." + ext, string.Join("\n", head, area1, area2, end) + "\n");
+            string two = Write("b." + ext, string.Join("\n", head, patch, end) + "\n");
+            Assert.Equal(2, new Data(one).SaveComposeFile(one, two));
+            Assert.Equal(new[] { head, patched, area2, end }, File.ReadAllLines(Path.Combine(dir, "a-compose." + ext)));
+        }
+
         /// <summary>Module reads its tables from the application directory: put test tables there for a while.</summary>
         static void WithModuleTables(Action run, params string[] nameAndText)
         {

@@ -873,6 +873,7 @@ namespace CALTEZA
 							str_data=null;
 							num=2;
 							SaveCompose(comparecollection,filepath1_string);
+							break;
 						}
 						// File 2 lies wholly before this area: rebuild the file as file 1 lines
 						// below file 2's start, then file 2 lines, then file 1 lines above file
@@ -1158,6 +1159,7 @@ namespace CALTEZA
 							str_data=null;
 							num=2;
 							SaveCompose(comparecollection,filepath1_string);
+							break;
 						}
 						if(method_start_add<temp1 && method_end_add<temp1)
 						{
