@@ -72,6 +72,18 @@ namespace Eol.Tests
             Assert.Contains("S315800320001111ABCD111111111111111111111111E1", File.ReadAllLines(Path.Combine(dir, "a-modify.s19")));
         }
 
+        [Fact]
+        public void Data_RefusesAGInAddressOrData()
+        {
+            string hex = Write("a.hex", ":02000004800377\n:10200000000102030405060708090A0B0C0D0E0F58\n:00000001FF\n");
+            var data = new Data(hex);
+            Assert.Equal(3, data.GetContent("8003200G", 1, 1, new string[1]));
+            Assert.Equal(4, data.SaveModifiedFile("8003200G", "CAFE", hex));
+            Assert.Equal(5, data.SaveModifiedFile("80032004", "CAGE", hex));
+            Assert.Equal(4, data.CutFile("8003200G", "8003200F", hex));
+            Assert.Equal(5, data.CutFile("80032000", "8003200G", hex));
+        }
+
         [Theory]
         [InlineData("hex", ":02000004800377", ":10200000000102030405060708090A0B0C0D0E0F58", ":10300000101112131415161718191A1B1C1D1E1F48", ":00000001FF",
             ":04200800A1A2A3A44A", ":102000000001020304050607A1A2A3A40C0D0E0FF4")]

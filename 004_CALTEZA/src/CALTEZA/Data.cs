@@ -390,8 +390,8 @@ namespace CALTEZA
 			{
 				foreach(char single_char in start_add_string)
 				{
-					// Accepts 0-9, A-F and a-f. 'H' and 'h' are the exclusive upper bounds.
-					if (!((single_char >= '0' && single_char <= '9') || (single_char >= 'A' && single_char < 'H') || (single_char >= 'a' && single_char < 'h')))
+					// Accepts 0-9, A-F and a-f.
+					if (!((single_char >= '0' && single_char <= '9') || (single_char >= 'A' && single_char <= 'F') || (single_char >= 'a' && single_char <= 'f')))
 					{
 						return 3;//非法字符 
 					}
@@ -653,7 +653,7 @@ namespace CALTEZA
 			{
 				foreach(char single_char in start_add_string)
 				{
-					if (!((single_char >= '0' && single_char <= '9') || (single_char >= 'A' && single_char < 'H') || (single_char >= 'a' && single_char < 'h')))
+					if (!((single_char >= '0' && single_char <= '9') || (single_char >= 'A' && single_char <= 'F') || (single_char >= 'a' && single_char <= 'f')))
 					{
 
 						return 4;//起始地址中有非法字符
@@ -661,7 +661,7 @@ namespace CALTEZA
 				}
 				foreach(char single_char in modify_string)
 				{
-					if (!((single_char >= '0' && single_char <= '9') || (single_char >= 'A' && single_char < 'H') || (single_char >= 'a' && single_char < 'h')))
+					if (!((single_char >= '0' && single_char <= '9') || (single_char >= 'A' && single_char <= 'F') || (single_char >= 'a' && single_char <= 'f')))
 					{
 						return 5;//修改的数据串中有非法字符
 					}
@@ -2006,14 +2006,14 @@ namespace CALTEZA
 			{
 				foreach(char single_char in start_string)
 				{
-					if (!((single_char >= '0' && single_char <= '9') || (single_char >= 'A' && single_char < 'H') || (single_char >= 'a' && single_char < 'h')))
+					if (!((single_char >= '0' && single_char <= '9') || (single_char >= 'A' && single_char <= 'F') || (single_char >= 'a' && single_char <= 'f')))
 					{
 						return 4;//起始地址中存在非法字符
 					}
 				}
 				foreach(char single_char in end_string)
 				{
-					if (!((single_char >= '0' && single_char <= '9') || (single_char >= 'A' && single_char < 'H') || (single_char >= 'a' && single_char < 'h')))
+					if (!((single_char >= '0' && single_char <= '9') || (single_char >= 'A' && single_char <= 'F') || (single_char >= 'a' && single_char <= 'f')))
 					{
 						return 5;//结束地址中存在非法字符
 					}
