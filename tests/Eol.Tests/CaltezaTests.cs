@@ -214,6 +214,29 @@ namespace Eol.Tests
         [Theory]
         [InlineData(USBDevice.ValueCAN)]
         [InlineData(USBDevice.viaCAN)]
+        public void CanDevice_ListFilterOnNeoViAndViaCan(USBDevice adapter)
+        {
+            Ecu("22 F1 90 = 62 F1 90 41\n");
+            var device = new CANDevice(adapter);
+            Assert.True(device.OpenPort(500000));
+            try
+            {
+                // The request (and neoVI's echo of it) is filtered out, the ECU's reply is read first.
+                Assert.True(device.AddBusFilter(new[] { 0x18DAF100 }));
+                device.TransmitMessage(0x18DA00F1, 8, new byte[] { 3, 0x22, 0xF1, 0x90, 0, 0, 0, 0 });
+                var got = Received(device);
+                Assert.Equal(new[] { 0x18DAF100 }, got.Select(m => m.id));
+                Assert.Equal(new byte[] { 4, 0x62, 0xF1, 0x90, 0x41 }, got[0].data.Take(5));
+            }
+            finally
+            {
+                Assert.True(device.ClosePort());
+            }
+        }
+
+        [Theory]
+        [InlineData(USBDevice.ValueCAN)]
+        [InlineData(USBDevice.viaCAN)]
         public void Device_TalksToTheEcuThroughNeoViAndViaCan(USBDevice adapter)
         {
             Ecu("22 F1 90 = 62 F1 90 41 42 43 44 45 46 47 48\n31 01 FF 00 = 7F 31 78 ; 71 01 FF 00\n");

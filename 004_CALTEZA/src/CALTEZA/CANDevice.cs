@@ -622,10 +622,8 @@ namespace CALTEZA
                                 {
                                     CAN_Message[i].direction = "RX_MSG";
                                 }
-                                // With no acceptance list, every frame is copied. With a list, a
-                                // matching frame stays at its raw index i, so CAN_Message is not
-                                // packed, and the value returned is the match count, not the
-                                // highest index used.
+                                // With no acceptance list, every frame is copied. With a list, the
+                                // matching frames are moved to the front and their count is returned.
                                 if(acceptance_id.Count==0)
                                 {
                                 CAN_Message[i].id = messages[i].ArbIDOrHeader;
@@ -640,7 +638,7 @@ namespace CALTEZA
                                         CAN_Message[i].id = messages[i].ArbIDOrHeader;
                                         CAN_Message[i].dlc = messages[i].NumberBytesData;
                                         CAN_Message[i].data = new byte[8] { messages[i].Data1, messages[i].Data2, messages[i].Data3, messages[i].Data4, messages[i].Data5, messages[i].Data6, messages[i].Data7, messages[i].Data8 };
-                                        CAN_num_filter++;
+                                        CAN_Message[CAN_num_filter++] = CAN_Message[i];
                                     }
                                 }
 
@@ -654,8 +652,7 @@ namespace CALTEZA
                         {
                             
                             // One viaCAN read returns at most this many frames. The same filtering
-                            // rule applies as for neoVI: matches keep index i, and the filtered
-                            // count is returned.
+                            // rule applies as for neoVI.
                             tCanMsg[] Messages = new tCanMsg[1000];
                             int count=0;
                             uint res = Via.CanRead(ref Messages, ref count);
@@ -681,10 +678,7 @@ namespace CALTEZA
                                     }
                                     else
                                     {
-                                        // The acceptance list is compared with the raw id, which
-                                        // still carries the 0x80000000 extended flag. An extended
-                                        // frame only matches if the list holds the flagged value.
-                                        if (acceptance_id.Contains((int)Messages[i].id))
+                                        if (acceptance_id.Contains((int)(Messages[i].id & 0x7FFFFFFF)))
                                         {
                                             CAN_Message[i].time = Messages[i].dwTimeStamp.ToString();
                                             CAN_Message[i].direction = "RX_MSG";
@@ -698,7 +692,7 @@ namespace CALTEZA
                                             }
                                             CAN_Message[i].dlc = Convert.ToInt32(Messages[i].ucLen);
                                             CAN_Message[i].data = Messages[i].data;
-                                            CAN_num_filter++;
+                                            CAN_Message[CAN_num_filter++] = CAN_Message[i];
                                         }
                                     }
                                  
