@@ -192,13 +192,14 @@ namespace CanBox
             }
         }
 
-        /// <summary>A CAN frame from the ECU to the tester: FC 00 LL 45 CH TYPE ID(4) DATA CHK (older firmware: no TYPE).</summary>
+        /// <summary>A CAN frame from the ECU to the tester: FC 00 LL 45 CH TYPE ID(4) DATA CHK, TYPE 1 standard or 2 extended
+        /// as in the filter command (005 takes 00 or 18 there for the older firmware's ID, which has no TYPE).</summary>
         void ToTester(byte ch, bool ext, uint id, byte[] data)
         {
             if (!Open(ch)) return;
             Seen(ch, id);
             Console.WriteLine("ch" + ch + " ecu    " + id.ToString("X8") + "  " + Hex(data));
-            var head = new List<byte> { ch, (byte)(ext ? 1 : 0), (byte)(id >> 24), (byte)(id >> 16), (byte)(id >> 8), (byte)id };
+            var head = new List<byte> { ch, (byte)(ext ? 2 : 1), (byte)(id >> 24), (byte)(id >> 16), (byte)(id >> 8), (byte)id };
             if (_oldLayout) head.RemoveAt(1);
             Reply(0x45, head.Concat(data).ToArray());
         }

@@ -162,17 +162,28 @@ namespace Eol.Tests
             ft.CloseFile();
             string text = File.ReadAllText(path);
             Assert.Contains("->:  FC 00 10 05 01 01 18 DA 00 F1 02 10 03 ", text);
-            Assert.Contains("->:  FC 00 10 45 01 01 18 DA F1 00 06 50 03 ", text);
+            Assert.Contains("->:  FC 00 10 45 01 02 18 DA F1 00 06 50 03 ", text);
         }
 
         [Fact]
-        public void Close_port_commands_are_answered()
+        public void Reply_on_a_standard_id_reaches_FT_Read()
         {
             var ft = Connect();
-            var sw = Stopwatch.StartNew();
+            // TX 7E0, RX 7E8: an 11-bit ID sits in the upper two bytes, lowest byte first.
+            byte[] cfg = { 0x45, 0, 0, 0xE0, 0x07, 0, 0, 0xE8, 0x07, 1, 0 };
+            int n = 0;
+            ft.FT_Write(IntPtr.Zero, cfg, cfg.Length, ref n);
+            Write(ft, 0x02, 0x10, 0x03);
+            Assert.Equal(new byte[] { 0x06, 0x50, 0x03, 0x00, 0x32, 0x01, 0xF4, 0x00 }, Read(ft));
+        }
+
+        [Fact]
+        public void Close_port_stops_the_bus_traffic()
+        {
+            var ft = Connect();
             ft.SetClosePort();
-            ft.SetClosePort1939(2);
-            Assert.True(sw.ElapsedMilliseconds < 2000, "close-port command not understood by the box");
+            Write(ft, 0x02, 0x10, 0x03);
+            Assert.Throws<TimeoutException>(() => Read(ft));
         }
 
         [Fact]
