@@ -76,9 +76,9 @@ namespace Eol.Tests
         }
 
         [Fact]
-        public void GatewayRenteZa_HandshakeSendsTheDongleToken()
+        public void GatewayRenteZa_HandshakeSendsTheDongleTokenAndReadsTheUnitToken()
         {
-            Ecu("10 03 = 50 03 00 32 01 F4\n27 01 25 3E B5 00 00 00 01 12 34 56 78 = 67 01 00 00 00 00\n");
+            Ecu("10 03 = 50 03 00 32 01 F4\n27 01 25 3E B5 00 00 00 01 12 34 56 78 = 67 01 25 3E B5 0A 0B 0C 0D\n");
             var uds = new DiagnosticClient();
             DiagnosticClient.ECUSET = true;
             try
@@ -88,6 +88,7 @@ namespace Eol.Tests
                 byte manufactory = 0;
                 new Gateway_RenteZaNew.Gateway_RenteZaNew_UDS(uds).Gateway_TesterOnline(ref usb, ref ecu, ref manufactory);
                 Assert.Equal(0x12345678u, usb);
+                Assert.Equal(0x0A0B0C0Du, ecu);
             }
             finally
             {

@@ -54,7 +54,7 @@ namespace Eol.Gateway_RenteZaNew
         public void GatewayTesterOnlineSub(ref uint UsbFlag, ref uint EcuFlag, byte dex, byte firdata, ref byte manufactory)
         {
             int IndexClass = 0;
-            byte[] readdata = new byte[128];
+            byte[] readdata = add_uds.readevt;
             Stopwatch sw;
             Random ra = new Random();
             DialogResult MessageResult;

@@ -9,8 +9,8 @@ namespace Eol.TMS_SP
     public class TMS_RoutineControl_EM : Form
     {
         /// <summary>
-        /// Started = command sent and no "running" reply yet; Polling = device answered 0x02. Only
-        /// these two states count as active.
+        /// Started = command sent and no "running" reply yet; Polling = device answered 0x02, or
+        /// 0x01/0x03 (failed, asked again). Only these two states count as active.
         /// </summary>
         private enum RoutineState
         {
@@ -441,6 +441,7 @@ namespace Eol.TMS_SP
                         else if (res == 0x01 || res == 0x03)
                         {
                             // 失败：累加失败计数，但不终止测试，继续轮询
+                            ctx.State = RoutineState.Polling;
                             ctx.FailCount++;
                             SetStatus(ctx, LocaleHelper.Tr("轮询中"), Color.Blue);
                             Log(ctx.Def.Name + " 返回失败 res=" + res.ToString("X2") + "，继续等待/轮询，失败累计=" + ctx.FailCount);
@@ -513,9 +514,9 @@ namespace Eol.TMS_SP
                 {
                     // _pollIndex advances once for each Polling routine on each tick and is shared
                     // by all routines. A routine is queried only on ticks where the index lands on
-                    // its own entry; index Length-1 (7 with eight entries) maps to no routine.
+                    // its own entry.
                     _pollIndex = (_pollIndex + 1) % RoutineDefs.Length;
-                    var pending = _pollIndex != RoutineDefs.Length - 1 ? RoutineDefs[_pollIndex] : null;
+                    var pending = RoutineDefs[_pollIndex];
                     if (pending != null && ctx.Def.Id == pending.Id)
                         QueryRoutine(ctx);
                 }
