@@ -1014,11 +1014,7 @@ namespace Eol.Class
 
         private bool SendStr()
         {
-            string hex = (send_str ?? "").Replace(" ", "");
-            byte[] request = new byte[hex.Length / 2];
-            for (int i = 0; i < request.Length; i++)
-                request[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
-            int code = Exchange(request, out byte[] reply);
+            int code = Exchange(Function.jc.StringToByteArray(send_str ?? "", true), out byte[] reply);
             Array.Clear(readevt, 0, readevt.Length);
             if (reply != null)
                 Array.Copy(reply, readevt, Math.Min(reply.Length, readevt.Length));

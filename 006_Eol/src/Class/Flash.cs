@@ -2956,9 +2956,10 @@ namespace Eol.Class
                 foreach (string raw in File.ReadAllLines(file))
                 {
                     string line = raw.Trim();
-                    int eq = line.IndexOf('=');
-                    if (eq > 0 && line.Substring(0, eq).Trim().Equals("regionAddress", StringComparison.OrdinalIgnoreCase))
-                        list.Add(new IniInfo { regionAddress = line.Substring(eq + 1).Trim() });
+                    int end = line.IndexOf(']');
+                    string address = line.StartsWith("[") && end > 0 ? new Eol.sys.IniFile().GetValString(line.Substring(1, end - 1).Trim(), "regionAddress", null, file) : null;
+                    if (address != null)
+                        list.Add(new IniInfo { regionAddress = address });
                 }
             return list;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Eol.Class;
+using Eol.Function;
 using static Eol.Class.DiagnosticClient;
 
 namespace Eol.GBCM
@@ -52,9 +53,7 @@ namespace Eol.GBCM
             string hex = id.Trim();
             if (hex.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
                 hex = hex.Substring(2);
-            byte[] ids = new byte[hex.Length / 2];
-            for (int i = 0; i < ids.Length; i++)
-                ids[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+            byte[] ids = jc.StringToByteArray(hex, true);
             ResponseError result = Request(Join(0x22, ids));
             if (!result.IsReceived)
                 return -1;

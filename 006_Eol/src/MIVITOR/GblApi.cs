@@ -1,8 +1,8 @@
 using System;
-using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
+using Eol.Function;
 
 namespace Eol.MIVITOR
 {
@@ -25,10 +25,7 @@ namespace Eol.MIVITOR
             foreach (char c in text)
                 if (Uri.IsHexDigit(c))
                     digits.Append(c);
-            byte[] data = new byte[digits.Length / 2];
-            for (int i = 0; i < data.Length; i++)
-                data[i] = byte.Parse(digits.ToString(i * 2, 2), NumberStyles.HexNumber);
-            return data;
+            return jc.StringToByteArray(digits.ToString(), true);
         }
     }
 

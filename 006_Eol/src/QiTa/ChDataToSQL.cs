@@ -1,5 +1,5 @@
 using System;
-using System.Data.SQLite;
+using System.Data;
 using Eol.Class;
 
 namespace Eol.QiTa
@@ -15,19 +15,15 @@ namespace Eol.QiTa
         /// </summary>
         public static void AddRecord(int nextOrderNo)
         {
-            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + EtcValue.dbpath))
-            {
-                conn.Open();
-                using (SQLiteCommand cmd = conn.CreateCommand())
-                {
-                    cmd.CommandText = "CREATE TABLE IF NOT EXISTS REPAIR_ORDER_NO (NEXT_ORDER_NO INTEGER, UPDATE_TIME TEXT)";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "INSERT INTO REPAIR_ORDER_NO (NEXT_ORDER_NO, UPDATE_TIME) VALUES (@no, @time)";
-                    cmd.Parameters.AddWithValue("@no", nextOrderNo);
-                    cmd.Parameters.AddWithValue("@time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                    cmd.ExecuteNonQuery();
-                }
-            }
+            SQLiteHelper db = new SQLiteHelper(EtcValue.dbpath);
+            db.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS REPAIR_ORDER_NO (NEXT_ORDER_NO INTEGER, UPDATE_TIME TEXT)", EtcValue.dbpassword);
+            DataTable row = new DataTable();
+            row.Columns.Add("NEXT_ORDER_NO");
+            row.Columns.Add("UPDATE_TIME");
+            row.Rows.Add(nextOrderNo, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            db.OpenDb(EtcValue.dbpath, EtcValue.dbpassword);
+            db.InsertDataIntoDB(EtcValue.dbpath, "REPAIR_ORDER_NO", row, EtcValue.dbpassword);
+            db.CloseDb();
         }
     }
 

@@ -54,8 +54,7 @@ namespace Eol.SProject
             string hex = data.Texts.Substring(at).Trim();
             if (hex.Length == 0 || hex.Length % 2 != 0 || !hex.All(Uri.IsHexDigit))
                 return;
-            byte[] bytes = Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(i * 2, 2), 16)).ToArray();
-            data.Texts = data.Texts.Substring(0, at) + Encoding.ASCII.GetString(bytes);
+            data.Texts = data.Texts.Substring(0, at) + Encoding.ASCII.GetString(Function.jc.StringToByteArray(hex, true));
         }
     }
 
