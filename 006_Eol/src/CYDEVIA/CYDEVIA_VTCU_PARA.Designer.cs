@@ -200,7 +200,7 @@ namespace Eol.CYDEVIA
             this.button2.Name = "button2";
             this.button2.Size = new Size(100, 34);
             this.button2.TabIndex = 2;
-            this.button2.Text = "button2";
+            this.button2.Text = "备用";
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Click += new EventHandler(this.button2_Click);
             // 

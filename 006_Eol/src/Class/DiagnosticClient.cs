@@ -977,7 +977,7 @@ namespace Eol.Class
             public byte[] response(ref int count)
             {
                 if (result != 0 || reply == null || reply.Length < 3)
-                    throw new InvalidOperationException("22 " + did.ToString("X4") + ": " + (result == 1 ? "not sent" : result == 2 ? "no reply" : "negative reply " + result.ToString("X2")));
+                    throw new InvalidOperationException("22 " + did.ToString("X4") + ": " + (result == 1 ? "发送报文失败" : result == 2 ? "报文无响应" : "否定响应 " + result.ToString("X2")));
                 count = reply.Length - 3;
                 byte[] data = new byte[count];
                 Array.Copy(reply, 3, data, 0, count);

@@ -6,7 +6,7 @@ namespace Eol.Class
 	{
 		public static void ShowError_Ok(string msg)
 		{
-			MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(msg, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 	}
 }

@@ -107,7 +107,7 @@ namespace Eol.ELVORA
             this.Controls.Add(this.Btn_ReWrite);
             this.Controls.Add(this.Lb_Tip);
             this.Name = "ELVORA_Calibration";
-            this.Text = "ELVORA_Calibration";
+            this.Text = "ELVORA标定";
             this.Load += new System.EventHandler(this.demoCalibration_Load);
             ((System.ComponentModel.ISupportInitialize)(this.DGW_HEX)).EndInit();
             this.ResumeLayout(false);
