@@ -1330,5 +1330,37 @@ namespace Eol.Class
             fs = new Eol.sys.IniFile().GetValString(bus, "ID", "", iniPath);
             _ = CanBox;
         }
+
+        /// <summary>
+        /// Steps of a diagnostic sequence as Help.Waiting lists them (as hex text: service, request
+        /// length, data and a value; then the step's name and a table file). Nothing reads them.
+        /// </summary>
+        public class ISO14229clab
+        {
+            public ISO14229clab(string step)
+            {
+            }
+        }
+
+        public class ISO14229ala
+        {
+            public ISO14229ala(string service, string length, string data, string value, string step)
+            {
+            }
+        }
+
+        public class ISO14229sbc
+        {
+            public ISO14229sbc(string service, string length, string data, string value, string step, string file)
+            {
+            }
+        }
+
+        public class ISO14229scb
+        {
+            public ISO14229scb(string service, string length, string data, string value, string step, string file)
+            {
+            }
+        }
     }
 }

@@ -29,6 +29,10 @@ namespace Eol.Class
 
         #region  为LxJFlash赋值
 
+        private HR.HRMainADAS select3;
+        private HR.HRMain2 select2;
+        private HR.HRMain select;
+        private ESteeringGear.ESteeringGear_Main ESES;
 
         /// <summary>
         /// This field is static and shared by every Flash instance. WriteTFT_File and WriteTFT_TYW

@@ -17,6 +17,8 @@ namespace Eol.Class
 
         private int ret;
 
+        private IxdalinEBS_Parawrite publicclass;
+
         public Flash_Chassis.ErrorCode WriteWABCOEBSFlash(string[] pfile, ref int per, DiagnosticClient uds, ref Flash_Chassis.ErrorCode ecode, string tire, string axler)
         {
             return default(Flash_Chassis.ErrorCode);

@@ -1,3 +1,4 @@
+using Eol.KMAEBS;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,6 +9,8 @@ namespace Eol.Class
 {
     public class Flash_adas
     {
+        private Eol.KMAEBS.AEBSMain aebs;
+
         /// <summary>
         /// Values are pinned explicitly, and unpinned members count on from the previous member.
         /// Numbers used here are unique: 0–5, 16–53, 56–57 and 64–68. Status is passed around as

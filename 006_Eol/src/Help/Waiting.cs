@@ -58,6 +58,63 @@ namespace Eol.Help
             timer_testzt.Interval = 40;
             timer_testzt.Tick += timer_testzt_Tick;
             timer_testzt.Enabled = true;
+
+
+
+
+            DiagnosticClient.ISO14229clab[] MyStepsArray =
+            {
+            new DiagnosticClient.ISO14229clab("CENTER_GATEWAY: StepSessionsDefaultClass_1C.总线通讯检查000009"),
+            new DiagnosticClient.ISO14229clab("CENTER_GATEWAY: StepSessionsExtendClass_10.总线通讯检查000003"),
+            new DiagnosticClient.ISO14229clab("CENTER_GATEWAY: StepSecurityAccessClass_27.总线通讯检查000004"),
+            new DiagnosticClient.ISO14229clab("CENTER_GATEWAY: StepCommunicationControlClass_28.总线通讯检查000005"),
+            new DiagnosticClient.ISO14229clab("CENTER_GATEWAY: StepRoutineControlClass_31.总线通讯检查000006"),
+            new DiagnosticClient.ISO14229clab("CENTER_GATEWAY: StepWriteDataByIdentifierClass_2E.总线通讯检查000007"),
+            new DiagnosticClient.ISO14229clab("CENTER_GATEWAY: StepDTCControlClass_85.总线通讯检查000008"),
+        };
+
+
+
+            DiagnosticClient.ISO14229ala[] MyStepsArray2 =
+            {
+            new DiagnosticClient.ISO14229ala("1C","02","FF","00", "CENTER_GATEWAY: StepSessionsDefaultClass_1C.总线通讯检查000009"),
+            new DiagnosticClient.ISO14229ala("10","02","03","55", "CENTER_GATEWAY: StepSessionsExtendClass_10.总线通讯检查000003"),
+            new DiagnosticClient.ISO14229ala("27","03","02","23", "CENTER_GATEWAY: StepSecurityAccessClass_27.总线通讯检查000004"),
+            new DiagnosticClient.ISO14229ala("28","04","02","02", "CENTER_GATEWAY: StepCommunicationControlClass_28.总线通讯检查000005"),
+            new DiagnosticClient.ISO14229ala("31","05","F0101","44", "CENTER_GATEWAY: StepRoutineControlClass_31.总线通讯检查000006"),
+            new DiagnosticClient.ISO14229ala("2E","03","F101","55", "CENTER_GATEWAY: StepWriteDataByIdentifierClass_2E.总线通讯检查000007"),
+            new DiagnosticClient.ISO14229ala("85","02","82","14", "CENTER_GATEWAY: StepDTCControlClass_85.总线通讯检查000008"),
+        };
+
+            DiagnosticClient.ISO14229sbc[] MyStepsArray3 =
+         {
+            new DiagnosticClient.ISO14229sbc("1C","02","FF","00", "CENTER_GATEWAY: StepSessionsDefaultClass_1C.总线通讯检查000009","ce_2008.csv"),
+            new DiagnosticClient.ISO14229sbc("10","02","03","55", "CENTER_GATEWAY: StepSessionsExtendClass_10.总线通讯检查000003","ce_2008.csv"),
+            new DiagnosticClient.ISO14229sbc("27","03","02","23", "CENTER_GATEWAY: StepSecurityAccessClass_27.总线通讯检查000004","ce_2008.csv"),
+            new DiagnosticClient.ISO14229sbc("28","04","02","02", "CENTER_GATEWAY: StepCommunicationControlClass_28.总线通讯检查000005","ce_2008.csv"),
+            new DiagnosticClient.ISO14229sbc("31","05","F0101","44", "CENTER_GATEWAY: StepRoutineControlClass_31.总线通讯检查000006","ce_2008.csv"),
+            new DiagnosticClient.ISO14229sbc("2E","03","F101","55", "CENTER_GATEWAY: StepWriteDataByIdentifierClass_2E.总线通讯检查000007","ce_2008.csv"),
+            new DiagnosticClient.ISO14229sbc("85","02","82","14", "CENTER_GATEWAY: StepDTCControlClass_85.总线通讯检查000008","ce_2008.csv"),
+           
+        };
+
+
+
+
+
+            DiagnosticClient.ISO14229scb[] MyStepsArray4 =
+            {
+            new DiagnosticClient.ISO14229scb("1C","02","FF","00", "CENTER_GATEWAY: StepSessionsDefaultClass_1C.总线通讯检查000009","ce_2008.csv"),
+            new DiagnosticClient.ISO14229scb("10","02","03","55", "CENTER_GATEWAY: StepSessionsExtendClass_10.总线通讯检查000019","ce_2008.csv"),
+            new DiagnosticClient.ISO14229scb("27","03","02","23", "CENTER_GATEWAY: StepSecurityAccessClass_27.总线通讯检查000004","ce_2008.csv"),
+            new DiagnosticClient.ISO14229scb("28","04","02","02", "CENTER_GATEWAY: StepCommunicationControlClass_28.总线通讯检查000005","ce_2008.csv"),
+            new DiagnosticClient.ISO14229scb("31","05","F0101","44", "CENTER_GATEWAY: StepRoutineControlClass_31.总线通讯检查000006","ce_2008.csv"),
+            new DiagnosticClient.ISO14229scb("2E","03","F101","55", "CENTER_GATEWAY: StepWriteDataByIdentifierClass_2E.总线通讯检查000007","ce_2008.csv"),
+            new DiagnosticClient.ISO14229scb("85","02","82","14", "CENTER_GATEWAY: StepDTCControlClass_85.总线通讯检查000008","ce_2008.csv"),
+        };
+
+       
+
         }
         private static void RenteZa_Safety()
         {
