@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Eol.Class;
 using System.Management;
+using SecurityAccessWrapper;
 using System.Xml.Linq;
 using System.Net.Http;
 

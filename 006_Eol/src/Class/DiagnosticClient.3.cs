@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
+using Eol.Model;
 using Eol.Class;
 using System.Drawing;
 

@@ -12,6 +12,7 @@ using System.Security.Cryptography;
 using System.Net.Security;
 using System.Net.Sockets;
 using Newtonsoft.Json.Linq;
+using SecurityAccessWrapper;
 using LZ77CompressDLL;
 using Eol.MD1Demo;
 using Eol.Ixdalin_E6;

@@ -6,6 +6,7 @@ using System.Xml.Linq;
 using System.IO;
 using System.Reflection;
 using System.Diagnostics;
+using SecurityAccessWrapper;
 using Microsoft.Win32;
 
 namespace Eol.ELVORA

@@ -2,6 +2,7 @@ using Eol;
 using Eol.Class;
 using Eol.eol_server;
 using Microsoft.VisualBasic;
+using SecurityAccessWrapper;
 using System;
 using System.ComponentModel;
 using System.Data;

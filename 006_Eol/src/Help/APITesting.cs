@@ -1,4 +1,6 @@
 using Eol.DBHelper;
+using Eol.eol_server1;
+using Eol.SeasFile;
 using Ft_xx2_dll;
 using System;
 using System.Collections.Generic;

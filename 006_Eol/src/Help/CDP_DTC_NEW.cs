@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
+using Eol.Ixdalin;
+using Eol.Ixdalin_E6;
 using Eol.Class;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -13,6 +13,8 @@ using System.Web;
 using System.Web.Services.Description;
 using System.Windows.Forms;
 using Eol;
+using Eol.Ixdalin;
+using Eol.Ixdalin_E6;
 using Eol.Class;
 using Eol.eol_server;
 using Eol.eol_server1;

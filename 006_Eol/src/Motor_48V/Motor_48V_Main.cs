@@ -1,6 +1,7 @@
 namespace Eol.Motor_48V
 {
     using Eol.Class;
+    using SecurityAccessWrapper;
     using System;
     using System.Management;
     using System.Security.Cryptography;

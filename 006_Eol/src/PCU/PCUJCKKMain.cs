@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Threading;

@@ -3,6 +3,7 @@ using Eol.Class;
 using static Eol.Class.Flash;
 using Eol.PCU;
 using Eol.public_static;
+using SecurityAccessWrapper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

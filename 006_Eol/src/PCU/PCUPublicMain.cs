@@ -1,10 +1,12 @@
 using System;
+using System.Data.SQLite;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Eol;
 using Eol.Class;
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace Eol.PCU
 {

@@ -8,6 +8,7 @@ using System.Management;
 using System.Net.Http;
 using System.Runtime.InteropServices;
 using System.Web;
+using MdiTabStrip;
 
 namespace Eol.PCU_ECAS
 {

@@ -10,6 +10,7 @@ using MdiTabStrip;
 using Eol.QKSW2009;
 using System.Threading;
 using System.Runtime.InteropServices;
+using Eol.Communication;
 using System.Diagnostics;
 using LZ77CompressDLL;
 

@@ -1,3 +1,4 @@
+using ICSharpCode.SharpZipLib.Zip;
 using Eol.Class;
 using static Eol.Class.Flash;
 using Eol.eol_server;

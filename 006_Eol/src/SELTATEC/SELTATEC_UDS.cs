@@ -1,4 +1,5 @@
 using Eol.Class;
+using Eol.Model;
 using ICSharpCode.SharpZipLib.Core;
 using Newtonsoft.Json;
 using System;
