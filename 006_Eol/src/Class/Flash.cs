@@ -12,6 +12,7 @@ using System.Security.Cryptography;
 using System.Net.Security;
 using System.Net.Sockets;
 using Newtonsoft.Json.Linq;
+using SecurityAccessWrapper;
 using LZ77CompressDLL;
 using Eol.MD1Demo;
 using Eol.Ixdalin_E6;
@@ -29,6 +30,10 @@ namespace Eol.Class
 
         #region  为LxJFlash赋值
 
+        private HR.HRMainADAS select3;
+        private HR.HRMain2 select2;
+        private HR.HRMain select;
+        private ESteeringGear.ESteeringGear_Main ESES;
 
         /// <summary>
         /// This field is static and shared by every Flash instance. WriteTFT_File and WriteTFT_TYW
