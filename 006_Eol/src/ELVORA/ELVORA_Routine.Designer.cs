@@ -38,6 +38,7 @@ namespace Eol.ELVORA
             this.splitContainer1.Location = new System.Drawing.Point(1, 92);
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer1.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             // 
             // splitContainer1.Panel1
             // 
