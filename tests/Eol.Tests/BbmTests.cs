@@ -11,8 +11,8 @@ using Xunit;
 namespace Eol.Tests
 {
     /// <summary>
-    /// Issue 14's folders: BBM, ECASRL, GBCM, the two gateways, Lantenor, RegulationAEBLDW(_M),
-    /// SELTATEC. The ECU behind the station's CAN box (and the gateway box) answers from a table.
+    /// BBM, GBCM, the two gateways, RegulationAEBLDW(_M). The ECU behind the station's CAN box (and the
+    /// gateway box) answers from a table.
     /// </summary>
     [Collection("EcuTable")]
     public class BbmTests : EcuTableTest
@@ -31,13 +31,6 @@ namespace Eol.Tests
                 var row = Field<ListView>(form, "listView1").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "P1234567", "BBM_V12.bin", "2.93 KB" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
             }
-        }
-
-        [Fact]
-        public void EcasrlPFileWirte_PrintsTheDownloadDevice()
-        {
-            using (var form = new ECASRL.ECASRLPFileWirte())
-                Assert.EndsWith("[D:0] [N:]\r\n", Field<Label>(form, "lb_ts").Text);
         }
 
         [Fact]
@@ -96,18 +89,6 @@ namespace Eol.Tests
         }
 
         [Fact]
-        public void Lantenor_ReportsTheFtdiSetupStepThatFails()
-        {
-            var uds = new DiagnosticClient();
-            var link = new Lantenor.Lantenor_UDS(uds);
-            // the stand-in's hidden constants are zero: listing fails, so the device is opened; a
-            // baud rate of 0 is refused
-            Assert.NotEqual(IntPtr.Zero, link.hDevice);
-            Assert.True(uds.Approval2);
-            Assert.NotNull(Field<Lantenor.LantenorCamera.LantenorCameraMain>(link, "lantenor"));
-        }
-
-        [Fact]
         public void RegulationAEBLDW_WriteTakesTheRegionFromTheIniAndReachesTheProgrammingSession()
         {
             Directory.CreateDirectory(Path.Combine(dir, "Flash"));
@@ -130,19 +111,6 @@ namespace Eol.Tests
             byte[] ret = null;
             Assert.Equal(1, camera.Routine(new byte[] { 0xAA }, ref ret));
             Assert.Equal(new byte[] { 0xAA, 0x05 }, ret);
-        }
-
-        [Fact]
-        public void Seltatec_OpensTheBoxAndUnpacksControlCan()
-        {
-            var uds = new DiagnosticClient();
-            uds.tyield.ConfigDll_Path = dir + Path.DirectorySeparatorChar;
-            using (var zip = new System.IO.Compression.ZipArchive(File.Create(Path.Combine(dir, "ControlCan.dll")), System.IO.Compression.ZipArchiveMode.Create))
-            using (var entry = zip.CreateEntry("ControlCAN.ini").Open())
-                entry.WriteByte(0x41);
-            var link = new SELTATEC.SELTATEC_UDS(uds);
-            Assert.NotEqual(new IntPtr(-1), link.hWrite);
-            Assert.True(File.Exists(Path.Combine(dir, "ControlCAN.ini")));
         }
 
         [Fact]

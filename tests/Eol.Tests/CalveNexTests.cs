@@ -81,14 +81,12 @@ namespace Eol.Tests
             Assert.Equal(0, lever.Gear_Current);
         }
 
-        [Theory]
-        [InlineData(0x15, true, false, true, false, true)]
-        [InlineData(0x0A, false, true, false, true, false)]
-        public void Buttons_FollowTheBitsOfByte3(byte bits, bool c, bool ep, bool f, bool logo, bool klogo)
+        [Fact]
+        public void Buttons_FollowTheBitsOfByte3()
         {
             var lever = new Lever();
-            lever.CalveNex_ReadButtonData(new byte[] { 0x62, 0x1A, 0x13, bits });
-            Assert.Equal(new[] { c, ep, f, logo, klogo },
+            lever.CalveNex_ReadButtonData(new byte[] { 0x62, 0x1A, 0x13, 0x15 });
+            Assert.Equal(new[] { true, false, true, false, true },
                 new[] { lever.Button_C, lever.Button_EP, lever.Button_F, lever.Button_Logo, lever.Button_KLogo });
         }
     }

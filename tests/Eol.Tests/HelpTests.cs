@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Eol.Tests
 {
-    /// <summary>Issue 8: Help and QiTa.</summary>
+    /// <summary>The Help and QiTa windows and classes.</summary>
     [Collection("WebService")]
     public class HelpTests : IDisposable
     {
@@ -145,8 +145,8 @@ namespace Eol.Tests
             Assert.Equal(expected, no.GetPfileno());
         }
 
-        [Fact]
-        public void RepairRecords_MergeTheServerRowsFilterAndUpload()
+        // The repair server holds order 1001, the local file 1001 and 1002; returns the running server.
+        RepairServer.RepairHttpServer StartRepairServer()
         {
             string store = Path.Combine(dir, "store.json");
             File.WriteAllText(store, "[{\"FIXORDERNO\":\"1001\",\"VIN\":\"LVIN1\",\"REPAIRTIME\":\"2024/03/06\",\"OLD_CVN\":\"1A2B\",\"OLD_CALID\":\"C1\",\"NEW_CVN\":\"9F8E\",\"NEW_CALID\":\"C2\",\"CREATETIME\":\"2024/3/5\",\"FIXRESULT\":\"2\",\"IS_UPLOADED\":\"1\"}]");
@@ -154,19 +154,43 @@ namespace Eol.Tests
             File.WriteAllText(RepairRecordSystemConfig.DefaultConfigPath, "{\"Records\":[" +
                 "{\"ORDER_NO\":\"1001\",\"VIN\":\"LVIN1\",\"REPAIR_TIME\":\"2024/03/06\",\"BEFORE_CVN\":\"1A2B\",\"BEFORE_CALID\":\"C1\",\"AFTER_CVN\":\"1A2B\",\"AFTER_CALID\":\"C1\",\"CREATE_TIME\":\"2024/3/5\",\"IS_UPLOADED\":\"0\"}," +
                 "{\"ORDER_NO\":\"1002\",\"VIN\":\"LVIN2\",\"REPAIR_TIME\":\"2024/03/08\",\"BEFORE_CVN\":\"55AA\",\"BEFORE_CALID\":\"C3\",\"AFTER_CVN\":\"55AA\",\"AFTER_CALID\":\"C3\",\"CREATE_TIME\":\"2024/3/7\",\"IS_UPLOADED\":\"0\"}]}");
-            string dbpath = EtcValue.dbpath;
-            EtcValue.dbpath = Path.Combine(dir, "eol.db");
             int port = WebServiceTests.FreePort();
             var server = new RepairServer.RepairHttpServer(port, store);
             server.Start();
             Eol.Properties.Settings.Default["RepairServerUrl"] = "http://127.0.0.1:" + port + "/";
+            return server;
+        }
+
+        // Shows the repair window and waits until its first fetch from the server is merged.
+        static void ShowMerged(RepairRecordSystemE6 form)
+        {
+            form.Show();
+            var worker = Field<System.ComponentModel.BackgroundWorker>(form, "_bgWorker");
+            var loading = Field<Panel>(form, "_loadingPanel");
+            Pump(() => !worker.IsBusy && !loading.Visible);
+        }
+
+        // Clicks the button while each modal box that opens is answered with its first button (Yes, OK).
+        static void ClickAnswering(ToolStripButton button)
+        {
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()
+                .ForEach(f => f.Controls.OfType<Button>().FirstOrDefault()?.PerformClick());
+            answer.Start();
+            button.PerformClick();
+            answer.Dispose();
+        }
+
+        [Fact]
+        public void RepairRecords_MergeTheServerRowsFilterAndUpload()
+        {
+            string dbpath = EtcValue.dbpath;
+            EtcValue.dbpath = Path.Combine(dir, "eol.db");
+            var server = StartRepairServer();
             var form = new RepairRecordSystemE6();
             try
             {
-                form.Show();
-                var worker = Field<System.ComponentModel.BackgroundWorker>(form, "_bgWorker");
-                var loading = Field<Panel>(form, "_loadingPanel");
-                Pump(() => !worker.IsBusy && !loading.Visible);
+                ShowMerged(form);
                 var grid = Field<DataGridView>(form, "dgvRepairRecords");
                 var table = (DataTable)grid.DataSource;
                 DataRow merged = table.Select("ORDER_NO = '1001'").Single();
@@ -178,12 +202,8 @@ namespace Eol.Tests
                 Assert.Equal("1002", table.DefaultView.Cast<DataRowView>().Single()["ORDER_NO"]);
                 Field<ToolStripTextBox>(form, "tstSearchVIN").Text = "";
 
-                var closer = new Timer { Interval = 100 };
-                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-                closer.Start();
-                typeof(RepairRecordSystemE6).GetMethod("tsbUpload_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                closer.Dispose();
-                string stored = File.ReadAllText(store);
+                ClickAnswering(Field<ToolStripButton>(form, "tsbUpload"));
+                string stored = File.ReadAllText(Path.Combine(dir, "store.json"));
                 Assert.Contains("\"FIXORDERNO\": \"1002\"", stored);
                 using (var conn = new SQLiteConnection("Data Source=" + EtcValue.dbpath))
                 {
@@ -196,6 +216,30 @@ namespace Eol.Tests
                 form.Dispose();
                 server.Stop();
                 EtcValue.dbpath = dbpath;
+            }
+        }
+
+        [Fact]
+        public void RepairRecords_DeleteRemovesTheRowFromTheFileAndTheServer()
+        {
+            var server = StartRepairServer();
+            var form = new RepairRecordSystemE6();
+            try
+            {
+                ShowMerged(form);
+                var grid = Field<DataGridView>(form, "dgvRepairRecords");
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["ORDER_NO"] == "1001").Selected = true;
+                ClickAnswering(Field<ToolStripButton>(form, "tsbDelete"));
+                string local = File.ReadAllText(RepairRecordSystemConfig.DefaultConfigPath);
+                Assert.DoesNotContain("1001", local);
+                Assert.Contains("1002", local);
+                Assert.DoesNotContain("1001", File.ReadAllText(Path.Combine(dir, "store.json")));
+            }
+            finally
+            {
+                form.Dispose();
+                server.Stop();
             }
         }
     }

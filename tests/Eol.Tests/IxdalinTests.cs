@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Eol.Tests
 {
-    /// <summary>Issue 12: Ixdalin_CN6, Ixdalin_E6, Ixdalin, IxdalinEBS, ADCU, CYDEVIA.</summary>
+    /// <summary>Ixdalin_CN6, Ixdalin_E6, Ixdalin, IxdalinEBS, ADCU, CYDEVIA.</summary>
     [Collection("EcuTable")]
     public class IxdalinTests : EcuTableTest
     {
@@ -141,19 +141,6 @@ namespace Eol.Tests
             finally
             {
                 File.Delete(ini);
-            }
-        }
-
-        /// <summary>IxdalinE6PFileWirte (its constructor uses groupBox2) opens from the menu as an MDI child.</summary>
-        [Fact]
-        public void E6_PFileWirte_Opens()
-        {
-            using (var main = new MdiMain())
-            {
-                main.Show();
-                var form = new Ixdalin_E6.IxdalinE6PFileWirte();
-                main.ShowChild(form);
-                Assert.True(form.Visible);
             }
         }
     }

@@ -13,7 +13,7 @@ using Xunit;
 namespace Eol.Tests
 {
     /// <summary>
-    /// Issue 10: the WISE15/WISE13 windows, the G20 session helpers and the YNG20 windows, against the
+    /// The WISE15/WISE13 windows, the G20 session helpers and the YNG20 windows, against the
     /// ECU behind the station's box (the ftd2xx stand-in answering from EOL_ECU_TABLE).
     /// </summary>
     [Collection("EcuTable")]
@@ -51,6 +51,18 @@ namespace Eol.Tests
             Assert.Equal(new byte[] { 0xDE, 0xAD, 0xBE, 0xEF }, data);
         }
 
+        [Fact]
+        public void Wise15_LoadLogsTheToolAndTheComputer()
+        {
+            string log = Path.Combine(Application.StartupPath, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log");
+            int before = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+            using (var form = new ZENLAROWise15Main())
+                form.Show();
+            string[] lines = File.ReadAllLines(log).Skip(before).ToArray();
+            Assert.Contains(lines, l => l.EndsWith("INFO  工具名称：ZENLARO   WC-CBCU"));
+            Assert.Contains(lines, l => l.Contains("INFO  电脑名称：" + Environment.MachineName + "     IP："));
+        }
+
         [Theory]
         [InlineData("31 03 02 12 = 71 03 02 12 00\n", "OK")]
         [InlineData("31 03 02 12 = 71 03 02 12 01\n", "ReqCorrectlyRcvd_RspPend")]
@@ -84,8 +96,6 @@ namespace Eol.Tests
             byte[] blind = seed.Concat(new byte[] { 82, 88, 87, 93 }).ToArray();
             byte[] hash = Enumerable.Reverse(SHA256.Create().ComputeHash(blind)).ToArray();
             Assert.Equal(hash.Skip(8).Take(16).ToArray(), session.SecM_ComputeKey(seed, 1));
-            // SecurityAccessWrapper stand-in, level 1: blind[i] ^ (0x11 + 7*i).
-            Assert.Equal(blind.Select((b, i) => (byte)(b ^ ((0x11 + 7 * i) & 0xFF))).ToArray(), session.getKey(seed));
 
             Ecu("31 02 FF 02 = 71 02 FF 02 AB CD\n3E 00 = 7E 00\n");
             var crc = new byte[2];

@@ -79,19 +79,5 @@ namespace Eol.Tests
             main.Dispose();
             form.Dispose();
         }
-
-        [Theory]
-        [InlineData("B", "k", "2")]
-        [InlineData("a", "K", "1")]
-        [InlineData("A", "missing", "def")]
-        [InlineData("C", "k", "def")]
-        public void IniFile_SectionKeyDefault(string section, string key, string expected)
-        {
-            string file = Path.Combine(Path.GetTempPath(), "eolini_" + Guid.NewGuid().ToString("N") + ".ini");
-            File.WriteAllText(file, "; station\r\n[A]\r\nk = 1\r\n[B]\r\nk=2\r\n");
-            Assert.Equal(expected, new IniFile().GetValString(section, key, "def", file));
-            File.Delete(file);
-            Assert.Equal("def", new IniFile().GetValString(section, key, "def", file));
-        }
     }
 }

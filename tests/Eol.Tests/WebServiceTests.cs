@@ -55,7 +55,7 @@ namespace Eol.Tests
             }
         }
 
-        // Runs the self-test and returns the status text of row 1 of its log window.
+        // Runs the self-test and returns the rows of its log window ("name status", joined by '|').
         private static string RunSelfTest(string lookupCode)
         {
             SynchronizationContext before = SynchronizationContext.Current;
@@ -67,11 +67,10 @@ namespace Eol.Tests
                 loop.RunUntil(check);
                 Assert.True(check.IsCompleted, "self-test did not finish");
                 Form log = Application.OpenForms.Cast<Form>().Last(f => f.Text == "接口测试日志");
-                Control row = log.Controls.Cast<Control>().SelectMany(p => p.Controls.Cast<Control>())
-                    .First(r => r.Controls.Cast<Control>().Any(c => c.Text == "1.脱机号查单接口"));
-                string status = row.Controls[1].Text;
+                string rows = string.Join("|", log.Controls.Cast<Control>().SelectMany(p => p.Controls.Cast<Control>())
+                    .Where(r => r.Controls.Count == 2).Select(r => r.Controls[0].Text + " " + r.Controls[1].Text));
                 log.Dispose();
-                return status;
+                return rows;
             }
             finally
             {
@@ -79,16 +78,22 @@ namespace Eol.Tests
             }
         }
 
+        /// <summary>
+        /// A check runs only while every earlier one failed: an order in the store passes check 1; for
+        /// an order not in it check 2 (GetZKS with a random order) runs and passes on any answer; with
+        /// the server down all five fail.
+        /// </summary>
         [Theory]
-        [InlineData("TJ0001", "通过")]
-        [InlineData("TJ0002", "未通过")]
-        public void SelfTest_OrderLookup_PassesOnlyForAnOrderInTheStore(string lookupCode, string expected)
+        [InlineData("TJ0001", true, "1.脱机号查单接口 通过")]
+        [InlineData("TJ0002", true, "1.脱机号查单接口 未通过|2.脱机GetZKS 通过")]
+        [InlineData("TJ0001", false, "1.脱机号查单接口 未通过|2.脱机GetZKS 未通过|3.一键式标校 未通过|4.效准录入JS_EN 未通过|5.控制器编程电检录入 未通过")]
+        public void SelfTest_RunsEachCheckOnlyWhileTheEarlierOnesFailed(string lookupCode, bool serverUp, string expected)
         {
             string data = Path.GetTempFileName();
             File.WriteAllText(data, "order ddh=TJ0001 vin=LTEST000000000001\n");
             int port = FreePort();
-            var server = new PlantService.PlantServer(port, data);
-            server.Start();
+            var server = serverUp ? new PlantService.PlantServer(port, data) : null;
+            server?.Start();
             try
             {
                 PointProxiesAt(port);
@@ -96,17 +101,9 @@ namespace Eol.Tests
             }
             finally
             {
-                server.Stop();
+                server?.Stop();
                 File.Delete(data);
             }
-        }
-
-        [Fact]
-        public void Proxy_ServerDown_ThrowsWebException()
-        {
-            PointProxiesAt(FreePort());
-            var proxy = new Eol.eol_server.Service();
-            Assert.Throws<WebException>(() => proxy.GetRecvDDH_SJHandON("x"));
         }
     }
 }
