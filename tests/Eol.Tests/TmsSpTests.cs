@@ -51,5 +51,54 @@ namespace Eol.Tests
                 File.Delete(table);
             }
         }
+
+        /// <summary>
+        /// FC29 (position 3) is started and polled alone for one tick, then FC2C (position 6) is
+        /// started; both answer 01/03 (failed) to their start and to each poll. One routine is
+        /// polled per tick, in turn, so both are asked again: each one's failure count passes 1.
+        /// </summary>
+        [Fact]
+        public void RoutineControl_PollsTwoFailingRoutinesInTurn()
+        {
+            string table = Path.Combine(Path.GetTempPath(), "tms-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(table, "raw FD 01 FC 29 = 68 FD FC 29 01\nraw FD 03 FC 29 = 68 FD FC 29 01\nraw FD 01 FC 2C = 68 FD FC 2C 03\nraw FD 03 FC 2C = 68 FD FC 2C 03\n");
+            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", table);
+            var frames = (System.Collections.ICollection)typeof(CanBuffer).GetField("frames", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance.CanBuffer);
+            Action awaitReply = () => { for (int i = 0; i < 200 && frames.Count == 0; i++) Thread.Sleep(100); };
+            while (EOLMainControl.Instance.CanBuffer.Pick()) { }
+            try
+            {
+                using (var form = new TMS_RoutineControl_EM())
+                {
+                    var tick = typeof(TMS_RoutineControl_EM).GetMethod("Timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
+                    var tbl = (TableLayoutPanel)typeof(TMS_RoutineControl_EM).GetField("tblRoutines", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    var click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                    click.Invoke(tbl.GetControlFromPosition(2, 4), new object[] { EventArgs.Empty });
+                    awaitReply();
+                    tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                    click.Invoke(tbl.GetControlFromPosition(2, 7), new object[] { EventArgs.Empty });
+                    awaitReply();
+                    Func<int, int> fails = row => int.TryParse(tbl.GetControlFromPosition(4, row).Text.Split('/')[0], out int n) ? n : 0;
+                    for (int i = 0; i < 200 && (fails(4) < 2 || fails(7) < 2); i++)
+                    {
+                        tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                        Thread.Sleep(100);
+                    }
+                    int fc29 = fails(4), fc2c = fails(7);
+                    // 全部停止 leaves no routine active, so the next tick stops the form's timer; it
+                    // would otherwise poll on in later tests that pump messages.
+                    click.Invoke(typeof(TMS_RoutineControl_EM).GetField("btnStopAll", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form), new object[] { EventArgs.Empty });
+                    tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.True(fc29 > 1, "FC29 " + fc29);
+                    Assert.True(fc2c > 1, "FC2C " + fc2c);
+                }
+            }
+            finally
+            {
+                ((Thread)typeof(EOLMainControl).GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance))?.Join();
+                Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
+                File.Delete(table);
+            }
+        }
     }
 }

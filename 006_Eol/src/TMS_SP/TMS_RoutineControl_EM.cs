@@ -394,7 +394,6 @@ namespace Eol.TMS_SP
             frame.SetData(cmd);
             txPkg.FrameList.Add(frame);
             EOLMainControl.Instance.SendPackage(txPkg.Clone());
-
             // Only Started routines log their queries, which keeps the log from filling with
             // repeated polls while Polling.
             if (ctx.State == RoutineState.Started)
@@ -474,6 +473,7 @@ namespace Eol.TMS_SP
 
             // 2. 超时检查
             bool anyActive = false;
+            _pollIndex = (_pollIndex + 1) % RoutineDefs.Length;
             foreach (var ctx in _routines)
             {
                 if (ctx.State != RoutineState.Started && ctx.State != RoutineState.Polling)
@@ -512,10 +512,8 @@ namespace Eol.TMS_SP
                 // 3. 节流发送查询，向组件发送查询命令
                 if (ctx.State == RoutineState.Polling)
                 {
-                    // _pollIndex advances once for each Polling routine on each tick and is shared
-                    // by all routines. A routine is queried only on ticks where the index lands on
-                    // its own entry.
-                    _pollIndex = (_pollIndex + 1) % RoutineDefs.Length;
+                    // _pollIndex advances once per tick (before the loop), so each Polling routine
+                    // is queried in turn, on ticks where the index lands on its own entry.
                     var pending = RoutineDefs[_pollIndex];
                     if (pending != null && ctx.Def.Id == pending.Id)
                         QueryRoutine(ctx);
