@@ -394,6 +394,7 @@ namespace Eol.TMS_SP
             frame.SetData(cmd);
             txPkg.FrameList.Add(frame);
             EOLMainControl.Instance.SendPackage(txPkg.Clone());
+
             // Only Started routines log their queries, which keeps the log from filling with
             // repeated polls while Polling.
             if (ctx.State == RoutineState.Started)
