@@ -114,12 +114,13 @@ namespace com.ixdalin.flashcompression.lzrb
 				decompress(inputStream, @out);
 			} catch (global::System.Exception e) {
 				// Only exceptions IKVM maps to java.lang.Exception are printed and swallowed;
-				// whatever was decoded up to then is still returned.
+				// null is returned so the caller can tell the data did not decode.
 				global::java.lang.Exception mapped = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(e, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
 				if ((object) mapped == null) {
 					throw;
 				}
 				global::java.lang.Throwable.instancehelper_printStackTrace(mapped);
+				return null;
 			}
 			return @out.toByteArray();
 		}
