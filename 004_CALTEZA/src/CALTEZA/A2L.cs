@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -45,12 +46,12 @@ namespace CALTEZA
                         RegexOptions options = RegexOptions.None;
                         Regex regex = new Regex("/begin PROJECT", options);
                         char[] charSeparators = new char[] { ' ' };
-                        // With the id on the /begin line, the line is split on single spaces, so
-                        // the description taken is only the first word after the id, even when the
-                        // quoted text is longer.
-                        string[] s = regex.Replace(showline, "").Trim().Split(charSeparators);
+                        // With the id on the /begin line, the line is split at the first space, so
+                        // the description taken is the rest of the line after the id, or empty when
+                        // there is none.
+                        string[] s = regex.Replace(showline, "").Trim().Split(charSeparators, 2);
                         attribute.project_id = s[0];
-                        attribute.description = s[1];
+                        attribute.description = s.Length > 1 ? s[1].Trim() : "";
                     }
                     else
                     {
@@ -88,9 +89,9 @@ namespace CALTEZA
             while (showline != null)
             {
                 // The keyword is matched anywhere in the line and without case, and it is also put
-                // into a regex unescaped. A keyword such as "AXIS_PTS" therefore also counts lines
-                // that begin other kinds whose names start with it.
-                if (Regex.IsMatch(showline, "/begin " + keyword, RegexOptions.IgnoreCase))
+                // into a regex unescaped. The keyword must end at a word boundary, so kinds whose
+                // names only start with it are not counted.
+                if (Regex.IsMatch(showline, "/begin " + keyword + @"\b", RegexOptions.IgnoreCase))
                 {
                     if (showline.Trim().Length > ("/begin " + keyword).Length)
                     {
@@ -229,7 +230,7 @@ namespace CALTEZA
                             {
                                 RegexOptions options = RegexOptions.None;
                                 Regex regex = new Regex(@"( */\*.*\*/ *)", options);
-                                CHARACTERISTIC.maxdiff = Convert.ToDouble(regex.Replace(showline, "").Trim());
+                                CHARACTERISTIC.maxdiff = Convert.ToDouble(regex.Replace(showline, "").Trim(), CultureInfo.InvariantCulture);
                                 break;
                             }
                         }
@@ -251,7 +252,7 @@ namespace CALTEZA
                             {
                                 RegexOptions options = RegexOptions.None;
                                 Regex regex = new Regex(@"( */\*.*\*/ *)", options);
-                                CHARACTERISTIC.lower_limit = Convert.ToDouble(regex.Replace(showline, "").Trim());
+                                CHARACTERISTIC.lower_limit = Convert.ToDouble(regex.Replace(showline, "").Trim(), CultureInfo.InvariantCulture);
                                 break;
                             }
                         }
@@ -262,7 +263,7 @@ namespace CALTEZA
                             {
                                 RegexOptions options = RegexOptions.None;
                                 Regex regex = new Regex(@"( */\*.*\*/ *)", options);
-                                CHARACTERISTIC.upper_limit = Convert.ToDouble(regex.Replace(showline, "").Trim());
+                                CHARACTERISTIC.upper_limit = Convert.ToDouble(regex.Replace(showline, "").Trim(), CultureInfo.InvariantCulture);
                                 break;
                             }
                         }
@@ -357,7 +358,7 @@ namespace CALTEZA
                                     {
                                         RegexOptions options = RegexOptions.None;
                                         Regex regex = new Regex(@"( */\*.*\*/ *)", options);
-                                        CHARACTERISTIC.characteristic_axis[axis_num].lower_limit = Convert.ToDouble(regex.Replace(showline, "").Trim());
+                                        CHARACTERISTIC.characteristic_axis[axis_num].lower_limit = Convert.ToDouble(regex.Replace(showline, "").Trim(), CultureInfo.InvariantCulture);
                                         break;
                                     }
                                 }
@@ -368,7 +369,7 @@ namespace CALTEZA
                                     {
                                         RegexOptions options = RegexOptions.None;
                                         Regex regex = new Regex(@"( */\*.*\*/ *)", options);
-                                        CHARACTERISTIC.characteristic_axis[axis_num].upper_limit = Convert.ToDouble(regex.Replace(showline, "").Trim());
+                                        CHARACTERISTIC.characteristic_axis[axis_num].upper_limit = Convert.ToDouble(regex.Replace(showline, "").Trim(), CultureInfo.InvariantCulture);
                                         break;
                                     }
                                 }
@@ -523,7 +524,7 @@ namespace CALTEZA
                             Regex regex = new Regex(@"( */\*.*\*/ *)", options);
                             if (regex.Replace(showline, "").Trim() != "\r\n" && regex.Replace(showline, "").Trim() != "")
                             {
-                                AXISPTS.maxdiff = Convert.ToDouble(regex.Replace(showline, "").Trim());
+                                AXISPTS.maxdiff = Convert.ToDouble(regex.Replace(showline, "").Trim(), CultureInfo.InvariantCulture);
                                 break;
                             }
                         }
@@ -558,7 +559,7 @@ namespace CALTEZA
                             Regex regex = new Regex(@"( */\*.*\*/ *)", options);
                             if (regex.Replace(showline, "").Trim() != "\r\n" && regex.Replace(showline, "").Trim() != "")
                             {
-                                AXISPTS.lower_limit = Convert.ToDouble(regex.Replace(showline, "").Trim());
+                                AXISPTS.lower_limit = Convert.ToDouble(regex.Replace(showline, "").Trim(), CultureInfo.InvariantCulture);
                                 break;
                             }
                         }
@@ -569,7 +570,7 @@ namespace CALTEZA
                             Regex regex = new Regex(@"( */\*.*\*/ *)", options);
                             if (regex.Replace(showline, "").Trim() != "\r\n" && regex.Replace(showline, "").Trim() != "")
                             {
-                                AXISPTS.upper_limit = Convert.ToDouble(regex.Replace(showline, "").Trim());
+                                AXISPTS.upper_limit = Convert.ToDouble(regex.Replace(showline, "").Trim(), CultureInfo.InvariantCulture);
                                 break;
                             }
                         }
@@ -849,7 +850,7 @@ namespace CALTEZA
                             {
                                 RegexOptions options = RegexOptions.None;
                                 Regex regex = new Regex(@"( */\*.*\*/ *)", options);
-                                MEASUREMENT.lower_limit = Convert.ToDouble(regex.Replace(showline, "").Trim());
+                                MEASUREMENT.lower_limit = Convert.ToDouble(regex.Replace(showline, "").Trim(), CultureInfo.InvariantCulture);
                                 break;
                             }
                         }
@@ -860,7 +861,7 @@ namespace CALTEZA
                             {
                                 RegexOptions options = RegexOptions.None;
                                 Regex regex = new Regex(@"( */\*.*\*/ *)", options);
-                                MEASUREMENT.upper_limit = Convert.ToDouble(regex.Replace(showline, "").Trim());
+                                MEASUREMENT.upper_limit = Convert.ToDouble(regex.Replace(showline, "").Trim(), CultureInfo.InvariantCulture);
                                 break;
                             }
                         }
@@ -869,10 +870,14 @@ namespace CALTEZA
                             showline = sr.ReadLine();
                             if (showline != "\r\n" && showline != "")
                             {
+                                if (Regex.IsMatch(showline, "/end MEASUREMENT", RegexOptions.IgnoreCase))
+                                {
+                                    break;
+                                }
                                 // The ECU_ADDRESS value is searched for past any optional entries
                                 // that come before it. The address is the hex text after the
                                 // keyword, for example "ECU_ADDRESS 0x1000" gives 4096.
-                                if (Regex.IsMatch(showline, "ECU_ADDRESS", RegexOptions.IgnoreCase))
+                                if (Regex.IsMatch(showline, @"\bECU_ADDRESS\b", RegexOptions.IgnoreCase))
                                 {
                                     RegexOptions options = RegexOptions.None;
                                     Regex regex = new Regex(@"( */\*.*\*/ *)", options);
@@ -1077,7 +1082,11 @@ namespace CALTEZA
                             showline = sr.ReadLine();
                             if (showline != "\r\n" && showline != "")
                             {
-                                // Lines are read until one holds COEFFS. A COMPU_TAB_REF seen on
+                                if (Regex.IsMatch(showline, "/end COMPU_METHOD", RegexOptions.IgnoreCase))
+                                {
+                                    break;
+                                }
+                                // Lines are read until one holds COEFFS or the block ends. A COMPU_TAB_REF seen on
                                 // the way is kept, and its value is stored with the rest of that
                                 // line.
                                 if (showline.IndexOf("COEFFS") > -1)
@@ -1093,7 +1102,7 @@ namespace CALTEZA
                                     COMPUMETHOD.coefficients = new double[s.Length - 1];
                                     for (int i = 1; i < s.Length; i++)
                                     {
-                                        COMPUMETHOD.coefficients[i - 1] = Convert.ToDouble(s[i]);
+                                        COMPUMETHOD.coefficients[i - 1] = Convert.ToDouble(s[i], CultureInfo.InvariantCulture);
                                     }
                                     break;
                                 }
