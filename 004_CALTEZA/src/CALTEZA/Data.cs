@@ -166,6 +166,13 @@ namespace CALTEZA
 					if(suffix_name_string=="HEX"||suffix_name_string=="hex")
 					{
 						//以下是非数据头行的处理
+						// Other record types, and data lines met before any extended-address record,
+						// are passed over.
+						if(readlin_string.Substring(8,1)!="1"&&readlin_string.Substring(8,1)!="2"&&readlin_string.Substring(8,1)!="4"&&(i==0||readlin_string.Substring(8,1)!="0"))
+						{
+							readlin_string=file_inquiry_streamreadera.ReadLine();
+							continue;
+						}
 						if(readlin_string.Substring(8,1)=="1")
 						{
 							readlin_string=file_inquiry_streamreadera.ReadLine();
@@ -201,9 +208,10 @@ namespace CALTEZA
 								readlin_string=file_inquiry_streamreadera.ReadLine();
 
 
-								// A missing next line or an end-of-file record closes the last
+								// A missing next line, an end-of-file record or a start-address
+								// record (type 03 or 05, written before the end) closes the last
 								// area.
-								if(readlin_string==null||readlin_string.Substring(8,1)=="1")//遇到文件结束符
+								if(readlin_string==null||readlin_string.Substring(8,1)=="1"||readlin_string.Substring(8,1)=="3"||readlin_string.Substring(8,1)=="5")//遇到文件结束符
 								{
 									temp_area_arraylist.Add(Convert.ToString(start_add+length-1,16).PadLeft(8,'0').ToUpper());//数据段结束地址
 									continue;
@@ -271,7 +279,7 @@ namespace CALTEZA
 								readlin_string=file_inquiry_streamreadera.ReadLine();
 
 
-								if(readlin_string==null||readlin_string.Substring(8,1)=="1")//遇到文件结束符
+								if(readlin_string==null||readlin_string.Substring(8,1)=="1"||readlin_string.Substring(8,1)=="3"||readlin_string.Substring(8,1)=="5")//遇到文件结束符
 								{
 									temp_area_arraylist.Add(Convert.ToString(start_add+length-1,16).PadLeft(8,'0').ToUpper());//数据段结束地址
 									continue;
@@ -409,9 +417,9 @@ namespace CALTEZA
 				FileStream file_read_strema = new FileStream(path_string,FileMode.Open, FileAccess.Read);
 				StreamReader file_read_strema_read = new StreamReader(file_read_strema, System.Text.Encoding.GetEncoding("gb2312"));
 				string temp_line_string=" ";
-				// Only a lowercase ".hex" extension takes this branch. Every other extension is
+				// Only a ".hex" or ".HEX" extension takes this branch. Every other extension is
 				// read as S3 records.
-				if(path_string.Substring(path_string.Length-4,4) == ".hex")
+				if(path_string.Substring(path_string.Length-4,4) == ".hex" || path_string.Substring(path_string.Length-4,4) == ".HEX")
 				{
 					while(temp_line_string != null)
 					{
@@ -444,6 +452,14 @@ namespace CALTEZA
 										{
 											int temp_int1=p;
 											temp_line_string = file_read_strema_read.ReadLine();
+											if(temp_line_string == null)
+											{
+												break;
+											}
+											if(temp_line_string.Length < 11 || temp_line_string.Substring(7,2) != "00")
+											{
+												continue;
+											}
 											while((9+size_int*2*(p-temp_int1))+size_int*2 <= temp_line_string.Length-2 && p<num)	//赋值
 											{
 												content[p] = temp_line_string.Substring(9+size_int*2*(p-temp_int1),size_int*2);
@@ -480,6 +496,10 @@ namespace CALTEZA
 								{
 									int temp_int1=p;
 									temp_line_string = file_read_strema_read.ReadLine();
+									if(temp_line_string == null)
+									{
+										break;
+									}
 									while((12+size_int*2*(p-temp_int1))+size_int*2 <= temp_line_string.Length-2 && p < num)	//赋值
 									{
 										content[p] = temp_line_string.Substring(12+size_int*2*(p-temp_int1),size_int*2);
@@ -519,7 +539,7 @@ namespace CALTEZA
 			string readline_string=" ";
 			int modify_length=modify_string.Length;
 
-			if(path_string.Substring(path_string.Length-4,4) == ".hex")
+			if(path_string.Substring(path_string.Length-4,4) == ".hex" || path_string.Substring(path_string.Length-4,4) == ".HEX")
 			{
 				// DD keeps the upper 16 address bits from the last type-04 record and is prefixed
 				// to each line's 4-digit address.
@@ -675,9 +695,8 @@ namespace CALTEZA
 					return 2;//存在不存在的地址
 				}
 
-				// The end test adds modify_string.Length, a count of hex characters, to the start
-				// address.
-				result=AddIsIn(start_add + Convert.ToUInt32(modify_string.Length));
+				// The end test checks the address of the last byte the patch writes.
+				result=AddIsIn(start_add + Convert.ToUInt32(modify_string.Length/2) - 1);
 
 				if(result!=true)
 				{					
@@ -1065,7 +1084,7 @@ namespace CALTEZA
 						// File 2 runs past the end of this area. The part up to temp2 is patched
 						// in place, and the rest stays in str_data with the start moved to
 						// temp2+1.
-						if(method_start_add<=temp1 && method_end_add>temp2)//文件2区间后面不在文件1数据区
+						if(method_start_add>=temp1 && method_start_add<=temp2 && method_end_add>temp2)//文件2区间后面不在文件1数据区
 						{
 							uint loc_end_add=temp2-method_start_add+1;
 							string str2=str_data.Substring(0,Convert.ToInt32(loc_end_add)*2);
@@ -1451,8 +1470,10 @@ namespace CALTEZA
 									x=readc4_string.Substring(9,4);
 
 									// r-1 is the end of the previous area of file 1. Only its
-									// first 4 digits, the upper address bits, are compared.
-									if(Convert.ToUInt32(Convert.ToString(AddressArea1_arraylist[r-1]).Substring(0,4),16)<Convert.ToUInt32(x,16) && stend_add>=Convert.ToUInt32(x,16))
+									// first 4 digits, the upper address bits, are compared. The
+									// first area has none before it: the record file 1 has written
+									// holds this area's upper bits, so x is kept when it differs.
+									if((r==0 ? (temp1>>16)!=Convert.ToUInt32(x,16) : Convert.ToUInt32(Convert.ToString(AddressArea1_arraylist[r-1]).Substring(0,4),16)<Convert.ToUInt32(x,16)) && stend_add>=Convert.ToUInt32(x,16))
 									{
 										savecollection.Add(readc4_string);
 									}
@@ -1577,7 +1598,7 @@ namespace CALTEZA
 							method_start_add=temp1;
 						}
 
-						if(method_start_add<=temp1 && method_end_add>temp2)//文件2区间后面不在文件1数据区
+						if(method_start_add>=temp1 && method_start_add<=temp2 && method_end_add>temp2)//文件2区间后面不在文件1数据区
 						{
 							uint loc_end_add=temp2-method_start_add+1;
 							string str2=str_data.Substring(0,Convert.ToInt32(loc_end_add)*2);
@@ -1619,6 +1640,10 @@ namespace CALTEZA
 										savecollection.Add(readc3_string);
 										readc3_string=filecompare_open_strem1.ReadLine();
 									}
+									if(readc3_string.Substring(7,2)=="01")
+									{
+										readc3_string=filecompare_open_strem1.ReadLine();
+									}
 								}
 								filecompare_open_strem1.Close();
 								filecompare_open_stream.Close();
@@ -1655,14 +1680,20 @@ namespace CALTEZA
 											}
 											if(readc4_string.Substring(7,2)=="00")
 											{
-												// This joins x with 8 characters starting at the
-												// line's address field, not the 4-digit address used
-												// elsewhere.
-												if(Convert.ToUInt32(x+readc4_string.Substring(4,8),16)>=method_start_add)
+												// This joins x with the line's 4-digit address.
+												if(Convert.ToUInt32(x+readc4_string.Substring(3,4),16)>=method_start_add)
 												{
 													savecollection.Add(readc4_string);
 													readc4_string=filecompare_open_strem2.ReadLine();
 												}
+												else
+												{
+													readc4_string=filecompare_open_strem2.ReadLine();
+												}
+											}
+											if(readc4_string.Substring(7,2)=="01")
+											{
+												readc4_string=filecompare_open_strem2.ReadLine();
 											}
 										}
 									}
@@ -2134,7 +2165,7 @@ namespace CALTEZA
 			string str_data=null;
 			int datalength_int=Convert.ToInt32(datalength_string,16)*2;//字符长度
 
-			if(filepath_string.Substring(filepath_string.Length-4,4) == ".hex")
+			if(filepath_string.Substring(filepath_string.Length-4,4) == ".hex" || filepath_string.Substring(filepath_string.Length-4,4) == ".HEX")
 			{
 				string DD=null;
 				while(readline_string != null)
@@ -2501,6 +2532,11 @@ namespace CALTEZA
 					if(suffix_name_string=="HEX"||suffix_name_string=="hex")
 					{
 						//以下是非数据头行的处理
+						if(readlin_string.Substring(8,1)!="1"&&readlin_string.Substring(8,1)!="2"&&readlin_string.Substring(8,1)!="4"&&(i==0||readlin_string.Substring(8,1)!="0"))
+						{
+							readlin_string=file_inquiry_streamreadera.ReadLine();
+							continue;
+						}
 						if(readlin_string.Substring(8,1)=="1")
 						{
 							readlin_string=file_inquiry_streamreadera.ReadLine();
@@ -2800,6 +2836,11 @@ namespace CALTEZA
 					if(suffix_name_string=="HEX"||suffix_name_string=="hex")
 					{
 						//以下是非数据头行的处理
+						if(readlin_string.Substring(8,1)!="1"&&readlin_string.Substring(8,1)!="2"&&readlin_string.Substring(8,1)!="4"&&(i==0||readlin_string.Substring(8,1)!="0"))
+						{
+							readlin_string=file_inquiry_streamreadera.ReadLine();
+							continue;
+						}
 						if(readlin_string.Substring(8,1)=="1")
 						{
 							readlin_string=file_inquiry_streamreadera.ReadLine();
@@ -2832,7 +2873,7 @@ namespace CALTEZA
 
 								readlin_string=file_inquiry_streamreadera.ReadLine();
 
-								if(readlin_string==null||readlin_string.Substring(8,1)=="1")//遇到文件结束符
+								if(readlin_string==null||readlin_string.Substring(8,1)=="1"||readlin_string.Substring(8,1)=="3"||readlin_string.Substring(8,1)=="5")//遇到文件结束符
 								{
 									temp_area_arraylist.Add(Convert.ToString(start_add+length-1,16).PadLeft(8,'0').ToUpper());//数据段结束地址
 									continue;
@@ -2906,7 +2947,7 @@ namespace CALTEZA
 								readlin_string=file_inquiry_streamreadera.ReadLine();
 
 
-								if(readlin_string==null||readlin_string.Substring(8,1)=="1")//遇到文件结束符
+								if(readlin_string==null||readlin_string.Substring(8,1)=="1"||readlin_string.Substring(8,1)=="3"||readlin_string.Substring(8,1)=="5")//遇到文件结束符
 								{
 									temp_area_arraylist.Add(Convert.ToString(start_add+length-1,16).PadLeft(8,'0').ToUpper());//数据段结束地址
 									continue;
