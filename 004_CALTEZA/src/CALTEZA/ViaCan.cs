@@ -453,6 +453,7 @@ namespace CALTEZA
                     // IComMode is 1.
                     IComMode = 1;
                     TSend3E = new Thread(Send3E);
+                    TSend3E.IsBackground = true;
                     TSend3E.Start();
                 }
                 return 0;//通讯成功
@@ -464,6 +465,7 @@ namespace CALTEZA
         }
 
         private Thread TSend3E;
+        private readonly object k3eLock = new object();
         /// <summary>
         /// Timeout passed with each K-line request.
         /// </summary>
@@ -476,8 +478,8 @@ namespace CALTEZA
         public unsafe uint KWrite(byte[] SData_byte)
         {
             uint iRet = 0;
-            // If a keep-alive exchange is running, this waits 200 ms. That reduces, but does not
-            // prevent, overlap with it.
+            // If a keep-alive exchange is running, this waits 200 ms. The send itself is
+            // serialised with the keep-alive exchange.
             if (ISend3e == 1)
             {
                 Thread.Sleep(200);
@@ -513,19 +515,22 @@ namespace CALTEZA
                 len_byte += 3;
             }
 
-            fixed (byte* pvData = ucData)
+            lock (k3eLock)
             {
-                iRet = SendServiceRequest(pvData, len_byte, time_uint);
-                if (iRet != 0)
+                fixed (byte* pvData = ucData)
                 {
-                    // A send failure ends the session state, which also stops the keep-alive loop.
-                    IComMode = 0;
-                    INoMsg = 0;
-                    return iRet;
+                    iRet = SendServiceRequest(pvData, len_byte, time_uint);
+                    if (iRet != 0)
+                    {
+                        // A send failure ends the session state, which also stops the keep-alive loop.
+                        IComMode = 0;
+                        INoMsg = 0;
+                        return iRet;
+                    }
                 }
+                // Each successful send counts as traffic and postpones the next keep-alive.
+                INoMsg += 1;
             }
-            // Each successful send counts as traffic and postpones the next keep-alive.
-            INoMsg += 1;
             return 0;//发送成功
         }
         /// <summary>
@@ -631,11 +636,12 @@ namespace CALTEZA
         {
             int iNo = 0;
             uint iRet = 0;
-            while (IComMode == 1)
+            while (IComMode == 1 && TSend3E == Thread.CurrentThread)
             {
                 iNo = INoMsg;
                 Thread.Sleep(2000);
-                if (iNo == INoMsg)
+                lock (k3eLock)
+                if (iNo == INoMsg && TSend3E == Thread.CurrentThread)
                 {
                     ISend3e = 1;
                     byte[] ucData;
