@@ -292,8 +292,10 @@ namespace TorleDor
                                     return iResult2;
                                 }
                             }
-                            // Requests a fresh seed. lbSeed is not cleared first, so table-derived
-                            // retries use the earlier bytes followed by the new ones.
+                            // Requests a fresh seed. lbSeed and uKeys are cleared first, so
+                            // table-derived retries use only the new bytes.
+                            lbSeed.Clear();
+                            uKeys = 0;
                             iResult1 = FunctionDevice.TransmitReceive(iTID, securityAccess1, ref bData);
                             if (iResult1 == 0)
                             {
