@@ -54,6 +54,8 @@ namespace Ft_xx2_dll
         };
         public void AppendLog(long timeStamp, byte chn, uint CANID, TranDir dir, byte[] data)
         {
+            lock (_lockObject)
+            {
             _logSB.Clear();
             // The timestamp is in microseconds and is split into seconds and a six-digit fraction,
             // e.g. 12345678 becomes "  12.345678".
@@ -76,6 +78,7 @@ namespace Ft_xx2_dll
                 _logSB.Append(data[i].ToString("X2"));
             }
             AppendLog(_logSB.ToString());
+            }
         }
         public void AppendLog(string logItem)
         {
