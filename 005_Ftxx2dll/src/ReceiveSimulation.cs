@@ -130,9 +130,9 @@ namespace Ft_xx2_dll
 
                     if (udsC.ContainsKey(str))
                     {
-                        // A table reply starting with 7F and longer than 4 hex chars is treated as
+                        // A table reply starting with 7F and at least 8 hex chars long is treated as
                         // a sequence of pending-style responses with delays.
-                        if (udsC[str].Length > 4 && udsC[str].Substring(0, 2) == "7F")
+                        if (udsC[str].Length >= 8 && udsC[str].Substring(0, 2) == "7F")
                         {
                             SendPending(udsC[str]);
                         }
