@@ -91,6 +91,7 @@ namespace Ft_xx2_dll
         {
             //FT_Close先关闭原先的
             FT_Close(hDevice_newbox);
+            hDevice_newbox = IntPtr.Zero;
 
             //当前打开设备（g_cl.Devindex默认从0打开设备F30--index=0；可通过最大可插设备数来识别）
 
@@ -105,7 +106,12 @@ namespace Ft_xx2_dll
 
              // Opens device index 0. A zero handle after the call is turned into
              // INVALID_HANDLE_VALUE so later checks treat it as not open.
-             FT_Open(0, ref hDevice_newbox);
+             if (FT_Open(0, ref hDevice_newbox) != FT_STATUS.FT_OK)
+             {
+                 hDevice_newbox = INVALID_HANDLE_VALUE;
+                 resultTag = false;
+                 return;
+             }
             if (hDevice_newbox == IntPtr.Zero)
                     hDevice_newbox = INVALID_HANDLE_VALUE;
 
@@ -237,16 +243,15 @@ namespace Ft_xx2_dll
                     ca.SID = 1;
                     ca.CANID = new byte[4] { 0x00, 0x04, 0xf0, 0x0c }; //当前DLCID
                     byte[] canconfgparm = StructToBytes(ca);
-                    // The 0x63 passed here is used as the write byte count, not a command code,
-                    // while StructToBytes yields 7 bytes.
-                    CanWrite(canconfgparm, 0X63);
+                    // The write byte count is the length of the 7 bytes StructToBytes yields.
+                    CanWrite(canconfgparm, canconfgparm.Length);
                     // Waits 500 ms after configuring so the box has time to receive frames at the
                     // new rate before the queue is read.
                     Thread.Sleep(500);
                     ReadCANDataTObuffer();
-                    // Because ReadCANDataTObuffer always adds an entry, this test holds on the
-                    // first probed rate even when no bytes arrived.
-                    if (logbuffer.Count > 0)
+                    // ReadCANDataTObuffer always adds an entry, so only a latest entry holding
+                    // bytes counts as data.
+                    if (logbuffer.Count > 0 && logbuffer[logbuffer.Count - 1].Length > 0)
                     {
                         IsScanBotl = false;
                         logbuffer.Clear();
@@ -310,9 +315,8 @@ namespace Ft_xx2_dll
        
                     try
                     {
-                        // The 0x14 is the byte count handed to the driver, which is larger than
-                        // the one-byte buffer.
-                        CanWrite(ZigbeeData, 0x14);
+                        // The byte count handed to the driver is the length of the one-byte buffer.
+                        CanWrite(ZigbeeData, ZigbeeData.Length);
                     Thread.Sleep(50);
                 }
                     catch (Exception err)
