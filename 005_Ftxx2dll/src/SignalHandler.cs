@@ -110,7 +110,7 @@ namespace Ft_xx2_dll
         /// </summary>
         public bool SetSignalParseDBC(DataTable dbc)
         {
-            this._canIDSignalItemsDic = new Dictionary<uint, List<SignalItem>>();
+            var canIDSignalItemsDic = new Dictionary<uint, List<SignalItem>>();
             this._signalValueList = new BindingList<SignalModel>();
             this._tempSignalValue = new ConcurrentDictionary<string, double?>();
             this.SignalValueDataSource.DataSource = this._signalValueList;
@@ -121,12 +121,12 @@ namespace Ft_xx2_dll
                     // CanId column is parsed as hexadecimal text, e.g. "18FEF100" becomes
                     // 0x18FEF100; a bad value throws out of the method.
                     uint num = Convert.ToUInt32(row["CanId"].ToString(), 16);
-                    if (!this._canIDSignalItemsDic.ContainsKey(num))
-                        this._canIDSignalItemsDic.Add(num, new List<SignalItem>());
+                    if (!canIDSignalItemsDic.ContainsKey(num))
+                        canIDSignalItemsDic.Add(num, new List<SignalItem>());
                     // A DBNull unit or description shows as "-".
                     string str1 = row["Unit"] == DBNull.Value ? "-" : row["Unit"].ToString();
                     string str2 = row["Description"] == DBNull.Value ? "-" : row["Description"].ToString();
-                    this._canIDSignalItemsDic[num].Add(new SignalItem()
+                    canIDSignalItemsDic[num].Add(new SignalItem()
                     {
                         SignalName = row["SignalName"].ToString(),
                         DisplayName = row["DisplayName"].ToString(),
@@ -148,6 +148,7 @@ namespace Ft_xx2_dll
                         Description = str2
                     });
                 }
+                this._canIDSignalItemsDic = canIDSignalItemsDic;
                 return true;
             }
             catch (Exception)
@@ -162,18 +163,18 @@ namespace Ft_xx2_dll
         /// </summary>
         public bool SetSignalParseDBC(List<SignalItem> signalItems)
         {
-            this._canIDSignalItemsDic = new Dictionary<uint, List<SignalItem>>();
+            var canIDSignalItemsDic = new Dictionary<uint, List<SignalItem>>();
             this._signalValueList = new BindingList<SignalModel>();
             this._tempSignalValue = new ConcurrentDictionary<string, double?>();
             this.SignalValueDataSource.DataSource = this._signalValueList;
             foreach (SignalItem signalItem in signalItems)
             {
                 uint canId = signalItem.CanId;
-                if (!this._canIDSignalItemsDic.ContainsKey(canId))
-                    this._canIDSignalItemsDic.Add(canId, new List<SignalItem>());
+                if (!canIDSignalItemsDic.ContainsKey(canId))
+                    canIDSignalItemsDic.Add(canId, new List<SignalItem>());
                 string str1 = signalItem.Unit == null ? "-" : signalItem.Unit;
                 string str2 = signalItem.Description == null ? "-" : signalItem.Description;
-                this._canIDSignalItemsDic[canId].Add(new SignalItem()
+                canIDSignalItemsDic[canId].Add(new SignalItem()
                 {
                     SignalName = signalItem.SignalName.ToString(),
                     DisplayName = signalItem.DisplayName,
@@ -195,6 +196,7 @@ namespace Ft_xx2_dll
                     Description = str2
                 });
             }
+            this._canIDSignalItemsDic = canIDSignalItemsDic;
             return true;
         }
 
