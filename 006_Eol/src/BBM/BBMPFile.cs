@@ -95,6 +95,10 @@ namespace Eol.BBM
         {
             // The write runs off the UI thread so the form stays responsive and FormClosing can
             // abort it.
+            if ((this.m_WriteDcu != null) && this.m_WriteDcu.IsAlive)
+            {
+                return;
+            }
             this.m_WriteDcu = new Thread(new System.Threading.ThreadStart(this.WriteDcu_Steps));
             this.m_WriteDcu.Start();
         }
