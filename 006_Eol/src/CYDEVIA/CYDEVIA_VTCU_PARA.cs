@@ -103,14 +103,14 @@ namespace Eol.CYDEVIA
         private void ReadWork()
         {
             task.flag = false;
-            tb_vin.Text = "";
+            this.Invoke(new MethodInvoker(delegate () { tb_vin.Text = ""; }));
             if (dt != null)
                 dt.Clear();
 
             if (jc.simulation == true)
             {
 
-                this.tb_vin.Text = ddh;
+                this.Invoke(new MethodInvoker(delegate () { this.tb_vin.Text = ddh; }));
                 
             }
             else
@@ -121,7 +121,8 @@ namespace Eol.CYDEVIA
                     // SetStates fills when it handles DID "320".
                     uds.ds2.request(320);
                     uds.ds2.response(ref ls_ecucount);
-                    this.tb_vin.Text = jc.ToHexString(savedata["F190"]);
+                    string vin = jc.ToHexString(savedata["F190"]);
+                    this.Invoke(new MethodInvoker(delegate () { this.tb_vin.Text = vin; }));
                 }
                 catch
                 {
@@ -244,7 +245,7 @@ namespace Eol.CYDEVIA
             DateTime dt = System.DateTime.Now;
             // Uses the zh-CN general date and time pattern.
             String ok = dt.ToString("G", cul);
-            label3.Text = ok;
+            this.Invoke(new MethodInvoker(delegate () { label3.Text = ok; }));
 
 
 
@@ -258,6 +259,7 @@ namespace Eol.CYDEVIA
 
             byte[] b = new byte[10240];
             // Recomputes every row with the same rules button1Work uses.
+            if (VTCUTable == null) return;
             for (int p = 0; p < VTCUTable.Rows.Count; p++)
             {
                 String temp = VTCUTable.Rows[p]["id"].ToString();
@@ -502,7 +504,9 @@ namespace Eol.CYDEVIA
         private void tb_vin_TextChanged(object sender, EventArgs e)
         {
             // Uppercasing a second time changes nothing, so this re-entry stops after one round.
+            int pos = tb_vin.SelectionStart;
             tb_vin.Text = tb_vin.Text.ToUpper();
+            tb_vin.SelectionStart = pos;
         }
         #endregion
 
