@@ -269,9 +269,13 @@ namespace Eol.Class
 					0,
 					chl,
 					datachl,
-					btl
+					btl,
+					0,
+					0,
+					0,
+					0
 				};
-				array[17] = TncCheckSum2009.CalCheckSum8Bit(array, 17, 0);
+				array[16] = TncCheckSum2009.CalCheckSum8Bit(array, 17, 0);
 				flag = (this.CanWrite(array, array.Length) != -1);
 			}
 			while (flag && EtcValue.ZQWLTest && num-- > 0);
