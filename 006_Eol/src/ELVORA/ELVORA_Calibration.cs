@@ -254,11 +254,10 @@ namespace Eol.ELVORA
             if (rows.Length > 0)
             {
                 string[] qwrr = new string[2];
-                // Values are read by column position, not by name, so the first two columns of
-                // allID decide what comes back; reordering columns in the loaded table changes MC
-                // and SM here.
-                qwrr[0] = rows[0][1].ToString();//这个头是MC
-                qwrr[1] = rows[0][0].ToString();//这个是SM
+                // Values are read by column name, so the column order of allID does not change
+                // MC and SM here.
+                qwrr[0] = rows[0]["MC"].ToString();//这个头是MC
+                qwrr[1] = rows[0]["SM"].ToString();//这个是SM
                 return qwrr;//子系统名
             }
             else return null;
@@ -308,12 +307,12 @@ namespace Eol.ELVORA
                         }
                         //20170706这里加上一个判断去添加子网的名称
                         string[] s2 = str.Split(',');
+                        if (s2.Length < 6 || !int.TryParse(s2[4], out int time)) continue;
                         //ELVORA 增加是否发送这一列
                         modrefesh(ref  dt, "是否发送");
                         // Each data line needs at least six comma-separated fields, and the fifth
-                        // must parse as an integer; otherwise an IndexOutOfRange or Format
-                        // exception escapes, because only IOException is caught.
-                        dt.Rows.Add(false, s2[0].ToUpper(), s2[1].ToUpper(), s2[2].ToUpper(), s2[3], Convert.ToInt32(s2[4]), s2[5]);//这个表格自动变成大写
+                        // must parse as an integer; lines that do not are skipped.
+                        dt.Rows.Add(false, s2[0].ToUpper(), s2[1].ToUpper(), s2[2].ToUpper(), s2[3], time, s2[5]);//这个表格自动变成大写
                         dt.AcceptChanges();
                     }
                     sr.Close();
