@@ -306,6 +306,11 @@ namespace Eol.Flashing
 			});
 			i = 0;
 			pg = 0;
+			if (PfileLines == null)
+			{
+				uperr("未加载P文件,请先选择文件", 1, downThread, 0);
+				return;
+			}
 			uperr("进入下载写文件,一共" + PfileLines.Length + "行", 0, downThread, 0);
 			// The checkbox picks both how download mode is entered and, later, how the session is
 			// restored. Keep the two choices paired with the restore call.
@@ -340,11 +345,11 @@ namespace Eol.Flashing
 			// Progress is forced to 100 once the write reports success.
 			pg = 100;
 			uperr("升级完毕", 0, downThread, 1);
-			// The reset and sync wait runs inside Invoke, so the UI thread is busy for the whole
-			// loop. The counter adds 100 per 100 ms sleep, so it counts milliseconds and gives up
+			// The reset and sync wait runs on this worker thread, so the UI stays responsive.
+			// The counter adds 100 per 100 ms sleep, so it counts milliseconds and gives up
 			// after about 500000 ms (roughly 500 s). A return inside this delegate only leaves the
 			// delegate, so the session restore below still runs.
-			checkBox1.Invoke((MethodInvoker)delegate
+			((MethodInvoker)delegate
 			{
 				string text = "";
 				int num = 0;
@@ -366,10 +371,10 @@ namespace Eol.Flashing
 							Thread.Sleep(100);
 							if (Reload.ReadNCurrentVin(out text, out num, out num2))
 							{
-								// The wait ends on 20571, but only a final result of 51659 is
+								// The wait ends on 20571 or 51659, but only a final result of 51659 is
 								// reported as success. Any other value, including a timeout, is
 								// reported with its number as an error.
-								if (Reload.reloadInfo.MCU_Reload_Result == 20571)
+								if (Reload.reloadInfo.MCU_Reload_Result == 20571 || Reload.reloadInfo.MCU_Reload_Result == 51659)
 								{
 									break;
 								}
@@ -398,7 +403,7 @@ namespace Eol.Flashing
 				{
 					uperr("Error: 清除复位状态失败", 1, downThread, 0);
 				}
-			});
+			})();
 			uperr("恢复诊断会话中...", 0, downThread, 0);
 			// This must mirror the entry call chosen at the start of the run.
 			if (checkBox ? yng20.yng200.closeECUresponse850103() : yng20.yng200.C_DiagnosisSessionControl_03(20801))
@@ -538,6 +543,11 @@ namespace Eol.Flashing
 			});
 			i = 0;
 			pg = 0;
+			if (PfileLines == null)
+			{
+				uperr("未加载P文件,请先选择文件", 1, downThread, 0);
+				return;
+			}
 			uperr("进入下载写文件,一共" + PfileLines.Length + "行", 0, downThread, 0);
 			if (!(checkBox ? yng20.yng200.Wirte02ORreqDownload3403(3) : yng20.yng200.C_DiagnosisSessionControl_03(20803)))
 			{
@@ -582,7 +592,7 @@ namespace Eol.Flashing
 			uperr("数据传输完成????", 0, downThread, 0);
 			pg = 100;
 			uperr("BB升级完毕", 0, downThread, 1);
-			if (yng20.yng200.closeECUresponse850103())
+			if (checkBox ? yng20.yng200.closeECUresponse850103() : yng20.yng200.C_DiagnosisSessionControl_03(20801))
 			{
 				uperr("系统正常", 0, downThread, 1);
 			}
