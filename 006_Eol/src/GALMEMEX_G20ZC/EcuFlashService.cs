@@ -123,14 +123,15 @@ namespace Eol.GALMEMEX_G20ZC
             // and ls_firdata are the static values shown above.
             ls_uds.Baud_2 = firdata;
 
-            // The same forced flag means StartNormal always runs. EcuFlag is not written in this
-            // method, so it still holds what the caller passed in.
+            // The same forced flag means StartNormal always runs. EcuFlag reports the client's
+            // connection state after StartNormal.
             UsbFlag = 1;
             if (UsbFlag == 1)
             {
                 // StartNormal is called with the same delay and ID handling as in
                 // YNG20ZCTesterOnline.
                 ls_uds.StartNormal((byte)ls_uds.DelayLong, ref ID);
+                EcuFlag = ls_uds.EcuConnected;
             }
         }
         #endregion
