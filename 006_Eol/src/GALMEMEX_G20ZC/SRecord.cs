@@ -324,7 +324,7 @@ public class PrgWriteBlockData
 
 	private byte[] data;
 
-	private bool isValid;
+	private bool isValid = true;
 
 	public uint StartAddress
 	{
@@ -366,7 +366,7 @@ public class PrgWriteBlockData
 	{
 		get
 		{
-			return true;
+			return isValid;
 		}
 		set
 		{
