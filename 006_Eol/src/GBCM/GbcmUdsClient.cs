@@ -225,9 +225,9 @@ namespace Eol.GBCM
 			{
 				array = this.GetByteArray("0x00000000");
 			}
-			// The buffer size passed is array.Length (4), while the output buffer holds 7 bytes.
+			// The buffer size passed is array2.Length (7), the size of the output buffer.
 			// Only its first 4 bytes are used below.
-			GbcmUdsClient.GenerateKeyEx(dwSeed, (uint)dwSeed.Length, (uint)accmode, "ODX", array2, (uint)array.Length, ref num);
+			GbcmUdsClient.GenerateKeyEx(dwSeed, (uint)dwSeed.Length, (uint)accmode, "ODX", array2, (uint)array2.Length, ref num);
 			// Each byte calls xorfun again and takes one index from the result, so the four bytes
 			// come from four separate calls.
 			array3[0] = Convert.ToByte(((char[])Class.debugFilesProcess.xorfun(array, array2, "encrypt"))[0]);
