@@ -283,7 +283,7 @@ namespace Eol.GatewayIxdalin
                     (uint)CANIDConfig.UDS_PHY_REQ, null, 0, null, null))
             {
                 MessageBox.Show("0xFF00请求：发送报文失败!", "错误");
-                return ecode;
+                return DiagnosticClient.ResponseError.SERV_EXEC_ERR;
             }
             return DiagnosticClient.ResponseError.NoError;
         }
@@ -305,7 +305,7 @@ namespace Eol.GatewayIxdalin
                     (uint)CANIDConfig.UDS_PHY_REQ, null, 0, null, null))
             {
                 MessageBox.Show("0xFF00请求：发送报文失败!", "错误");
-                return ecode;
+                return DiagnosticClient.ResponseError.SERV_EXEC_ERR;
             }
             return DiagnosticClient.ResponseError.NoError;
         }
@@ -327,7 +327,7 @@ namespace Eol.GatewayIxdalin
                     (uint)CANIDConfig.UDS_PHY_REQ, null, 0, null, null))
             {
                 MessageBox.Show("0xFF00请求：发送报文失败!", "错误");
-                return ecode;
+                return DiagnosticClient.ResponseError.SERV_EXEC_ERR;
             }
             return DiagnosticClient.ResponseError.NoError;
         }
@@ -349,7 +349,7 @@ namespace Eol.GatewayIxdalin
                     (uint)CANIDConfig.UDS_PHY_REQ, null, 0, null, null))
             {
                 MessageBox.Show("0xFF00请求：发送报文失败!","错误");
-                return ecode; 
+                return DiagnosticClient.ResponseError.SERV_EXEC_ERR;
             }
             // Outside 1000-1999 the reply is checked on fixed index 303 instead of the computed
             // index.
@@ -387,7 +387,7 @@ namespace Eol.GatewayIxdalin
                     (uint)CANIDConfig.UDS_PHY_REQ, null, 0, null, null))
             {
                 MessageBox.Show("启动防刷：发送报文失败!","错误");
-                return ecode;
+                return DiagnosticClient.ResponseError.SERV_EXEC_ERR;
             }
 
             if (GatewayChannel >= 2000 || GatewayChannel < 1000)
@@ -405,7 +405,7 @@ namespace Eol.GatewayIxdalin
                     (uint)CANIDConfig.UDS_PHY_REQ, null, 0, null, null))
             {
                 MessageBox.Show("发送获取种子命令失败！","错误");
-                return ecode;
+                return DiagnosticClient.ResponseError.SERV_EXEC_ERR;
             }
             else          //应答检测
             {
@@ -442,7 +442,7 @@ namespace Eol.GatewayIxdalin
                     (uint)CANIDConfig.UDS_PHY_REQ, null, 0, null, null))
             {
                 MessageBox.Show("安全访问：发送报文失败!","错误");
-                return ecode; 
+                return DiagnosticClient.ResponseError.SERV_EXEC_ERR;
             }
 
 
