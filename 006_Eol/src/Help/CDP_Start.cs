@@ -100,9 +100,6 @@ namespace Eol.Help
             }
             finally
             {
-                // Clearing cdp here means Showchanged always returns early once loading has
-                // finished.
-                cdp = null;
                 ls_datasuorce = null;
                 dataGridView21.HideSelection = false;
                 dataGridView21.ClearSelection();
@@ -160,6 +157,7 @@ namespace Eol.Help
             {
                 components.Dispose();
             }
+            cdp = null;
             base.Dispose(disposing);
         }
 
