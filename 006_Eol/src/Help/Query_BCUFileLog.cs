@@ -106,7 +106,7 @@ namespace Eol.Help
                     {
                         string key = parts[0].Trim();
                         // 如果key是字符串类型 如K_A0
-                        if (key.Contains(targetKey))
+                        if (key.Equals(targetKey))
                         {
                             return parts[1].Trim();
                         }
@@ -124,7 +124,7 @@ namespace Eol.Help
                         string key = match.Groups[1].Value; // 提取出的数字
                         if (key.Equals(targetKey))
                         {
-                            int dashIndex = line.IndexOf("--", match.Index + match.Length);
+                            int dashIndex = line.IndexOf("--", match.Index + 2);
                             if (dashIndex != -1)
                             {
                                 // Skips the key digits plus both dash pairs. Example: for
