@@ -20,6 +20,8 @@ namespace Eol.Help
         /// Static, so every Waiting instance shares one timer and its Interval and Enabled state.
         /// </summary>
         public static System.Windows.Forms.Timer timer_testzt = new System.Windows.Forms.Timer();
+        private static int blinkingCount;
+        private bool blinking;
         private System.Windows.Forms.Form partentForm;
 
         [DllImport("user32")]
@@ -57,6 +59,8 @@ namespace Eol.Help
             // At 40 ms the label toggles 25 times a second, so one full on/off blink takes 80 ms.
             timer_testzt.Interval = 40;
             timer_testzt.Tick += timer_testzt_Tick;
+            blinking = true;
+            blinkingCount++;
             timer_testzt.Enabled = true;
 
 
@@ -163,6 +167,12 @@ namespace Eol.Help
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && blinking)
+            {
+                blinking = false;
+                timer_testzt.Tick -= timer_testzt_Tick;
+                if (--blinkingCount == 0) timer_testzt.Enabled = false;
             }
             base.Dispose(disposing);
         }
