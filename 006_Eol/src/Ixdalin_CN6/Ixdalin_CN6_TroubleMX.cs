@@ -92,10 +92,12 @@ namespace Eol.Ixdalin_CN6
                             // description is shown.
                             while (num < array.Length)
                             {
-                                // Contains is a substring test, so the first segment holding code
-                                // anywhere wins; a short code can match a longer one earlier in
-                                // the list.
-                                bool flag3 = array[num].Contains(code);
+                                // The key before ':' must equal code exactly; the first such
+                                // segment wins.
+                                bool flag3 = string.Equals(array[num].Split(new char[]
+                                {
+                                    ':'
+                                })[0].Trim(), code);
                                 if (flag3)
                                 {
                                     // Index [1] assumes the matching segment has a ':'; a segment
