@@ -72,9 +72,9 @@ namespace Eol.Lantenor
             FT_STATUS fT_STATUS = 0;
             fT_STATUS = Commands.FT_ListDevices(out this.hDevice, Bootstrap.StaticInitializer.SQhtzWoD3(), 536870912u + Bootstrap.StaticInitializer.xbP0Vwsvd1());
             // A status of 0 means success, and any positive value is a failure. The device is
-            // opened only when listing fails, so a failed open here is caught by the check just
+            // opened only when listing succeeds, so a failed open here is caught by the check just
             // below.
-            if (Convert.ToInt32(fT_STATUS) > 0)
+            if (Convert.ToInt32(fT_STATUS) == 0)
             {
                 this.hDevice = (IntPtr)(Bootstrap.StaticInitializer.vkI22sqkQG());
                 fT_STATUS = Commands.FT_Open(this.hDevice, out this.hDevice);
