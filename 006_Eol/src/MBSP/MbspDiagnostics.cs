@@ -124,7 +124,10 @@ namespace Eol.MBSP
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool VerifyEd25519(byte[] publicKey, byte[] message, byte[] signature)
         {
-            return true;
+            var verifier = new Ed25519Signer();
+            verifier.Init(false, new Ed25519PublicKeyParameters(publicKey, 0));
+            verifier.BlockUpdate(message, 0, message.Length);
+            return verifier.VerifySignature(signature);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
