@@ -338,11 +338,18 @@ namespace Eol.MIVITOR
             uperr?.Invoke(ErrorCode.进入会话模式.ToString());
             try
             {
-                lb_ts.Text = "";
+                if (lb_ts.InvokeRequired)
+                    lb_ts.Invoke(new Action(() => { lb_ts.Text = ""; }));
+                else
+                    lb_ts.Text = "";
                 // Requests diagnostic session 0x01 and shows the reply text.
-                lb_state.Text = uds.DiagnosticSessionControl(0x01).ToString();
+                string sessionReply = uds.DiagnosticSessionControl(0x01).ToString();
+                if (lb_state.InvokeRequired)
+                    lb_state.Invoke(new Action(() => { lb_state.Text = sessionReply; }));
+                else
+                    lb_state.Text = sessionReply;
                 
-                if (!lb_state.Text.Contains(EHPS.NegativeResponce))
+                if (!sessionReply.Contains(EHPS.NegativeResponce))
                 { }
                 else if ((eCode = (ErrorCode)Convert.ToInt32(Utils.GetBytesString(uds.SessionReply.Response).Substring(5, 2), 16)) != 0)
                 {
@@ -501,6 +508,7 @@ namespace Eol.MIVITOR
                 string text2 = "";
                 string text3 = "";
                 string pfilename = "";
+                string versionnum4 = "";
                 for (int i = 0; i < ls_line.Length; i++)
                 {
                     string[] text5 = ls_line[i].Split(';');
@@ -511,6 +519,10 @@ namespace Eol.MIVITOR
                         if (text5[2] == "文件名")
                         {
                             pfilename = text5[3];
+                        }
+                        if (text5[2] == "四位版本号")
+                        {
+                            versionnum4 = text5[3];
                         }
                         if (text5[2] == "段结束字" && text5[3] == "1")
                         {
@@ -552,8 +564,8 @@ namespace Eol.MIVITOR
                         if (text4.Length > 3 && text4[2] == "VIN码")
                         {
                             string str = "";
-                            // The file's VIN is the text before the first ':' in the value field.
-                            string vin = text4[3].Split(':')[0];
+                            // The file's VIN is the value field without its "VIN:" and four-digit version prefix.
+                            string vin = text4[3].Replace("VIN:" + versionnum4, "");
                             byte[] bytes = MIVITOR_Form.LogicCarWS.PullMesVin(MIVITOR_Form.cmVinSet, "文件", out str);
                             // MES answers with a status string; anything not starting with "0", or
                             // no data, aborts the load.
@@ -684,7 +696,7 @@ namespace Eol.MIVITOR
                 {
                     uint num = 0u;
                     byte[] array2 = new byte[TagerStartIndex];
-                    byte[] array3 = new byte[TagerArray.Length - TagerStartIndex - 1];
+                    byte[] array3 = new byte[TagerArray.Length - TagerStartIndex];
                     if (array2 == null) return null;
                     if (array3 == null) return null;
                     for (uint num2 = 0u; num2 < TagerStartIndex; num2++)
@@ -693,7 +705,7 @@ namespace Eol.MIVITOR
                         num++;
                     }
                     byte[] sourcArray;
-                    byte[] array4 = new byte[(sourcArray = SourcArray).Length + array2.Length];
+                    byte[] array4 = new byte[(sourcArray = SourcArray).Length + array2.Length + array3.Length];
                     sourcArray.CopyTo(array4, 0);
                     array2.CopyTo(array4, sourcArray.Length);
                     for (uint num3 = 0u; num3 < array3.Length; num3++)
@@ -814,7 +826,7 @@ namespace Eol.MIVITOR
                     hfas.FileName = hfas.FileName + array[1] + ";" + array[2] + ";" + array[3] + "\n";
                 }
                 if (array[2] == "数据段")
-                    hfas.Affect = Convert.ToInt64(Regex.Replace(array[4].Split(' ')[0], @"[~'!@#$%^&*()-=_+`\[\];,./{}|:<>\? ]", ""), 16);
+                    hfas.Affect = Convert.ToInt64(Regex.Replace(array[4].Split(' ')[0], @"[~'!@#$%^&*()\-=_+`\[\];,./{}|:<>\? ]", ""), 16);
                 if (array[2] == "地址")
                     hfas.Address = Regex.Replace(array[3], @"[~'!@#$%^&*()-=_+`\[\];,./{}|:<>\? ]", "");
                 if (array[2] == "长度")
@@ -824,8 +836,8 @@ namespace Eol.MIVITOR
             }
             HexFileAnalysis hexFileAnalysis;
             string nextaddress;
-            // Stops before the last line, so a command on the final row is not collected.
-            for (int j = 0; j < hexfile.Length - 1; j = j + 1)
+            // Covers every line, so a command on the final row is collected too.
+            for (int j = 0; j < hexfile.Length; j = j + 1)
             { 
                 string[] strarray = hexfile[j].Split(';');
                 if (hexfile[j].StartsWith("#"))
