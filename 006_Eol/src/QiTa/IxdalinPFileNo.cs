@@ -107,9 +107,8 @@ class IxdalinPFileNo
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public string GetPfileno()
 	{
-		// A null Maker is unequal to "" and gets returned as null, so only an empty string falls
-		// through to building the number.
-		if (Maker != "") {
+		// A null or empty Maker falls through to building the number.
+		if (!string.IsNullOrEmpty(Maker)) {
 			return Maker;
 		}
 		// Order here is Qms before Qgs and Pfdj after Hclyr, unlike the declaration order. A null
