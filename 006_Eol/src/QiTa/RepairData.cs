@@ -53,7 +53,7 @@ namespace Eol.QiTa
         /// <summary>
         /// 是否已上传服务器
         /// </summary>
-        public bool IsUploaded { get; set; } = true;
+        public bool IsUploaded { get; set; } = false;
 
         /// <summary>
         /// 备注
