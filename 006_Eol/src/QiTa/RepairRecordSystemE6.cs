@@ -14,6 +14,7 @@ namespace Eol.QiTa
     public class RepairRecordSystemE6 : Form
     {
         private DataTable repairRecordsTable;
+        private bool _loadFailed;
         private DateTimePicker dtpStartDate;
         private DateTimePicker dtpEndDate;
         private CheckBox cbDateFilter;
@@ -463,15 +464,17 @@ namespace Eol.QiTa
 
                 // 归并进 repairRecordsTable，相同 ORDER_NO 覆盖
                 RepairRecordSystemConfig.MergeIntoDataTable(cfg, repairRecordsTable);
+                _loadFailed = false;
 
                 System.Diagnostics.Debug.WriteLine($"加载完成，repairRecordsTable 当前记录数: {repairRecordsTable.Rows.Count}");
             }
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine($"读取配置文件异常: {ex.Message}\n{ex.StackTrace}");
-                // On any read or merge failure the table is emptied. A later SaveCurrentData, for
-                // example on closing, will then write an empty record list.
+                // On any read or merge failure the table is emptied. SaveCurrentData then skips
+                // writing until a later load succeeds, so the file keeps its records.
                 repairRecordsTable.Clear();
+                _loadFailed = true;
             }
         }
 
@@ -480,6 +483,7 @@ namespace Eol.QiTa
         /// </summary>
         private void SaveCurrentData()
         {
+            if (_loadFailed) return;
             try
             {
                 // 1. 从 DataTable 按原顺序转成数组
@@ -575,10 +579,10 @@ namespace Eol.QiTa
             // 2. 再删内存表
             repairRecordsTable.Rows.Remove(row.Row);
 
-            // int.Parse throws FormatException or OverflowException for a non-numeric or oversized
-            // ORDER_NO. By this point the record has already been removed from the file and the
-            // table, so only the server delete is lost.
-            if (!RepairUploadHelper.DeleteOnServer(int.Parse(orderNo),out string error))
+            // A non-numeric or oversized ORDER_NO cannot be sent to the server, so a warning is
+            // shown instead of the server delete.
+            string error = "维修码无效";
+            if (!int.TryParse(orderNo, out int orderId) || !RepairUploadHelper.DeleteOnServer(orderId, out error))
                 MessageBox.Show("同步删除服务器失败：" + error, "警告");
             MessageBox.Show("删除成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -817,11 +821,11 @@ namespace Eol.QiTa
             var table = dgvRepairRecords.DataSource as DataTable;
             if (table == null) return;
 
-            // Quotes are doubled for the RowFilter literal, but % and * are passed through, so
-            // they act as wildcards in LIKE. Lower-casing is harmless because DataTable
+            // Quotes are doubled for the RowFilter literal, and %, *, [ and ] are bracketed so
+            // they match literally in LIKE. Lower-casing is harmless because DataTable
             // comparisons are case-insensitive by default.
-            string orderNo = tstSearchOrderNo.Text.Trim().ToLower().Replace("'", "''");
-            string vin = tstSearchVIN.Text.Trim().ToLower().Replace("'", "''");
+            string orderNo = EscapeLikeValue(tstSearchOrderNo.Text.Trim().ToLower().Replace("'", "''"));
+            string vin = EscapeLikeValue(tstSearchVIN.Text.Trim().ToLower().Replace("'", "''"));
 
             string filter = "";
             if (!string.IsNullOrEmpty(orderNo))
@@ -834,6 +838,19 @@ namespace Eol.QiTa
 
             // An empty filter clears the filter and shows all rows.
             table.DefaultView.RowFilter = filter;
+        }
+
+        private static string EscapeLikeValue(string value)
+        {
+            var sb = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '[' || c == ']' || c == '*' || c == '%')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         private void dgvRepairRecords_CellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
