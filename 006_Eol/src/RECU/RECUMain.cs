@@ -262,6 +262,11 @@ namespace Eol.RECU
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
