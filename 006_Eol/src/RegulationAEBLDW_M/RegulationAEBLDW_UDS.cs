@@ -326,6 +326,10 @@ namespace Eol.RegulationAEBLDW_M
                     }
                 }
             }
+            if (response == null)
+            {
+                return 3;
+            }
             // A 5-byte frame with 0x78 at index 3 is taken as a response-pending reply, so up to
             // 100 more frames are read until one longer than 4 bytes arrives.
             if (response.Length == 5)
@@ -344,8 +348,16 @@ namespace Eol.RegulationAEBLDW_M
                     }
                     response = response2;
                 }
+            if (response == null)
+            {
+                return 3;
+            }
             // retdata is everything after the first six bytes; a response shorter than six bytes
-            // makes the length negative and throws.
+            // is reported as an NRC.
+            if (response.Length < 6)
+            {
+                return 4;
+            }
             retdata = new byte[response.Length - 6];
             Array.Copy(response, 6, retdata, 0, retdata.Length);
             // Returns the status of the last Readresult call, which may be from the pending loop.
