@@ -43,7 +43,7 @@ namespace Eol.Tests
                 "<ICU_软硬件匹配校验文件信息><ICU 描述=\"SWHWFileChangeen\" PN=\"3801010\" CMP_EDT=\"1.5;2.5\"/></ICU_软硬件匹配校验文件信息></检查项目>");
             Environment.SetEnvironmentVariable("EOL_ECU_TABLE", Write("ecu.txt", string.Join("\n",
                 "10 03 = 50 03 00 32 01 F4", Did("F1 90", Vin), Did("F1 8C", PFile[0]), Did("F1 87", PFile[1]),
-                Did("F1 A0", "E;D;C;B;A1;B;ICU.hex"), Did("F1 A0", "E;D;C;B;A1;A;V1.02"),
+                Did("F1 A0", "E;D;C;B;A1;V;ICU.hex"), Did("F1 A0", "E;D;C;B;A1;A;V1.02"),
                 "10 02 = 50 02 00 32 01 F4", "34 00 44 00 01 00 00 00 00 00 10 = 74 20 00 12",
                 "36 01 " + BitConverter.ToString(Image).Replace("-", " ") + " = 76 01", "37 = 77",
                 "31 01 FF 01 = 71 01 FF 01 00", "11 01 = 51 01")));

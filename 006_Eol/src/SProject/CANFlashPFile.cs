@@ -641,20 +641,20 @@ namespace Eol.SProject
             int index = -1;
 
             // Matching walks p_Files.data from position length-1 down to 0, where length is the
-            // count of the mode list, not of data.
+            // count of the mode list, capped at the count of data.
             if (Read.ReadFromXML("ICU_总成") == 0)
             {
                 Read.GetModeList(out s22);
-                int length = s22.Count;
+                int length = Math.Min(s22.Count, p_Files.data.Length);
                 int maxlen = 0;
 
                 string sg_YYMMDD = MySqlite.G_ReadSql("SELECT P1601a,P1900 FROM 总成EOL数据临时表");
                 // Six characters or fewer counts as a failed P1601a/P1900 read. Manual input
-                // shorter than 17 characters ends the process.
+                // shorter than 18 characters ends the process.
                 if (sg_YYMMDD.Length <= 6)
                 {
                     string s88 = Microsoft.VisualBasic.Interaction.InputBox("P1601a和P1900检查失败：\r\n" + sg_YYMMDD + "!\r\n请输入相应的P文件年月日信息！", "请输入文件年月：", "20210901+产品码");
-                    if (s88.Length < 17)
+                    if (s88.Length < 18)
                     {
                         System.Windows.Forms.MessageBox.Show("请按格式输入文件年月：20210901+产品码");
                         Environment.Exit(0);
@@ -806,7 +806,7 @@ namespace Eol.SProject
                     this.MyDataFile = this.MyDataFile.Substring(0, this.MyDataFile.Length - 4);
                     this.MyDBPath = Tool.FileCl.G_GetFilesName(Eol.Run.ProRunPath, ".DBX");
                     Run_DSProject2 q7test = new Run_DSProject2();
-                    ErrorCode errorCode1 = q7test.k_P5c76_FlashBF7L(byd, by9, by8, by7, by6, by5, by6, byc, bya, bye);//刷写
+                    ErrorCode errorCode1 = q7test.k_P5c76_FlashBF7L(byd, by9, by8, by7, by6, by5, byb, byc, bya, bye);//刷写
                     switch (errorCode1)
                     {
                         // Success sets the global flags that later stations read, and remembers
