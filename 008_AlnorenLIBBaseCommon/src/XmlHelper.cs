@@ -447,7 +447,9 @@ namespace Alnoren.LIB.BaseCommon
             try
             {
                 if (!Directory.Exists(path)) Directory.CreateDirectory(path);
-                doc.Save(path + fileName);
+                string fullName = Path.Combine(path, fileName);
+                if (!cover && File.Exists(fullName)) return;
+                doc.Save(fullName);
             }
             catch (Exception ex)
             {
