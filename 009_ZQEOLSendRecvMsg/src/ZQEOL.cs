@@ -130,10 +130,10 @@ namespace ZQEOLSendRecvMsg
             switch (hexReceiveCanID.Length)
             {
                 case 4://11位
-                    frametype = 0x45;
+                    frametype = (byte)(Canindex == 0x4D ? 0x46 : 0x45);
                     break;
                 case 8://29位
-                    frametype = 0x48;
+                    frametype = (byte)(Canindex == 0x4D ? 0x49 : 0x48);
                     break;
             }
             SwitchCANID(hexSendCanID, hexReceiveCanID);
