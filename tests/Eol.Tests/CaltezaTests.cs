@@ -48,6 +48,30 @@ namespace Eol.Tests
         }
 
         [Fact]
+        public void A2L_MeasurementAndConversionStayInTheirBlocks()
+        {
+            var a2l = new A2L(Write("v.a2l",
+                "/begin PROJECT DEMO \"Demo project\"\n" +
+                "/begin MEASUREMENT\n nVirt\n \"virtual\"\n UWORD\n CM_TAB\n 1\n 0\n 0\n 3\n/end MEASUREMENT\n" +
+                "/begin MEASUREMENT\n nEng\n \"speed\"\n UWORD\n CM_LIN\n 1\n 0\n 0\n 8000\n ECU_ADDRESS 0x80001000\n/end MEASUREMENT\n" +
+                "/begin COMPU_METHOD\n CM_TAB\n \"\"\n TAB_VERB\n \"%4.0\"\n \"\"\n COMPU_TAB_REF VT_STATE\n/end COMPU_METHOD\n" +
+                "/begin COMPU_METHOD\n CM_LIN\n \"\"\n RAT_FUNC\n \"%6.1\"\n \"rpm\"\n COEFFS 0 1 0 0 0 0.25\n/end COMPU_METHOD\n"));
+            Assert.Equal("\"Demo project\"", a2l.attribute.description);
+            Assert.Equal(0u, a2l.GetMeasurementDetail("nVirt").address);
+            Assert.Null(a2l.GetConversionDetail("CM_TAB").coefficients);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(0.25, a2l.GetConversionDetail("CM_LIN").coefficients[5]);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void Data_AreasReadPatchMergeAndCut()
         {
             string hex = Write("a.hex", ":02000004800377\n:10200000000102030405060708090A0B0C0D0E0F58\n:10201000101112131415161718191A1B1C1D1E1F48\n:00000001FF\n");
@@ -361,6 +385,37 @@ namespace Eol.Tests
                 Assert.Equal(0, api.PelvozoToVelmefentoRead(ref read));
                 Assert.Equal("4142434445464748", read[0].data);
                 Assert.Equal("00010203040506070809", read[1].data);
+            }
+            finally
+            {
+                File.Delete(mot);
+            }
+        }
+
+        [Fact]
+        public void MimeBex_KeyAfterADelayIsComputedFromTheNewSeedOnly()
+        {
+            uint[] words = Enumerable.Range(0, 256).Select(i => (uint)i * 0x01000193u ^ 0xA5A5A5A5u).ToArray();
+            string support = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Support");
+            string mot = Path.Combine(support, "WISE15C_EOL_1.mot");
+            Directory.CreateDirectory(support);
+            File.WriteAllText(mot, S3(0x00010000, words.SelectMany(w => Enumerable.Reverse(BitConverter.GetBytes(w))).ToArray()) + "S70500000000FA\r\n");
+            uint key = 0;
+            foreach (byte b in new byte[] { 0x11, 0x22, 0x33 })
+                key = (key >> 16) ^ words[(key ^ b) & 0xFF];
+            string table = "3E 00 = 7E 00\n10 61 = 50 61\n27 01 = 67 01 11 22 33\n22 F1 90 = 62 F1 90 41\n" +
+                "27 02 " + (key & 0xFFFFFF).ToString("X6") + " = ";
+            // The first key is answered "required time delay not expired"; the one sent after the
+            // five tester-present messages unlocks.
+            Ecu(table + "7F 27 37\n");
+            try
+            {
+                using (new System.Threading.Timer(_ => Write("ecu.txt", table + "67 02\n"), null, 2500, System.Threading.Timeout.Infinite))
+                {
+                    var read = new List<ParameterRead> { new ParameterRead { method = writeMethod.ID, addressOrID = "F190" } };
+                    Assert.Equal(0, new MimeBex(IntPtr.Zero).PelvozoToVelmefentoRead(ref read));
+                    Assert.Equal("41", read[0].data);
+                }
             }
             finally
             {
