@@ -121,6 +121,46 @@ namespace Eol.Tests
             Assert.Equal(new[] { head, patched, area2, end }, File.ReadAllLines(Path.Combine(dir, "a-compose." + ext)));
         }
 
+        [Fact]
+        public void Data_PatchesAnUpperCaseHexFileWithAStartAddressRecord()
+        {
+            string hex = Write("a.HEX", ":02000004800377\n:10200000000102030405060708090A0B0C0D0E0F58\n:10201000101112131415161718191A1B1C1D1E1F48\n" +
+                ":040000058003200054\n:00000001FF\n");
+            var data = new Data(hex);
+            var patched = System.Threading.Tasks.Task.Run(() => data.SaveModifiedFile("80032018", "A1A2A3A4A5A6A7A8", hex));
+            Assert.True(patched.Wait(10000), "the area parse loop does not end");
+            Assert.Equal(0, patched.Result);
+            Assert.Equal(new object[] { "80032000", "8003201F" }, data.DataAreaArraylist(hex).ToArray());
+            Assert.Equal(new[] { ":02000004800377", ":10200000000102030405060708090A0B0C0D0E0F58", ":102010001011121314151617A1A2A3A4A5A6A7A800",
+                ":040000058003200054", ":00000001FF" }, File.ReadAllLines(Path.Combine(dir, "a-modify.hex")));
+        }
+
+        [Fact]
+        public void Data_ComposesAcrossTheFirstArea()
+        {
+            string one = Write("a.hex", ":02000004800377\n:10200000000102030405060708090A0B0C0D0E0F58\n:10300000101112131415161718191A1B1C1D1E1F48\n:00000001FF\n");
+            string two = Write("b.hex", ":02000004800377\n:101FF000A0A1A2A3A4A5A6A7A8A9AAABACADAEAF69\n:10200000B0B1B2B3B4B5B6B7B8B9BABBBCBDBEBF58\n" +
+                ":10201000C0C1C2C3C4C5C6C7C8C9CACBCCCDCECF48\n:00000001FF\n");
+            Assert.Equal(0, new Data(one).SaveComposeFile(one, two));
+            Assert.Equal(new[] { ":02000004800377", ":101FF000A0A1A2A3A4A5A6A7A8A9AAABACADAEAF69", ":10200000B0B1B2B3B4B5B6B7B8B9BABBBCBDBEBF58",
+                ":10201000C0C1C2C3C4C5C6C7C8C9CACBCCCDCECF48", ":10300000101112131415161718191A1B1C1D1E1F48", ":00000001FF" },
+                File.ReadAllLines(Path.Combine(dir, "a-compose.hex")));
+        }
+
+        [Theory]
+        [InlineData("hex", ":02000004800377", ":10200000000102030405060708090A0B0C0D0E0F58", ":10201000101112131415161718191A1B1C1D1E1F48", ":00000001FF",
+            ":08201800A0A1A2A3A4A5A6A7A4", ":10202000A8A9AAABACADAEAFB0B1B2B3B4B5B6B7B8", ":102010001011121314151617A0A1A2A3A4A5A6A708")]
+        [InlineData("s19", "S00600004844521B", "S31580032000000102030405060708090A0B0C0D0E0FCF", "S31580032010101112131415161718191A1B1C1D1E1FBF", "S70500000000FA",
+            "S30D80032018A0A1A2A3A4A5A6A71B", "S31580032020A8A9AAABACADAEAFB0B1B2B3B4B5B6B72F", "S315800320101011121314151617A0A1A2A3A4A5A6A77F")]
+        public void Data_ComposesPastTheEndOfTheLastArea(string ext, string head, string line1, string line2, string end, string patch, string added, string patched)
+        {
+            string one = Write("a." + ext, string.Join("\n", head, line1, line2, end) + "\n");
+            string two = Write("b." + ext, string.Join("\n", head, patch, added, end) + "\n");
+            var composed = System.Threading.Tasks.Task.Run(() => new Data(one).SaveComposeFile(one, two));
+            Assert.True(composed.Wait(10000), "the compose loop does not end");
+            Assert.Equal(new[] { head, line1, patched, added, end }, File.ReadAllLines(Path.Combine(dir, "a-compose." + ext)));
+        }
+
         /// <summary>Module reads its tables from the application directory: put test tables there for a while.</summary>
         static void WithModuleTables(Action run, params string[] nameAndText)
         {
