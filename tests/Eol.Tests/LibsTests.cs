@@ -84,5 +84,27 @@ namespace Eol.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void XmlHelper_SaveXml_WritesIntoDirectoryAndKeepsFileWithoutCover()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "eol-libs-" + Guid.NewGuid().ToString("N"));
+            string file = Path.Combine(dir, "station.xml");
+            var doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml("<Config><Name>EOL1</Name></Config>");
+                XmlHelper.SaveXml(dir, "station.xml", doc, true);
+                doc.LoadXml("<Config><Name>EOL2</Name></Config>");
+                XmlHelper.SaveXml(dir, "station.xml", doc, false);
+
+                Assert.Equal("EOL1", XmlHelper.GetNodeValueByTag(XmlHelper.getXmlDoc(file), "Name"));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+                File.Delete(dir + "station.xml");
+            }
+        }
     }
 }
