@@ -156,6 +156,46 @@ namespace Eol.Tests
             Assert.Contains(lines, l => l.EndsWith("DID_F150 -- 32 30"));
             form.Close();
         }
+
+        /// <summary>
+        /// After the download the writer waits for the ECU's reload result; C9 CB (synchronised)
+        /// ends the wait at once and the session is restored.
+        /// </summary>
+        [Fact]
+        public void Yng20PFileWriter_SyncResultEndsTheReloadWait()
+        {
+            Ecu("10 03 = 50 03 00 32 01 F4\n22 00 30 = 62 00 30 00\n" +
+                "22 F1 90 = 62 F1 90 4C 5A 47 4A 4C 4E 35 32 38 4B 58 30 31 32 33 34 35 00 00 C9 CB\n");
+            string p1 = Write("a.P1", "PFILENO=G20ZC0001\r\nDATE=2026-01-15\r\n:00000001FF\r\n");
+            var form = new Flashing.YNG20GCUZCPFileWirte();
+            form.Show();
+            Call(form, "SetFiles", p1);
+            Call(form, "save2_Click", null, EventArgs.Empty);
+            var state = (Label)Field(form, "lb_state");
+            var clock = Stopwatch.StartNew();
+            while (state.Text != "系统正常" && clock.ElapsedMilliseconds < 20000)
+                Application.DoEvents();
+            Assert.Equal("系统正常", state.Text);
+            Assert.InRange(clock.ElapsedMilliseconds, 0, 20000);
+            form.Close();
+        }
+
+        /// <summary>
+        /// 写入 before any P file is chosen reports it; the program goes on.
+        /// </summary>
+        [Fact]
+        public void Yng20PFileWriter_WriteWithoutAFileIsReported()
+        {
+            var form = new Flashing.YNG20GCUZCPFileWirte();
+            form.Show();
+            Call(form, "save2_Click", null, EventArgs.Empty);
+            var state = (Label)Field(form, "lb_state");
+            var clock = Stopwatch.StartNew();
+            while (state.Text != "未加载P文件,请先选择文件" && clock.ElapsedMilliseconds < 5000)
+                Application.DoEvents();
+            Assert.Equal("未加载P文件,请先选择文件", state.Text);
+            form.Close();
+        }
     }
 
     /// <summary>
