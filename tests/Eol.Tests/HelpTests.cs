@@ -119,6 +119,15 @@ namespace Eol.Tests
         }
 
         [Fact]
+        public void BcuFileLog_FindsTheExactKeyAndTheDashedValue()
+        {
+            string path = Path.Combine(dir, "log.txt");
+            File.WriteAllText(path, "K_A10=Dynamic\nK_A1=Cyl_stage\nCAN--12--0x1F\n");
+            Assert.Equal("Cyl_stage", Query_BCUFileLog.GetValueByKey(path, "K_A1"));
+            Assert.Equal("0x1F", Query_BCUFileLog.GetValueByKey(path, "12"));
+        }
+
+        [Fact]
         public void Waiting_BlinksItsExecutingNotice()
         {
             var parent = new Form();

@@ -70,10 +70,11 @@ namespace Eol.Tests
             }
         }
 
-        /// <summary>CN6 fault text: the DCT fault's own text, else the FMI text plus the work flow's text.</summary>
+        /// <summary>CN6 fault text: the DCT fault's own text, else the FMI text plus the work flow's text for that very code.</summary>
         [Theory]
         [InlineData("23452", "4", "燃油液位低")]
         [InlineData("1234", "2", "信号不可信：冷却液温度")]
+        [InlineData("234", "2", "信号不可信：")]
         public void CN6_TroubleMX_TakesTheTextFromTheParameterFile(string code, string fmi, string expected)
         {
             Directory.CreateDirectory(Path.Combine(dir, "EOL2009TestParam"));
