@@ -229,6 +229,26 @@ namespace Eol.Tests
         }
 
         [Fact]
+        public void RepairRecords_AnUnreadableLocalFileIsKeptOnClosing()
+        {
+            var server = StartRepairServer();
+            string broken = "{\"Records\":[{\"ORDER_NO\":\"1001\",";
+            File.WriteAllText(RepairRecordSystemConfig.DefaultConfigPath, broken);
+            var form = new RepairRecordSystemE6();
+            try
+            {
+                ShowMerged(form);
+                form.Close();
+                Assert.Equal(broken, File.ReadAllText(RepairRecordSystemConfig.DefaultConfigPath));
+            }
+            finally
+            {
+                form.Dispose();
+                server.Stop();
+            }
+        }
+
+        [Fact]
         public void RepairRecords_DeleteRemovesTheRowFromTheFileAndTheServer()
         {
             var server = StartRepairServer();

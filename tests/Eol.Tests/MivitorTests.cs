@@ -37,5 +37,19 @@ namespace Eol.Tests
                 Assert.Equal("50 01 00 32 01 F4", state.Text);
             }
         }
+
+        /// <summary>
+        /// A data-segment row with digits in its value is parsed, and a command on the file's last
+        /// row is collected as a segment.
+        /// </summary>
+        [Fact]
+        public void PFileWrite_HexDataTakesTheSegmentRowAndTheLastCommand()
+        {
+            using (var form = new EHPS_PFileWrite())
+            {
+                form.GetHexData(new[] { "# EHPS", "0;1;数据段;APP;10 00", "0;2;VX2000指令;8000 @ 01 02 03" }, out var segments, string.Empty);
+                Assert.Equal("8000 @ 01 02 03", Assert.Single(segments).ModuleString);
+            }
+        }
     }
 }
