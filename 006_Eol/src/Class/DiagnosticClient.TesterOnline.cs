@@ -981,8 +981,8 @@ namespace Eol.Class
             return canchannel;
         }
 
-        /// <summary>A gateway configuration index that, when not 0, replaces the computed one.</summary>
-        public int GatewayGlc38342;
+        /// <summary>The UDSApi configuration index the gateway flashing uses; when not 0 it replaces the one computed from the channel, (ch/2)*3+1.</summary>
+        public int GatewayConfigIndex;
 
         /// <summary>The unit's identity from its two identification bytes (first byte high).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

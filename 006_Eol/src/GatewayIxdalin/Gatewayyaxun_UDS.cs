@@ -174,15 +174,15 @@ namespace Eol.GatewayIxdalin
             }
             else
             {
-                // A non-zero GatewayGlc38342 overrides the computed index. Otherwise the index is
+                // A non-zero GatewayConfigIndex overrides the computed index. Otherwise the index is
                 // (ch/2)*3 + 1; for example, channel 6 gives 10.
-                if (add_uds.GatewayGlc38342 == 0)
+                if (add_uds.GatewayConfigIndex == 0)
                 {
                     configIndexSub = (((int)add_uds.GetChannelID() / 2) * 3) + 1;
                 }
                 else
                 {
-                    configIndexSub = (int)add_uds.GatewayGlc38342;
+                    configIndexSub = (int)add_uds.GatewayConfigIndex;
                 }
                 if (!UDSApi.UDSTransmit(configIndexSub, (uint)UDSPhysicalStyle.UDS_API_PHYSICAL,
                     new byte[] { (byte)UDSIndex.UDS_SESSION_CONTROL, (byte)UDSSessionType.UDS_SSN_PRORGAM_SESSION },
@@ -224,13 +224,13 @@ namespace Eol.GatewayIxdalin
                 manufactory = 0x02;
                 // Recomputed so the receive uses the same index as the programming-session
                 // request.
-                if (add_uds.GatewayGlc38342 == 0)
+                if (add_uds.GatewayConfigIndex == 0)
                 {
                     configIndexSub = (((int)add_uds.GetChannelID() / 2)  * 3) + 1;
                 }
                 else
                 {
-                    configIndexSub = (int)add_uds.GatewayGlc38342;
+                    configIndexSub = (int)add_uds.GatewayConfigIndex;
                 }
                 if (UDSApi.UDSRecvMsg((configIndexSub), (byte)UDSRspType.UDS_POSITIVE_UNCHECK_VALUE, (byte)UDSIndex.UDS_SESSION_CONTROL, ref data, out EcuDatalen))
                 {
