@@ -80,7 +80,7 @@ namespace Eol.GatewayIxdalin
             {
                 // Lower channel IDs use (ch/2 - 2)*3 + 1; for example, channel 6 gives (3-2)*3+1 =
                 // 4.
-                configIndex = (((int)add_uds.GetChannelID() / 2) - 2) * 3 + 1;
+                configIndex = ((add_uds.GetChannelID() / 2) - 2) * 3 + 1;
                 if (!UDSApi.UDSTransmit(configIndex, (uint)UDSPhysicalStyle.UDS_API_PHYSICAL,
                     new byte[] { (byte)UDSIndex.UDS_SESSION_CONTROL, (byte)UDSSessionType.UDS_SSN_EXTENDED_SESSION },
                     (uint)CANIDConfig.UDS_PHY_REQ, null, 0, null, null))
@@ -109,7 +109,7 @@ namespace Eol.GatewayIxdalin
                         // 3000 gives 4.
                         if ((((data[1] << 8) | data[2]) == 0x018D) && (((data[3] << 8) | data[4]) == 0x0F1B))
                         {
-                            configIndex = ((((int)add_uds.GetChannelID() / 1000) - 2) * 3) + 1;
+                            configIndex = (((add_uds.GetChannelID() / 1000) - 2) * 3) + 1;
                             if (!UDSApi.UDSTransmit(configIndex, (uint)UDSPhysicalStyle.UDS_API_PHYSICAL,
                                 new byte[] { (byte)UDSIndex.UDS_SESSION_CONTROL,
                         (byte)UDSSessionType.UDS_SSN_EXTENDED_SESSION }, (uint)CANIDConfig.UDS_PHY_REQ, null, 0, null, null))
@@ -125,7 +125,7 @@ namespace Eol.GatewayIxdalin
             {
                 // Same value as configIndex above; it is used for the follow-up request after an
                 // 0xE2 0x62 reply.
-                int configIndexsub = (((int)add_uds.GetChannelID() / 2) - 2) * 3 + 1;
+                int configIndexsub = ((add_uds.GetChannelID() / 2) - 2) * 3 + 1;
                 if (UDSApi.UDSRecvMsg(configIndex, (byte)UDSRspType.UDS_POSITIVE_UNCHECK_VALUE,
                     (byte)UDSIndex.UDS_SESSION_CONTROL, ref data, out EcuDatalen))
                 {
@@ -178,11 +178,11 @@ namespace Eol.GatewayIxdalin
                 // (ch/2)*3 + 1; for example, channel 6 gives 10.
                 if (add_uds.GatewayConfigIndex == 0)
                 {
-                    configIndexSub = (((int)add_uds.GetChannelID() / 2) * 3) + 1;
+                    configIndexSub = ((add_uds.GetChannelID() / 2) * 3) + 1;
                 }
                 else
                 {
-                    configIndexSub = (int)add_uds.GatewayConfigIndex;
+                    configIndexSub = add_uds.GatewayConfigIndex;
                 }
                 if (!UDSApi.UDSTransmit(configIndexSub, (uint)UDSPhysicalStyle.UDS_API_PHYSICAL,
                     new byte[] { (byte)UDSIndex.UDS_SESSION_CONTROL, (byte)UDSSessionType.UDS_SSN_PRORGAM_SESSION },
@@ -206,7 +206,7 @@ namespace Eol.GatewayIxdalin
                         EcuFlag = (UInt32)((data[1] << 8) | data[2]);
                         if ((((data[1] << 8) | data[2]) == 0x018D) && (((data[3] << 8) | data[4]) == 0x0F1B))
                         {
-                            configIndex = (((int)add_uds.GetChannelID() / 1000) * 3) + 1;
+                            configIndex = ((add_uds.GetChannelID() / 1000) * 3) + 1;
                             if (!UDSApi.UDSTransmit(configIndex, (uint)UDSPhysicalStyle.UDS_API_PHYSICAL,
                                 new byte[] { (byte)UDSIndex.UDS_SESSION_CONTROL,
                         (byte)UDSSessionType.UDS_SSN_EXTENDED_SESSION }, (uint)CANIDConfig.UDS_PHY_REQ, null, 0, null, null))
@@ -226,11 +226,11 @@ namespace Eol.GatewayIxdalin
                 // request.
                 if (add_uds.GatewayConfigIndex == 0)
                 {
-                    configIndexSub = (((int)add_uds.GetChannelID() / 2)  * 3) + 1;
+                    configIndexSub = ((add_uds.GetChannelID() / 2)  * 3) + 1;
                 }
                 else
                 {
-                    configIndexSub = (int)add_uds.GatewayConfigIndex;
+                    configIndexSub = add_uds.GatewayConfigIndex;
                 }
                 if (UDSApi.UDSRecvMsg((configIndexSub), (byte)UDSRspType.UDS_POSITIVE_UNCHECK_VALUE, (byte)UDSIndex.UDS_SESSION_CONTROL, ref data, out EcuDatalen))
                 {
