@@ -404,7 +404,7 @@ namespace Eol.Gateway_RenteZaNew
                             // nextflag and ends the retry loop.
                             if (add_uds.cmd_usb_4(Eol.Class.DiagnosticClient.UsbChannel, GradeControl.arrray[0], (ushort)GradeControl.arrray[1], GradeControl.arrray[2], 10000) == 0x01)//LHD 0X00 0X500 0X01
                             {
-                                EolTray.RTBwirteline("ECU " + (int)GradeControl.arrray[1] + "P CAN Write Success!");
+                                EolTray.RTBwirteline("ECU " + GradeControl.arrray[1] + "P CAN Write Success!");
                                 nextflag = true;
                             }
                         }
@@ -522,7 +522,7 @@ namespace Eol.Gateway_RenteZaNew
                                     //沿用G线体返回生产
                                     if (add_uds.cmd_usb_4(Eol.Class.DiagnosticClient.UsbChannel, GradeControl.arrray[0], (ushort)GradeControl.arrray[1], 1, 10000) == 0x01)//LHD 上下电0x500
                                     {
-                                        EolTray.RTBwirteline("ECU " + (int)GradeControl.arrray[1] + "P CAN Write Success!");
+                                        EolTray.RTBwirteline("ECU " + GradeControl.arrray[1] + "P CAN Write Success!");
                                         nextflag = true;
                                     }
                                     else
