@@ -637,15 +637,15 @@ namespace Eol.SProject
             P_Code_Info pfileinfo;
             pfileinfo = new P_Code_Info();
             pfileinfo.PartNumber = "ICU_总成";
-            List<string> s22 = new List<string>();
+            List<string> modeList = new List<string>();
             int index = -1;
 
             // Matching walks p_Files.data from position length-1 down to 0, where length is the
             // count of the mode list, capped at the count of data.
             if (Read.ReadFromXML("ICU_总成") == 0)
             {
-                Read.GetModeList(out s22);
-                int length = Math.Min(s22.Count, p_Files.data.Length);
+                Read.GetModeList(out modeList);
+                int length = Math.Min(modeList.Count, p_Files.data.Length);
                 int maxlen = 0;
 
                 string sg_YYMMDD = MySqlite.G_ReadSql("SELECT P1601a,P1900 FROM 总成EOL数据临时表");
@@ -653,14 +653,14 @@ namespace Eol.SProject
                 // shorter than 18 characters ends the process.
                 if (sg_YYMMDD.Length <= 6)
                 {
-                    string s88 = Microsoft.VisualBasic.Interaction.InputBox("P1601a和P1900检查失败：\r\n" + sg_YYMMDD + "!\r\n请输入相应的P文件年月日信息！", "请输入文件年月：", "20210901+产品码");
-                    if (s88.Length < 18)
+                    string enteredDate = Microsoft.VisualBasic.Interaction.InputBox("P1601a和P1900检查失败：\r\n" + sg_YYMMDD + "!\r\n请输入相应的P文件年月日信息！", "请输入文件年月：", "20210901+产品码");
+                    if (enteredDate.Length < 18)
                     {
                         System.Windows.Forms.MessageBox.Show("请按格式输入文件年月：20210901+产品码");
                         Environment.Exit(0);
                     }
                     else
-                        sg_YYMMDD = s88;
+                        sg_YYMMDD = enteredDate;
                 }
 
                 char[] chs = sg_YYMMDD.ToCharArray();
@@ -875,27 +875,27 @@ namespace Eol.SProject
                     if (Read.GetValue("描述") == "")
                     {
                         Eol.Run.Writelog_Info("未定义软件硬件版本匹配检查文件!");
-                        string s88 = Microsoft.VisualBasic.Interaction.InputBox("P1601a和P1900检查失败,请如实输入当前被测单元的年月日信息！", "请输入文件年月：", "20210901");
+                        string enteredDate = Microsoft.VisualBasic.Interaction.InputBox("P1601a和P1900检查失败,请如实输入当前被测单元的年月日信息！", "请输入文件年月：", "20210901");
                         bool b5 = true;
-                        char[] chs = s88.ToCharArray();
-                        if (s88.Length < 8)
+                        char[] chs = enteredDate.ToCharArray();
+                        if (enteredDate.Length < 8)
                             b5 = false;
-                        if (s88.Length >= 8 && chs[0] != '2')
+                        if (enteredDate.Length >= 8 && chs[0] != '2')
                             b5 = false;
-                        if (s88.Length >= 8 && chs[1] != '0')
+                        if (enteredDate.Length >= 8 && chs[1] != '0')
                             b5 = false;
                         // Example: "20210901" passes. "202109" is within 200000..399999, month 09
                         // is within 1..12 and day 01 is within 1..31. A segment that is not
                         // numeric skips its range test.
-                        if (s88.Length >= 8 && int.TryParse(s88.Substring(0,6),out int year) && (year < 200000 || year > 399999))
+                        if (enteredDate.Length >= 8 && int.TryParse(enteredDate.Substring(0,6),out int year) && (year < 200000 || year > 399999))
                             b5 = false;
-                        if (s88.Length >= 8 && int.TryParse(s88.Substring(4, 2), out int month) && (month < 1 || month > 12))
+                        if (enteredDate.Length >= 8 && int.TryParse(enteredDate.Substring(4, 2), out int month) && (month < 1 || month > 12))
                             b5 = false;
-                        if (s88.Length >= 8 && int.TryParse(s88.Substring(6, 2), out int day) && (day < 1 || day > 31))
+                        if (enteredDate.Length >= 8 && int.TryParse(enteredDate.Substring(6, 2), out int day) && (day < 1 || day > 31))
                             b5 = false;
                         if (b5 == false)
                         {
-                            Run.Writelog_Info("你输入的文件年月不正确:文件年月需大于20000101 且小于39991231,如果当前测试数据不在此范围，请通知Admin修改:" + s88);
+                            Run.Writelog_Info("你输入的文件年月不正确:文件年月需大于20000101 且小于39991231,如果当前测试数据不在此范围，请通知Admin修改:" + enteredDate);
                             System.Windows.Forms.MessageBox.Show("你输入的文件年月不正确，文件年月需大于20000101 且小于39991231,如果当前测试数据不在此范围，请通知Admin修改", "提示");
                             this.Close();
                             return;
