@@ -98,14 +98,10 @@ namespace Eol.GBCM
 				array[0] = 52;
 				array[1] = 0;
 				array[2] = 32;
-				int num = address.Length;
-				var array2 = array;
 				// Low nibble of byte 3 holds the address length and high nibble the size length. A
 				// 4-byte address with a 3-byte size gives 0x34.
-				array2[3] = (byte)(array2[3] | (num & 15));
-				int num2 = Size.Length;
-				var array3 = array;
-				array3[3] = (byte)(array3[3] | ((num2 & 15) << 4));
+				array[3] = (byte)(array[3] | (address.Length & 15));
+				array[3] = (byte)(array[3] | ((Size.Length & 15) << 4));
 				int num3 = 4;
 				foreach (var item in address)
 				{
