@@ -235,22 +235,20 @@ namespace Eol.GBCM
 
 		public byte[] GetByteArray(string s)
 		{
-			var array = new byte[4];
 			// Parses the hex text as a 64-bit value, then reverses the eight little-endian bytes
 			// into big-endian order, so the result is 8 bytes long and not 4.
-			array = System.BitConverter.GetBytes(Convert.ToInt64(s, 16));
-			byte[] array2 = array;
+			var array = System.BitConverter.GetBytes(Convert.ToInt64(s, 16));
 			int i = 0;
 			int j = array.Length - 1;
 			while (i < j)
 			{
-				byte b = array2[i];
-				array2[i] = array2[j];
-				array2[j] = b;
+				byte b = array[i];
+				array[i] = array[j];
+				array[j] = b;
 				i++;
 				j--;
 			}
-			return array2;
+			return array;
 		}
 
 		public DataTable GetSingleDataGBCM(DataTable singlelist, DataTable lsjg, DateTime BeginTime, string SaveFileName)
