@@ -704,13 +704,12 @@ namespace Eol.MIVITOR
                         array2[num] = TagerArray[num2];
                         num++;
                     }
-                    byte[] sourcArray;
-                    byte[] array4 = new byte[(sourcArray = SourcArray).Length + array2.Length + array3.Length];
-                    sourcArray.CopyTo(array4, 0);
-                    array2.CopyTo(array4, sourcArray.Length);
+                    byte[] array4 = new byte[SourcArray.Length + array2.Length + array3.Length];
+                    SourcArray.CopyTo(array4, 0);
+                    array2.CopyTo(array4, SourcArray.Length);
                     for (uint num3 = 0u; num3 < array3.Length; num3++)
                     {
-                        array4[sourcArray.Length + array2.Length + num3] = TagerArray[num3 + TagerStartIndex];
+                        array4[SourcArray.Length + array2.Length + num3] = TagerArray[num3 + TagerStartIndex];
                     }
                     return array4;
                 }
