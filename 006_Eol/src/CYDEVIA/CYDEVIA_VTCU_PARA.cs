@@ -326,8 +326,8 @@ namespace Eol.CYDEVIA
         {
              // Reads the first two bytes of data as single hex bytes. data must hold at least two
              // bytes.
-             int ioInt = jc.StrToInt(jc.ToHexString(Eol.Function.Class1.Subcopybyte(data, 0, 1)), 16);
-                int ioInt1 = jc.StrToInt(jc.ToHexString(Eol.Function.Class1.Subcopybyte(data, 1, 1)), 16);
+             int ioInt = jc.StrToInt(jc.ToHexString(Eol.Function.ByteArrayCopy.Subcopybyte(data, 0, 1)), 16);
+                int ioInt1 = jc.StrToInt(jc.ToHexString(Eol.Function.ByteArrayCopy.Subcopybyte(data, 1, 1)), 16);
 
 
             }

@@ -61,7 +61,7 @@ namespace Eol.Function
         }
     }
 
-    public static class Class1
+    public static class ByteArrayCopy
     {
         /// <summary>
         /// count bytes of data from start on.
