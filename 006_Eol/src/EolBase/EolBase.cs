@@ -10,10 +10,10 @@ namespace EolBase
         public static string NewFormText1 = "";
         /// <summary>The operation byte of the handshake request, as decimal text.</summary>
         public static string OperationSub = "0";
-        public static Cure getCure = new Cure();
+        public static PowerCycle getCure = new PowerCycle();
     }
 
-    public class Cure
+    public class PowerCycle
     {
         /// <summary>Restarts the ECU by switching its supply: releases the box's link to it.</summary>
         public void reblank()
