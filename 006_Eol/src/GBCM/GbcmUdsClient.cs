@@ -236,7 +236,7 @@ namespace Eol.GBCM
 		public byte[] GetByteArray(string s)
 		{
 			// Parses the hex text as a 64-bit value, then reverses the eight little-endian bytes
-			// into big-endian order, so the result is 8 bytes long and not 4.
+			// into big-endian order, so the result is 8 bytes long.
 			var array = System.BitConverter.GetBytes(Convert.ToInt64(s, 16));
 			int i = 0;
 			int j = array.Length - 1;
