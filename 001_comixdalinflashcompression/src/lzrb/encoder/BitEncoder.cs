@@ -48,8 +48,7 @@ namespace com.ixdalin.flashcompression.lzrb.encoder
 
 		private static int toByte(char c)
 		{
-			var f = (int)c;
-            var b = f;
+			int b = c;
 			if (b < 0)
 			{
 				b += 256;
