@@ -83,7 +83,7 @@ namespace com.ixdalin.flashcompression.lzrb
 					reference = (offset != 0) ? 1 : 0;
 					if (reference != 0) {
 						int readLen = readLength();
-						if (!assertionsDisabled) { if (!(offset > 1 && offset <= 2048)) { throw new global::java.lang.AssertionError((object) ("offset=" + offset)); } }
+						if (!assertionsDisabled) { if (!(offset > 1 && offset <= 2048)) { throw new global::java.lang.AssertionError("offset=" + offset); } }
 						if (!assertionsDisabled) { if (!(readLen >= 2 && readLen <= 2048)) { throw new global::java.lang.AssertionError(); } }
 						
 						byte[] inputData = new byte[readLen];
@@ -116,7 +116,7 @@ namespace com.ixdalin.flashcompression.lzrb
 				// Only exceptions IKVM maps to java.lang.Exception are printed and swallowed;
 				// null is returned so the caller can tell the data did not decode.
 				global::java.lang.Exception mapped = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(e, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-				if ((object) mapped == null) {
+				if (mapped == null) {
 					throw;
 				}
 				global::java.lang.Throwable.instancehelper_printStackTrace(mapped);
@@ -128,7 +128,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		static DecompressLZRB() {
 			// Mirrors the Java assertion switch: the checks in decompress run only when assertions
 			// are enabled for this class.
-			assertionsDisabled = global::ikvm.@internal.ClassLiteral<global::com.ixdalin.flashcompression.lzrb.DecompressLZRB>.Value.desiredAssertionStatus() ? false : true;
+			assertionsDisabled = !global::ikvm.@internal.ClassLiteral<global::com.ixdalin.flashcompression.lzrb.DecompressLZRB>.Value.desiredAssertionStatus();
 			bitsRead = 0;
 			bitsWritten = 0;
 		}
