@@ -33,7 +33,7 @@ namespace com.ixdalin.flashcompression.lzrb
                 try
 				{
 					SequentialFileReader fin = new SequentialFileReader(args[1]);
-					BitEncoder impl = new BitEncoder(new global::java.io.BufferedOutputStream((global::java.io.OutputStream) new java.io.FileOutputStream(args[2])));
+					BitEncoder impl = new BitEncoder(new global::java.io.BufferedOutputStream(new java.io.FileOutputStream(args[2])));
 					long startTime = global::java.lang.System.currentTimeMillis();
 					new LZRB_Encoder().encode(fin, impl);
 					global::java.lang.System.err.println("encoding time: " + (global::java.lang.System.currentTimeMillis() - startTime) + " ms");
@@ -43,12 +43,12 @@ namespace com.ixdalin.flashcompression.lzrb
 				}
 				catch (global::java.io.FileNotFoundException io)
 				{
-					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage((global::System.Exception) io));
+					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage(io));
 					printUsage();
 				}
 				catch (global::java.io.IOException io)
 				{
-					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage((global::System.Exception) io));
+					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage(io));
 					printUsage();
 				}
 			}
@@ -70,12 +70,12 @@ namespace com.ixdalin.flashcompression.lzrb
 				}
 				catch (global::java.io.FileNotFoundException io)
 				{
-					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage((global::System.Exception) io));
+					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage(io));
 					printUsage();
 				}
 				catch (global::java.io.IOException io)
 				{
-					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage((global::System.Exception) io));
+					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage(io));
 					printUsage();
 				}
 			}
