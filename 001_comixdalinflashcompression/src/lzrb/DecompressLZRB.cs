@@ -57,13 +57,13 @@ namespace com.ixdalin.flashcompression.lzrb
 			return lenVal;
 		}
 		
-		public static void decompress(global::java.io.InputStream @in, global::java.io.OutputStream baos)
+		public static void decompress(java.io.InputStream @in, java.io.OutputStream baos)
 		{
 			bitsRead = 0;
 			bitsWritten = 0;
 			bsr = new BitSequenceReader(@in);
 			RingStringBuffer sb = new RingStringBuffer(2048);
-			global::java.io.BufferedOutputStream bos = new global::java.io.BufferedOutputStream(baos);
+			java.io.BufferedOutputStream bos = new java.io.BufferedOutputStream(baos);
 			int reference = 1;
 			// The loop ends only on a reference whose transformed offset is 0; a stream without
 			// that marker reads until the reader fails.
@@ -75,7 +75,7 @@ namespace com.ixdalin.flashcompression.lzrb
 					sb.append((char) readByte);
 					bitsWritten += 8;
 				} else {
-					if (!assertionsDisabled) { if (!(readByte == 1)) { throw new global::java.lang.AssertionError(readByte); } }
+					if (!assertionsDisabled) { if (!(readByte == 1)) { throw new java.lang.AssertionError(readByte); } }
 					int offset = readOffset();
 					offset = BasicCoder.transformOffsetBack(offset);
 					// Offset 0 is the end-of-stream marker, so it is checked before any length is
@@ -83,8 +83,8 @@ namespace com.ixdalin.flashcompression.lzrb
 					reference = (offset != 0) ? 1 : 0;
 					if (reference != 0) {
 						int readLen = readLength();
-						if (!assertionsDisabled) { if (!(offset > 1 && offset <= 2048)) { throw new global::java.lang.AssertionError("offset=" + offset); } }
-						if (!assertionsDisabled) { if (!(readLen >= 2 && readLen <= 2048)) { throw new global::java.lang.AssertionError(); } }
+						if (!assertionsDisabled) { if (!(offset > 1 && offset <= 2048)) { throw new java.lang.AssertionError("offset=" + offset); } }
+						if (!assertionsDisabled) { if (!(readLen >= 2 && readLen <= 2048)) { throw new java.lang.AssertionError(); } }
 						
 						byte[] inputData = new byte[readLen];
 						// Copying byte by byte lets the source overlap the bytes being written, so
@@ -112,14 +112,14 @@ namespace com.ixdalin.flashcompression.lzrb
 			java.io.ByteArrayInputStream inputStream = new java.io.ByteArrayInputStream(databytes);
 			try {
 				decompress(inputStream, @out);
-			} catch (global::System.Exception e) {
+			} catch (System.Exception e) {
 				// Only exceptions IKVM maps to java.lang.Exception are printed and swallowed;
 				// null is returned so the caller can tell the data did not decode.
-				global::java.lang.Exception mapped = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(e, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
+				java.lang.Exception mapped = IKVM.Runtime.ByteCodeHelper.MapException<java.lang.Exception>(e, IKVM.Runtime.ByteCodeHelper.MapFlags.None);
 				if (mapped == null) {
 					throw;
 				}
-				global::java.lang.Throwable.instancehelper_printStackTrace(mapped);
+				java.lang.Throwable.instancehelper_printStackTrace(mapped);
 				return null;
 			}
 			return @out.toByteArray();
@@ -128,7 +128,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		static DecompressLZRB() {
 			// Mirrors the Java assertion switch: the checks in decompress run only when assertions
 			// are enabled for this class.
-			assertionsDisabled = !global::ikvm.@internal.ClassLiteral<global::com.ixdalin.flashcompression.lzrb.DecompressLZRB>.Value.desiredAssertionStatus();
+			assertionsDisabled = !ikvm.@internal.ClassLiteral<DecompressLZRB>.Value.desiredAssertionStatus();
 			bitsRead = 0;
 			bitsWritten = 0;
 		}

@@ -18,64 +18,64 @@ namespace com.ixdalin.flashcompression.lzrb
 			{
 				printUsage();
 				// Exit code is 0 even on bad usage.
-				global::java.lang.System.exit(0);
+				java.lang.System.exit(0);
 			}
 
-			if (global::java.lang.String.instancehelper_compareTo(args[0], "-c") == 0)
+			if (java.lang.String.instancehelper_compareTo(args[0], "-c") == 0)
 			{
                 // A missing input file is reported before any output file is created or truncated.
-                if (!new global::java.io.File(args[1]).exists())
+                if (!new java.io.File(args[1]).exists())
                 {
-                    global::java.lang.System.err.println("error: file '" + args[1] + "' not found");
+                    java.lang.System.err.println("error: file '" + args[1] + "' not found");
                     printUsage();
-                    global::java.lang.System.exit(0);
+                    java.lang.System.exit(0);
                 }
                 try
 				{
 					SequentialFileReader fin = new SequentialFileReader(args[1]);
-					BitEncoder impl = new BitEncoder(new global::java.io.BufferedOutputStream(new java.io.FileOutputStream(args[2])));
-					long startTime = global::java.lang.System.currentTimeMillis();
+					BitEncoder impl = new BitEncoder(new java.io.BufferedOutputStream(new java.io.FileOutputStream(args[2])));
+					long startTime = java.lang.System.currentTimeMillis();
 					new LZRB_Encoder().encode(fin, impl);
-					global::java.lang.System.err.println("encoding time: " + (global::java.lang.System.currentTimeMillis() - startTime) + " ms");
+					java.lang.System.err.println("encoding time: " + (java.lang.System.currentTimeMillis() - startTime) + " ms");
 					// terminate runs only on success; after an IOException the output file is left
 					// as written so far.
 					impl.terminate();
 				}
-				catch (global::java.io.FileNotFoundException io)
+				catch (java.io.FileNotFoundException io)
 				{
-					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage(io));
+					java.lang.System.err.println(java.lang.Throwable.instancehelper_getLocalizedMessage(io));
 					printUsage();
 				}
-				catch (global::java.io.IOException io)
+				catch (java.io.IOException io)
 				{
-					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage(io));
+					java.lang.System.err.println(java.lang.Throwable.instancehelper_getLocalizedMessage(io));
 					printUsage();
 				}
 			}
-			else if (global::java.lang.String.instancehelper_compareTo(args[0], "-d") == 0)
+			else if (java.lang.String.instancehelper_compareTo(args[0], "-d") == 0)
 			{
-                if (!new global::java.io.File(args[1]).exists())
+                if (!new java.io.File(args[1]).exists())
                 {
-                    global::java.lang.System.err.println("error: file '" + args[1] + "' not found");
+                    java.lang.System.err.println("error: file '" + args[1] + "' not found");
                     printUsage();
-                    global::java.lang.System.exit(0);
+                    java.lang.System.exit(0);
                 }
                 try
 				{
-					long startTime = global::java.lang.System.currentTimeMillis();
+					long startTime = java.lang.System.currentTimeMillis();
 					// decompress closes the output stream on success; the input stream is not
 					// closed here.
 					DecompressLZRB.decompress(new java.io.FileInputStream(args[1]), new java.io.FileOutputStream(args[2]));
-					global::java.lang.System.err.println("decompression time: " + (global::java.lang.System.currentTimeMillis() - startTime) + " ms");
+					java.lang.System.err.println("decompression time: " + (java.lang.System.currentTimeMillis() - startTime) + " ms");
 				}
-				catch (global::java.io.FileNotFoundException io)
+				catch (java.io.FileNotFoundException io)
 				{
-					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage(io));
+					java.lang.System.err.println(java.lang.Throwable.instancehelper_getLocalizedMessage(io));
 					printUsage();
 				}
-				catch (global::java.io.IOException io)
+				catch (java.io.IOException io)
 				{
-					global::java.lang.System.err.println(global::java.lang.Throwable.instancehelper_getLocalizedMessage(io));
+					java.lang.System.err.println(java.lang.Throwable.instancehelper_getLocalizedMessage(io));
 					printUsage();
 				}
 			}
@@ -88,7 +88,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		protected internal static void  printUsage()
 		{
 			// Usage and the tool's identification text, always written to standard error.
-			global::java.lang.System.err.println("\nusage: \n" + "LZRB <option -d or -c> <input binary file> <output binary file>\n\n" + "where <option> is one of\n" + "-d decompress\n" + "-c compress\n\n" + "Version 1.0.0\nCopyright Example Corp., Germany, 2015\n" + "This tool compresses/decompresses binary input data as per the LZRB algorithm.");
+			java.lang.System.err.println("\nusage: \n" + "LZRB <option -d or -c> <input binary file> <output binary file>\n\n" + "where <option> is one of\n" + "-d decompress\n" + "-c compress\n\n" + "Version 1.0.0\nCopyright Example Corp., Germany, 2015\n" + "This tool compresses/decompresses binary input data as per the LZRB algorithm.");
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		/// <summary>
 		/// Holds up to two windows of bytes; relocate drops the older part when that room runs out.
 		/// </summary>
-		private global::java.lang.StringBuffer internalStringBuffer;
+		private java.lang.StringBuffer internalStringBuffer;
 		
 		private int offset; // offset of sliding window in string
 
@@ -54,7 +54,7 @@ namespace com.ixdalin.flashcompression.lzrb
 			
 			arrFirstIndex = new int[256];
 			max = maxSize;
-			internalStringBuffer = new global::java.lang.StringBuffer(2 * maxSize);
+			internalStringBuffer = new java.lang.StringBuffer(2 * maxSize);
 			arrNextIndex = new int[2 * maxSize];
 			
 			offset = 0;
@@ -100,7 +100,7 @@ namespace com.ixdalin.flashcompression.lzrb
 					// appendLater.
 					if (d == (internalStringBuffer.charAt(offset + size + appendSize - patternLength)))
 					{
-						currentPatternLen[i] = global::java.lang.Math.min(max, currentPatternLen[i] + 1);
+						currentPatternLen[i] = java.lang.Math.min(max, currentPatternLen[i] + 1);
 					}
 					else
 					{
@@ -177,7 +177,7 @@ namespace com.ixdalin.flashcompression.lzrb
 			if (size < max)
 			{
 				// Fills the window up to max first; the remainder then slides the window forward.
-				int releaseSize = global::java.lang.Math.min(appendSize, max - size);
+				int releaseSize = java.lang.Math.min(appendSize, max - size);
 				for (int i = 0; i < releaseSize; i++)
 				{
 					int pos = offset + size + i;
