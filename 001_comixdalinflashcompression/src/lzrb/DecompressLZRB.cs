@@ -1,5 +1,4 @@
 using System;
-using com.ixdalin.flashcompression.lzrb;
 using com.ixdalin.flashcompression.lzrb.encoder;
 using com.ixdalin.flashcompression.util;
 

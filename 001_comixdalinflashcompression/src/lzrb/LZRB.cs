@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using com.ixdalin.flashcompression.lzrb.encoder;
-using com.ixdalin.flashcompression.lzrb;
 using com.ixdalin.flashcompression.util;
 
 namespace com.ixdalin.flashcompression.lzrb

@@ -1,5 +1,5 @@
 using com.ixdalin.flashcompression.util;
-using com.ixdalin.flashcompression.lzrb;
+using com.ixdalin.flashcompression.lzrb.encoder;
 
 namespace com.ixdalin.flashcompression.lzrb
 {
@@ -17,7 +17,7 @@ namespace com.ixdalin.flashcompression.lzrb
 			slidingStringBuffer = new SlidingStringBuffer(2048);
 			numMatched = 0;
 		}
-		public virtual void encode(com.ixdalin.flashcompression.util.IByteSequenceReader file, com.ixdalin.flashcompression.lzrb.encoder.IEncoder impl)
+		public virtual void encode(IByteSequenceReader file, IEncoder impl)
 		{
 			// Candidate lists swap roles each step so a new list is built without allocating.
 			IntArrayList res1 = new IntArrayList(2048);

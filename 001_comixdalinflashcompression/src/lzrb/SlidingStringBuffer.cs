@@ -1,5 +1,4 @@
 using System;
-using com.ixdalin.flashcompression.lzrb;
 
 namespace com.ixdalin.flashcompression.lzrb
 {
