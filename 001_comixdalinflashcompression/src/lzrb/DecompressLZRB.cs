@@ -61,7 +61,7 @@ namespace com.ixdalin.flashcompression.lzrb
 			bitsRead = 0;
 			bitsWritten = 0;
 			bsr = new BitSequenceReader(@in);
-			RingStringBuffer sb = new RingStringBuffer(2048);
+			RingStringBuffer sb = new RingStringBuffer(CodingSettings.BUFFER_SIZE);
 			java.io.BufferedOutputStream bos = new java.io.BufferedOutputStream(baos);
 			int reference = 1;
 			// The loop ends only on a reference whose transformed offset is 0; a stream without
@@ -82,8 +82,8 @@ namespace com.ixdalin.flashcompression.lzrb
 					reference = (offset != 0) ? 1 : 0;
 					if (reference != 0) {
 						int readLen = readLength();
-						if (!assertionsDisabled) { if (!(offset > 1 && offset <= 2048)) { throw new java.lang.AssertionError("offset=" + offset); } }
-						if (!assertionsDisabled) { if (!(readLen >= 2 && readLen <= 2048)) { throw new java.lang.AssertionError(); } }
+						if (!assertionsDisabled) { if (!(offset > 1 && offset <= CodingSettings.BUFFER_SIZE)) { throw new java.lang.AssertionError("offset=" + offset); } }
+						if (!assertionsDisabled) { if (!(readLen >= 2 && readLen <= CodingSettings.BUFFER_SIZE)) { throw new java.lang.AssertionError(); } }
 						
 						byte[] inputData = new byte[readLen];
 						// Copying byte by byte lets the source overlap the bytes being written, so

@@ -14,7 +14,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		
 		public LZRB_Encoder()
 		{
-			slidingStringBuffer = new SlidingStringBuffer(2048);
+			slidingStringBuffer = new SlidingStringBuffer(CodingSettings.BUFFER_SIZE);
 			numMatched = 0;
 		}
 		public virtual void encode(IByteSequenceReader file, IEncoder impl)
@@ -86,7 +86,7 @@ namespace com.ixdalin.flashcompression.lzrb
 					{
 						// A pattern counts only when it has repeated through a full 2048-byte
 						// window.
-						if (slidingStringBuffer.getPatternLength(p) == 2048)
+						if (slidingStringBuffer.getPatternLength(p) == CodingSettings.BUFFER_SIZE)
 						{
 							int patternLength = SlidingStringBuffer.extraTrackedPatternLengths[p];
 							// check for pattern match
@@ -122,7 +122,7 @@ namespace com.ixdalin.flashcompression.lzrb
 						slidingStringBuffer.append((char) x);
 						// Bounding by 2048 keeps the reference inside the window the decoder can
 						// reach.
-						while (file.hasNext() && (startIndex + numMatched < 2048))
+						while (file.hasNext() && (startIndex + numMatched < CodingSettings.BUFFER_SIZE))
 						{
 							x = file.next();
 							if (x != pattern[(startIndex + numMatched) % pattern.Length])
@@ -134,7 +134,7 @@ namespace com.ixdalin.flashcompression.lzrb
 								
 								// On mismatch, look for a later pattern phase that still fits all
 								// bytes already matched, so the run continues.
-								while (!matched && ix + 1 < pattern.Length && ix + numMatched < 2048)
+								while (!matched && ix + 1 < pattern.Length && ix + numMatched < CodingSettings.BUFFER_SIZE)
 								{
 									ix++;
 									matched = (x == pattern[(ix + numMatched) % pattern.Length]);
@@ -166,7 +166,7 @@ namespace com.ixdalin.flashcompression.lzrb
 						{
 							// Converts the phase in the pattern into a distance that, taken modulo
 							// the period, lands on the matching byte.
-							int startPosition = 2048 - startIndex - numMatched;
+							int startPosition = CodingSettings.BUFFER_SIZE - startIndex - numMatched;
 							startPosition = startPosition % pattern.Length;
 							impl.appendReference(numMatched + startPosition, numMatched);
 							
