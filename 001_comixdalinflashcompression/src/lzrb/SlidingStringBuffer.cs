@@ -88,7 +88,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		
 		private void  checkPatterns(char c)
 		{
-			int d = (int) c;
+			int d = c;
 			
 			for (int i = 0; i < extraTrackedPatternLengths.Length; i++)
 			{
@@ -112,7 +112,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		// append char to end of window
 		public virtual void  append(char c)
 		{
-			int d = (int) c;
+			int d = c;
 			checkPatterns((char) d);
 			// Until the window is full, growth extends size; afterwards offset slides forward
 			// instead.
@@ -150,7 +150,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		// this cannot be used in conjunction with release!
 		public virtual void  appendLater(char c)
 		{
-			int d = (int) c;
+			int d = c;
 			checkPatterns((char) d);
 			if (size + appendSize < max)
 			{
@@ -206,7 +206,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		// c is the byte to search for
 		public virtual void  findChars(char c, IntArrayList result)
 		{
-			int astIndex = (int) c;
+			int astIndex = c;
 			int next = arrFirstIndex[astIndex];
 			// Chain positions below offset have left the window, so the walk stops there.
 			while (next >= offset)
