@@ -52,8 +52,7 @@ namespace com.ixdalin.flashcompression.lzrb
 			}
 			// Zero prefix bits give length 2, so a length is never below 2; prefix 3 with bits 5
 			// gives 8+5+1=14.
-			int lenVal = (1 << lenSize) + getBits(lenSize) + 1;
-			return lenVal;
+			return (1 << lenSize) + getBits(lenSize) + 1;
 		}
 		
 		public static void decompress(java.io.InputStream @in, java.io.OutputStream baos)
