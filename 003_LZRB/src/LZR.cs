@@ -12,8 +12,7 @@ namespace LZRB
         public byte[] compress(byte[] data)
         {
 	   // Input is passed straight through unchecked; null or empty handling is CompressLZRB's.
-	   byte[] dataCompresso=CompressLZRB.compress(data);
-		return dataCompresso;
+	   return CompressLZRB.compress(data);
         }
     }
 }
