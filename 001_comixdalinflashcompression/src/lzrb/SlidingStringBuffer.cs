@@ -113,7 +113,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		public virtual void  append(char c)
 		{
 			int d = c;
-			checkPatterns((char) d);
+			checkPatterns(c);
 			// Until the window is full, growth extends size; afterwards offset slides forward
 			// instead.
 			if (size < max)
@@ -151,7 +151,7 @@ namespace com.ixdalin.flashcompression.lzrb
 		public virtual void  appendLater(char c)
 		{
 			int d = c;
-			checkPatterns((char) d);
+			checkPatterns(c);
 			if (size + appendSize < max)
 			{
 				internalStringBuffer.append(c);

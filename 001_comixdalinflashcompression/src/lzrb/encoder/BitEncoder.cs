@@ -102,9 +102,8 @@ namespace com.ixdalin.flashcompression.lzrb.encoder
 		/// </summary>
 		public virtual  void  appendRaw(char ch)
 		{
-			int c = ch;
 			appendBits(0, 1);
-			appendBits(toByte((char) c), 8);
+			appendBits(toByte(ch), 8);
 		}
 		
 		public virtual  void  appendReference(int offset, int length)
