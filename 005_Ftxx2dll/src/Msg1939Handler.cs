@@ -185,7 +185,7 @@ namespace Ft_xx2_dll
 
                     // 异步接收
                     StateObject state = new StateObject(_handler);
-                    _handler.BeginReceive(state.Buffer, 0, 1500, 0, ReadCallback, state);
+                    _handler.BeginReceive(state.Buffer, 0, StateObject.BufferSize, 0, ReadCallback, state);
 
                     _timeStamp = Stopwatch.StartNew();
                     _isConnected = true;
@@ -411,7 +411,7 @@ namespace Ft_xx2_dll
                     // Receive is re-armed only after the whole chunk is processed, so callbacks
                     // never overlap.
                     if (handler.Connected)
-                        handler.BeginReceive(so.Buffer, 0, 1500, 0, ReadCallback, so);
+                        handler.BeginReceive(so.Buffer, 0, StateObject.BufferSize, 0, ReadCallback, so);
                 }
                 else
                 {
