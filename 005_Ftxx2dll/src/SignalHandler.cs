@@ -91,10 +91,10 @@ namespace Ft_xx2_dll
                 {
                     // Signals that have not been received yet keep their previous text, which
                     // starts as "-".
-                    if (this._tempSignalValue.TryGetValue(value.SignalName, out double? num))
+                    if (this._tempSignalValue.TryGetValue(value.SignalName, out double? signalValue))
                     {
 
-                        value.SignalValue = !num.HasValue ? "-" : num.ToString();
+                        value.SignalValue = !signalValue.HasValue ? "-" : signalValue.ToString();
              
                     }
                 }
@@ -120,32 +120,32 @@ namespace Ft_xx2_dll
                 {
                     // CanId column is parsed as hexadecimal text, e.g. "18FEF100" becomes
                     // 0x18FEF100; a bad value throws out of the method.
-                    uint num = Convert.ToUInt32(row["CanId"].ToString(), 16);
-                    if (!canIDSignalItemsDic.ContainsKey(num))
-                        canIDSignalItemsDic.Add(num, new List<SignalItem>());
+                    uint canId = Convert.ToUInt32(row["CanId"].ToString(), 16);
+                    if (!canIDSignalItemsDic.ContainsKey(canId))
+                        canIDSignalItemsDic.Add(canId, new List<SignalItem>());
                     // A DBNull unit or description shows as "-".
-                    string str1 = row["Unit"] == DBNull.Value ? "-" : row["Unit"].ToString();
-                    string str2 = row["Description"] == DBNull.Value ? "-" : row["Description"].ToString();
-                    canIDSignalItemsDic[num].Add(new SignalItem()
+                    string unit = row["Unit"] == DBNull.Value ? "-" : row["Unit"].ToString();
+                    string description = row["Description"] == DBNull.Value ? "-" : row["Description"].ToString();
+                    canIDSignalItemsDic[canId].Add(new SignalItem()
                     {
                         SignalName = row["SignalName"].ToString(),
                         DisplayName = row["DisplayName"].ToString(),
-                        CanId = num,
+                        CanId = canId,
                         StartBit = Convert.ToInt32(row["StartBit"]),
                         BitLen = Convert.ToInt32(row["BitLen"]),
                         B = Convert.ToDouble(row["B"]),
                         C = Convert.ToDouble(row["C"]),
-                        Unit = str1,
-                        Description = str2
+                        Unit = unit,
+                        Description = description
                     });
                     this._signalValueList.Add(new SignalModel()
                     {
                         SignalName = row["SignalName"].ToString(),
                         DisplayName = row["DisplayName"].ToString(),
-                        CanId = "0x" + num.ToString("X2"),
-                        Unit = str1,
+                        CanId = "0x" + canId.ToString("X2"),
+                        Unit = unit,
                         SignalValue = "-",
-                        Description = str2
+                        Description = description
                     });
                 }
                 this._canIDSignalItemsDic = canIDSignalItemsDic;
@@ -172,8 +172,8 @@ namespace Ft_xx2_dll
                 uint canId = signalItem.CanId;
                 if (!canIDSignalItemsDic.ContainsKey(canId))
                     canIDSignalItemsDic.Add(canId, new List<SignalItem>());
-                string str1 = signalItem.Unit == null ? "-" : signalItem.Unit;
-                string str2 = signalItem.Description == null ? "-" : signalItem.Description;
+                string unit = signalItem.Unit == null ? "-" : signalItem.Unit;
+                string description = signalItem.Description == null ? "-" : signalItem.Description;
                 canIDSignalItemsDic[canId].Add(new SignalItem()
                 {
                     SignalName = signalItem.SignalName.ToString(),
@@ -183,17 +183,17 @@ namespace Ft_xx2_dll
                     BitLen = Convert.ToInt32(signalItem.BitLen),
                     B = Convert.ToDouble(signalItem.B),
                     C = Convert.ToDouble(signalItem.C),
-                    Unit = str1,
-                    Description = str2
+                    Unit = unit,
+                    Description = description
                 });
                 this._signalValueList.Add(new SignalModel()
                 {
                     SignalName = signalItem.SignalName,
                     DisplayName = signalItem.DisplayName,
                     CanId = "0x" + canId.ToString("X2"),
-                    Unit = str1,
+                    Unit = unit,
                     SignalValue = "-",
-                    Description = str2
+                    Description = description
                 });
             }
             this._canIDSignalItemsDic = canIDSignalItemsDic;
