@@ -179,10 +179,10 @@ namespace Ft_xx2_dll
                     SignalName = signalItem.SignalName.ToString(),
                     DisplayName = signalItem.DisplayName,
                     CanId = canId,
-                    StartBit = Convert.ToInt32(signalItem.StartBit),
-                    BitLen = Convert.ToInt32(signalItem.BitLen),
-                    B = Convert.ToDouble(signalItem.B),
-                    C = Convert.ToDouble(signalItem.C),
+                    StartBit = signalItem.StartBit,
+                    BitLen = signalItem.BitLen,
+                    B = signalItem.B,
+                    C = signalItem.C,
                     Unit = unit,
                     Description = description
                 });
