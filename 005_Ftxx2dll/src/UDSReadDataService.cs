@@ -326,8 +326,7 @@ namespace Ft_xx2_dll
                         tmpValue |= (ulong)data[i] << move;
                     }
 
-                    double num = tmpValue * model.b + model.c;
-                    return num.ToString();
+                    return (tmpValue * model.b + model.c).ToString();
                 case ParseType.ASCII:
                     if (model.StartByte < 0 || len < 0 || model.StartByte + len > data.Length)
                     {
