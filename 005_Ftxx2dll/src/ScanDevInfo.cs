@@ -82,7 +82,7 @@ namespace Ft_xx2_dll
          /// open in StopReadCan.
          /// </summary>
          nint hDevice_newbox = System.IntPtr.Zero;
-         nint INVALID_HANDLE_VALUE = (nint)(-1);
+         nint INVALID_HANDLE_VALUE = -1;
         DateTime startdate = DateTime.Now;
         /// <summary>
         /// 黑盒子USB2.0检测方法
@@ -176,8 +176,8 @@ namespace Ft_xx2_dll
         {
             int write_length = 0;
             byte[] ZigbeeData = new byte[2];
-            ZigbeeData[0] = (byte)0x50;
-            ZigbeeData[1] = (byte)0x00;
+            ZigbeeData[0] = 0x50;
+            ZigbeeData[1] = 0x00;
           
                 byte[] ReadZigbeeData = new byte[8];
             int INQueueCount = 8;
