@@ -133,7 +133,7 @@ namespace CALTEZA
                     //广播消息的发送
                     if (bTarget == 0xFF || bPS == 0xFF)
                     {
-                        id_t = (int)(0x1CECFF00 | bSA);
+                        id_t = 0x1CECFF00 | bSA;
                         b_TPDT = new byte[]
                         {
                             0x20, (byte)(bDataSend.Length & 0xFF), (byte)((bDataSend.Length & 0xFF00) / 0x100), (byte)((bDataSend.Length / 7) + 1), 0xFF, bPS, bPF, bRDP
@@ -147,7 +147,7 @@ namespace CALTEZA
                         // A BAM has no clear-to-send, so this pause gives receivers time to get
                         // ready before the data packets start.
                         System.Threading.Thread.Sleep(500);
-                        for (int k = 1; k <= (int)(bDataSend.Length / 7) + 1; k++)
+                        for (int k = 1; k <= bDataSend.Length / 7 + 1; k++)
                         {
                             bData[0] = (byte)(k);
                             // A full packet takes seven payload bytes; the last one takes only
@@ -172,11 +172,11 @@ namespace CALTEZA
                             // bTarget is used as destination.
                             if (bPF >= 240)
                             {
-                                iID_TP_DT = (int)(0x1CEB0000 | (bTarget * 0x100) | bSA);
+                                iID_TP_DT = 0x1CEB0000 | (bTarget * 0x100) | bSA;
                             }
                             else
                             {
-                                iID_TP_DT = (int)(0x1CEB0000 | (bPS * 0x100) | bSA);
+                                iID_TP_DT = 0x1CEB0000 | (bPS * 0x100) | bSA;
                             }
                             rev = CAN_Device.TransmitMessage(iID_TP_DT, 8, bData);
                             if (!rev)
@@ -195,11 +195,11 @@ namespace CALTEZA
                         //点对点消息的发送
                         if (bPF >= 240)
                         {
-                            id_t = (int)(0x1CEC0000 | (bTarget * 0x100) | bSA);
+                            id_t = 0x1CEC0000 | (bTarget * 0x100) | bSA;
                         }
                         else
                         {
-                            id_t = (int)(0x1CEC0000 | (bPS * 0x100) | bSA);
+                            id_t = 0x1CEC0000 | (bPS * 0x100) | bSA;
                         }
                         b_TPDT = new byte[]
                         {
@@ -266,11 +266,11 @@ namespace CALTEZA
                                 }
                                 if (bPF >= 240)
                                 {
-                                    iID_TP_DT = (int)(0x1CEB0000 | (bTarget * 0x100) | bSA);
+                                    iID_TP_DT = 0x1CEB0000 | (bTarget * 0x100) | bSA;
                                 }
                                 else
                                 {
-                                    iID_TP_DT = (int)(0x1CEB0000 | (bPS * 0x100) | bSA);
+                                    iID_TP_DT = 0x1CEB0000 | (bPS * 0x100) | bSA;
                                 }
                                 rev = CAN_Device.TransmitMessage(iID_TP_DT, 8, bData);
                                 if (!rev)
@@ -296,7 +296,7 @@ namespace CALTEZA
                     // For a request sent on PF 0xEA, the reply is expected on the PGN carried in
                     // the first three payload bytes. Example: payload EC FE 00 with PS 0x21 gives
                     // 0x1C000000 + 0x00FEEC00 + 0x21 = 0x1CFEEC21.
-                    iIdGet = (int)((0x1C000000) + (bDataSend[2] * 0x1000000) + (bDataSend[1] * 0x10000) + (bDataSend[0] * 0x100) + bPS); //获得ID的十六进制  
+                    iIdGet = (0x1C000000) + (bDataSend[2] * 0x1000000) + (bDataSend[1] * 0x10000) + (bDataSend[0] * 0x100) + bPS; //获得ID的十六进制  
                 }
                 else
                 {
@@ -315,11 +315,11 @@ namespace CALTEZA
                 {
                     if (CAN_Device.CAN_Message[iNumRea].data[6] >= 0xF0)
                     {
-                        iId = (int)((0x18000000) + CAN_Device.CAN_Message[iNumRea].data[6] * 0x10000 + CAN_Device.CAN_Message[iNumRea].data[5] * 0x100 + (CAN_Device.CAN_Message[iNumRea].id & 0xFF));  //获得ID的十六进制
+                        iId = (0x18000000) + CAN_Device.CAN_Message[iNumRea].data[6] * 0x10000 + CAN_Device.CAN_Message[iNumRea].data[5] * 0x100 + (CAN_Device.CAN_Message[iNumRea].id & 0xFF);  //获得ID的十六进制
                     }
                     else
                     {
-                        iId = (int)((0x18000000) + CAN_Device.CAN_Message[iNumRea].data[6] * 0x10000 + ((CAN_Device.CAN_Message[iNumRea].id & 0xFF00) / 0x100) + (CAN_Device.CAN_Message[iNumRea].id & 0xFF));  //获得ID的十六进制
+                        iId = (0x18000000) + CAN_Device.CAN_Message[iNumRea].data[6] * 0x10000 + ((CAN_Device.CAN_Message[iNumRea].id & 0xFF00) / 0x100) + (CAN_Device.CAN_Message[iNumRea].id & 0xFF);  //获得ID的十六进制
                     }
                     int num_rec, iID_TP_DT_REC, iTP_CM_CTS;
                     // Total reply size is little-endian in bytes 1 and 2. Example: data[1]=0x2D,
@@ -334,8 +334,8 @@ namespace CALTEZA
 
                     // The clear-to-send and acknowledgement go from bSA to bTarget; data packets
                     // are expected on PGN 0xEB with bSA as destination.
-                    iID_TP_DT_REC = (int)(0x1CEC0000 | (bTarget * 0x100) | bSA); //进行一系列配置，找到下一串数据包的规律，保证数据能够获得
-                    iTP_CM_CTS = (int)(0x1CEB0000 | (bSA * 0x100) | bTarget);
+                    iID_TP_DT_REC = 0x1CEC0000 | (bTarget * 0x100) | bSA; //进行一系列配置，找到下一串数据包的规律，保证数据能够获得
+                    iTP_CM_CTS = 0x1CEB0000 | (bSA * 0x100) | bTarget;
                     // Each pass sends one clear-to-send for num_pack packets and then gathers
                     // them; the loop ends once num_rec bytes are held, so the last packet's filler
                     // bytes are dropped.
@@ -415,14 +415,14 @@ namespace CALTEZA
                 {
                     // A broadcast reply comes as a BAM with no flow control, so data packets are
                     // filtered only on source address bPS; nothing is sent back to the peer.
-                    int iTP_CM_CTS = (int)(0x1CEBFF00 | bPS);
+                    int iTP_CM_CTS = 0x1CEBFF00 | bPS;
                     if (CAN_Device.CAN_Message[iNumRea].data[6] >= 0xF0)
                     {
-                        iId = (int)((0x18000000) + CAN_Device.CAN_Message[iNumRea].data[6] * 0x10000 + CAN_Device.CAN_Message[iNumRea].data[5] * 0x100 + (CAN_Device.CAN_Message[iNumRea].id & 0xFF));  //获得ID的十六进制
+                        iId = (0x18000000) + CAN_Device.CAN_Message[iNumRea].data[6] * 0x10000 + CAN_Device.CAN_Message[iNumRea].data[5] * 0x100 + (CAN_Device.CAN_Message[iNumRea].id & 0xFF);  //获得ID的十六进制
                     }
                     else
                     {
-                        iId = (int)((0x18000000) + CAN_Device.CAN_Message[iNumRea].data[6] * 0x10000 + ((CAN_Device.CAN_Message[iNumRea].id & 0xFF00) / 0x100) + (CAN_Device.CAN_Message[iNumRea].id & 0xFF));  //获得ID的十六进制
+                        iId = (0x18000000) + CAN_Device.CAN_Message[iNumRea].data[6] * 0x10000 + ((CAN_Device.CAN_Message[iNumRea].id & 0xFF00) / 0x100) + (CAN_Device.CAN_Message[iNumRea].id & 0xFF);  //获得ID的十六进制
                     }
                     
                     int num_rec = Convert.ToInt32(CAN_Device.CAN_Message[iNumRea].data[2] * 0x100 + CAN_Device.CAN_Message[iNumRea].data[1]);
@@ -469,7 +469,7 @@ namespace CALTEZA
                 {
                     // Any other reply is taken as a single frame: its identifier goes back through
                     // iId and all its data bytes are returned.
-                    iId = (int)CAN_Device.CAN_Message[iNumRea].id;
+                    iId = CAN_Device.CAN_Message[iNumRea].id;
                     for (int i = 0; i < CAN_Device.CAN_Message[iNumRea].data.Length; i++)
                     {
                         bDataRec.Add(CAN_Device.CAN_Message[iNumRea].data[i]);
