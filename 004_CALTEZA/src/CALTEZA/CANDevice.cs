@@ -697,7 +697,7 @@ namespace CALTEZA
                                     }
                                  
                                 }
-                                CAN_num = (int)count;
+                                CAN_num = count;
                             }
                         }
                         break;
