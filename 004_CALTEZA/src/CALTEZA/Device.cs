@@ -38,7 +38,7 @@ namespace CALTEZA
         {
             uint tx = (uint)txId;
             uint rxId = tx > 0x7FF ? (tx & 0xFFFF0000) | ((tx & 0xFF) << 8) | ((tx >> 8) & 0xFF) : tx + 8;
-            Diag_TP tp = new Diag_TP(rxId, (uint)txId, (uint)txId, 0, 0);
+            Diag_TP tp = new Diag_TP(rxId, tx, tx, 0, 0);
             bool failed = false, sent = false;
             byte[] reply = null;
             tp.Tp_SendMessageDrive += (id, dlc, data) =>
