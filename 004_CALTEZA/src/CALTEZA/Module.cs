@@ -41,15 +41,15 @@ namespace CALTEZA
             {
                 // Records are 4 bytes each. Trailing bytes that do not make a full record are
                 // ignored.
-                int num = data.Length / 4;
-                data_DtcCode = new DtcCode[num];
+                int recordCount = data.Length / 4;
+                data_DtcCode = new DtcCode[recordCount];
                 string hexstr1 = null;
                 string hexstr2 = null;
                 string hexstr4 = null;
                 // i is fixed at 3, so only the 14-bit code branch and the XML lookup branch ever
                 // run.
                 int i = 3;
-                for (int k = 0; k < num; k++)
+                for (int k = 0; k < recordCount; k++)
                 {
                     int j = k * 4;
                     hexstr1 = Convert.ToString(data[j], 16).PadLeft(2, '0') + Convert.ToString(data[j + 1], 16).PadLeft(2, '0');
@@ -135,12 +135,12 @@ namespace CALTEZA
             try
             {
                 // Records are 3 bytes each: a big-endian code word followed by a status byte.
-                int num = data.Length / 3;
-                data_DtcCode = new DtcCode[num];
+                int recordCount = data.Length / 3;
+                data_DtcCode = new DtcCode[recordCount];
                 string hexstr1 = null;
                 string hexstr2 = null;
                 string hexstr3 = null;
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < recordCount; i++)
                 {
                     int j = i * 3;
                     hexstr1 = Convert.ToString(data[j], 16).PadLeft(2, '0') + Convert.ToString(data[j + 1], 16).PadLeft(2, '0');
@@ -432,8 +432,8 @@ namespace CALTEZA
             // 6-byte records, and a trailing partial record is dropped.
             if (ecuAddress.Length != 4)
             {
-                int num = ecuAddress.Length / 6;
-                valueShow = new Value[num];
+                int addressCount = ecuAddress.Length / 6;
+                valueShow = new Value[addressCount];
                 System.Collections.ArrayList list1 = new System.Collections.ArrayList();
                 string hexstrtemp = null;
                 for (int j = 0; j < data.Length; j++)
@@ -444,9 +444,9 @@ namespace CALTEZA
                 {
                     hexstrtemp += list1[j];
                 }
-                addressAvailable = new string[num];
-                dataValue = new string[num];
-                for (int j = 0; j < num; j++)
+                addressAvailable = new string[addressCount];
+                dataValue = new string[addressCount];
+                for (int j = 0; j < addressCount; j++)
                 {
                     // DID holds 100 rows, so more than 100 records throws IndexOutOfRange, which
                     // the caller catches.
@@ -470,7 +470,7 @@ namespace CALTEZA
                     }
                     else dataValue[j] = tt;
                 }
-                for (int j = 0; j < num; j++)
+                for (int j = 0; j < addressCount; j++)
                 {
                     // The data flow address is built from the last two bytes of each 6-byte
                     // record, as four hex digits.
@@ -479,9 +479,9 @@ namespace CALTEZA
             }
             else
             {
-                int num = ecuAddress.Length / 4;
-                addressAvailable = new string[num];
-                for (int j = 0; j < num; j++)
+                int addressCount = ecuAddress.Length / 4;
+                addressAvailable = new string[addressCount];
+                for (int j = 0; j < addressCount; j++)
                 {
                     DID[j, 0] = ecuAddress[4 * j];
                     DID[j, 1] = ecuAddress[4 * j + 1];
