@@ -646,68 +646,54 @@ namespace CALTEZA
 
         private string translateDtcFaultSynptom(string DtcFaultSymptom_string)
         {
-            string str1 = "该故障码没有有效的错误征兆";
-            string str2 = "超过最大上限";
-            string str3 = "低于最小下限";
-            string str4 = "没有信号";
-            string str5 = "无效信号";
-            string str6 = "未知错误";
             switch (DtcFaultSymptom_string)
             {
                 case "0000":
-                    return str1;
+                    return "该故障码没有有效的错误征兆";
                 case "0001":
-                    return str2;
+                    return "超过最大上限";
                 case "0010":
-                    return str3;
+                    return "低于最小下限";
                 case "0100":
-                    return str4;
+                    return "没有信号";
                 case "1000":
-                    return str5;
+                    return "无效信号";
                 default:
-                    return str6;
+                    return "未知错误";
             }
         }//故障码状态位处理
         private string translateDtcReadlnessFlag(string DtcReadlnessFlag_string)
         {
-            string str1 = "该故障码完成测试";
-            string str2 = "该故障码未完成测试";
             switch (DtcReadlnessFlag_string)
             {
                 case "0":
-                    return str1;
+                    return "该故障码完成测试";
                 default:
-                    return str2;
+                    return "该故障码未完成测试";
             }
         }//故障码状态位处理
         private string translateDtcStorageState(string DtcStorageState)
         {
-            string str = "无故障";
-            string str2 = "历史故障";
-            string str3 = "间歇故障";
-            string str4 = "当前故障 ";
             switch (DtcStorageState)
             {
                 case "00":
-                    return str;
+                    return "无故障";
                 case "01":
-                    return str2;
+                    return "历史故障";
                 case "10":
-                    return str3;
+                    return "间歇故障";
                 default:
-                    return str4;
+                    return "当前故障 ";
             }
         }//故障码状态位处理
         private string translateDtcWarningLampCalibrationStatus(string dtcWarningLampCalibrationStatus)
         {
-            string str1 = "disabled waring lamp not illuminated for this dtc";
-            string str2 = "enabled waring lamp illuminated for this dtc";
             switch (dtcWarningLampCalibrationStatus)
             {
                 case "0":
-                    return str1;
+                    return "disabled waring lamp not illuminated for this dtc";
                 default:
-                    return str2;
+                    return "enabled waring lamp illuminated for this dtc";
             }
         }//故障码状态位处理
         private XmlNode getXmlNode(string dtccode)
