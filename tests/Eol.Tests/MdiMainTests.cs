@@ -5,11 +5,11 @@ using Xunit;
 namespace Eol.Tests
 {
     /// <summary>Forms on the main window: alone, so no other test's windows are open meanwhile.</summary>
-    [CollectionDefinition("Rest forms", DisableParallelization = true)]
-    public class RestFormsCollection { }
+    [CollectionDefinition("Main window forms", DisableParallelization = true)]
+    public class MainWindowFormsCollection { }
 
-    [Collection("Rest forms")]
-    public class RestTests
+    [Collection("Main window forms")]
+    public class MdiMainTests
     {
         /// <summary>
         /// 工具 > DCU70 > SCRActiveTest opens the form as a child of the main window; closing it (its
