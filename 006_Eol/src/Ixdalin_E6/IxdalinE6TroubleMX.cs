@@ -137,14 +137,13 @@ namespace Eol.Ixdalin_E6
                     this.tb_ci.Text = code + "-" + FMI;
                     this.label5.Text = code;
                     this.label6.Text = FMI;
-                    // A fault whose code_FMI key is already in E6TroubleMX skips the database
-                    // lookup and the dialog stays open; only an unseen fault is looked up and
-                    // closes the dialog.
+                    // E6TroubleMX holds fault objects, so a code_FMI string is never found in it:
+                    // every stop-engine code is looked up and closes the dialog.
                     bool flag2 = !IxdalinE6Control.E6TroubleMX.Contains(code + "_" + FMI);
                     if (flag2)
                     {
-                        // The connection is opened only for faults not yet keyed in E6TroubleMX
-                        // and disposed when the using block ends, even after Close().
+                        // The connection is disposed when the using block ends, even after
+                        // Close().
                         using (SqlConnection sqlConnection = new SqlConnection(Class.SYSConnection.UIconn))
                         {
                             sqlConnection.Open();
