@@ -389,18 +389,30 @@ namespace Eol.Tests
             }
         }
 
-        [Fact]
-        public void MimeBex_WritesAndReadsParametersThroughTheFtdiBox()
+        /// <summary>Level 1 seed/key table: 256 big-endian words at 0x00010000 of Support\WISE15C_EOL_1.mot.</summary>
+        static string WriteLevel1Table(out uint[] words)
         {
-            // Level 1 seed/key table: 256 big-endian words at 0x00010000 of Support\WISE15C_EOL_1.mot.
-            uint[] words = Enumerable.Range(0, 256).Select(i => (uint)i * 0x01000193u ^ 0xA5A5A5A5u).ToArray();
+            words = Enumerable.Range(0, 256).Select(i => (uint)i * 0x01000193u ^ 0xA5A5A5A5u).ToArray();
             string support = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Support");
             string mot = Path.Combine(support, "WISE15C_EOL_1.mot");
             Directory.CreateDirectory(support);
             File.WriteAllText(mot, S3(0x00010000, words.SelectMany(w => Enumerable.Reverse(BitConverter.GetBytes(w))).ToArray()) + "S70500000000FA\r\n");
+            return mot;
+        }
+
+        static uint Level1Key(uint[] words, params byte[] seed)
+        {
             uint key = 0;
-            foreach (byte b in new byte[] { 0x11, 0x22, 0x33, 0x44 })
+            foreach (byte b in seed)
                 key = (key >> 16) ^ words[(key ^ b) & 0xFF];
+            return key;
+        }
+
+        [Fact]
+        public void MimeBex_WritesAndReadsParametersThroughTheFtdiBox()
+        {
+            string mot = WriteLevel1Table(out uint[] words);
+            uint key = Level1Key(words, 0x11, 0x22, 0x33, 0x44);
 
             Ecu("3E 00 = 7E 00\n" +
                 "10 61 = 50 61\n" +
@@ -435,14 +447,8 @@ namespace Eol.Tests
         [Fact]
         public void MimeBex_KeyAfterADelayIsComputedFromTheNewSeedOnly()
         {
-            uint[] words = Enumerable.Range(0, 256).Select(i => (uint)i * 0x01000193u ^ 0xA5A5A5A5u).ToArray();
-            string support = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Support");
-            string mot = Path.Combine(support, "WISE15C_EOL_1.mot");
-            Directory.CreateDirectory(support);
-            File.WriteAllText(mot, S3(0x00010000, words.SelectMany(w => Enumerable.Reverse(BitConverter.GetBytes(w))).ToArray()) + "S70500000000FA\r\n");
-            uint key = 0;
-            foreach (byte b in new byte[] { 0x11, 0x22, 0x33 })
-                key = (key >> 16) ^ words[(key ^ b) & 0xFF];
+            string mot = WriteLevel1Table(out uint[] words);
+            uint key = Level1Key(words, 0x11, 0x22, 0x33);
             string table = "3E 00 = 7E 00\n10 61 = 50 61\n27 01 = 67 01 11 22 33\n22 F1 90 = 62 F1 90 41\n" +
                 "27 02 " + (key & 0xFFFFFF).ToString("X6") + " = ";
             // The first key is answered "required time delay not expired"; the one sent after the
