@@ -389,6 +389,29 @@ namespace Eol.Tests
             }
         }
 
+        [Fact]
+        public void Wise15_CaliEolFillsTheBufferThatDownloadDataFlashes()
+        {
+            Ecu("10 02 = 50 02\n27 01 = 67 01 12 34\n27 02 ED CB = 67 02\n31 01 FF 00 05 = 71 01 FF 00\n" +
+                "34 00 44 80 03 20 00 00 00 00 06 = 74 20 01 02\n36 01 A1 A2 FF FF B1 B2 = 76 01\n37 = 77\n11 01 = 51 01\n");
+            Type flashType = typeof(MimeBex).Assembly.GetType("TorleDor.WISE15CFlashFunction");
+            Type paraType = typeof(MimeBex).Assembly.GetType("TorleDor.ParaStruct");
+            object flash = Activator.CreateInstance(flashType, new Device(USBDevice.FTDT));
+            var paras = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(paraType));
+            Action<string, byte[]> add = (address, values) =>
+            {
+                object para = Activator.CreateInstance(paraType);
+                paraType.GetField("addressFlash").SetValue(para, address);
+                paraType.GetField("values").SetValue(para, values.ToList());
+                paras.Add(para);
+            };
+            // Two parameters with a gap of two bytes, which keep the erased value FF.
+            add("80032000", new byte[] { 0xA1, 0xA2 });
+            add("80032004", new byte[] { 0xB1, 0xB2 });
+            Assert.Equal("0", flashType.GetMethod("CaliEOL").Invoke(flash, new object[] { paras, "", unchecked((int)0x80032000) }));
+            Assert.Equal("0", flashType.GetMethod("DownloadData").Invoke(flash, new object[] { "80032000", "80032005" }));
+        }
+
         /// <summary>Level 1 seed/key table: 256 big-endian words at 0x00010000 of Support\WISE15C_EOL_1.mot.</summary>
         static string WriteLevel1Table(out uint[] words)
         {

@@ -549,6 +549,10 @@ namespace TorleDor
                 {
                     int offset = Convert.ToInt32(para.addressFlash, 16) - startAddrFlash;
                     int count = para.values.Count;
+                    // The buffer grows to hold each parameter; bytes no parameter covers keep
+                    // the erased-flash value 0xFF.
+                    while (downloadData.Count < offset + count)
+                        downloadData.Add(0xFF);
                     for (int i = 0; i < count; i++)
                     {
                         downloadData[offset + i] = para.values[i];
