@@ -207,6 +207,9 @@ namespace Eol.Tests
                 Assert.Equal(1, module.Convert_FreezeFrame(new byte[] { 0x1F, 0x40, 0x5A }, ref frame, content));
                 Assert.Equal(new[] { "2000", "50" }, frame.Select(f => f.Data));
                 Assert.Equal("rpm", frame[0].Unit);
+                // Fixed EDC7 layout: one leading byte, then speed (2 bytes, 0.25 rpm), pedal and boost pressure.
+                Assert.Equal(1, module.Convert_FreezeFrame_dead(new byte[] { 0, 0x1F, 0x40, 0, 0x64, 0, 0, 0, 0, 0, 0, 0, 0 }, "EDC7-46", ref frame));
+                Assert.Equal(new[] { "2000", "100" }, new[] { frame[0].Data, frame[2].Data });
             },
             "EDC17dtc.xml", "<strtDTC><V732><dtc><id>1</id><code>0123</code><text>Rail pressure low</text><service>Check rail sensor</service>" +
                 "<reason/><result/><method/><method1/></dtc></V732><x/><x/><V420/><V500/></strtDTC>",

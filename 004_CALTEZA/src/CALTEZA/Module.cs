@@ -304,7 +304,7 @@ namespace CALTEZA
                 List<String> data_list = new List<String>();
                 for (int i = 0; i < data.Length; i++)
                 {
-                    data_list.Add(Convert.ToString(data[i]));
+                    data_list.Add(Convert.ToString(data[i], 16).PadLeft(2, '0'));
                 }
                 int kind = editionJudge(information_edition);
                 string[] AD7 = new string[] { "负荷率", "水温", "进气压力", "转速", "车速", "燃油压力", "环境空气压力", "电瓶电压", "进气温度", "踏板" };
@@ -344,8 +344,9 @@ namespace CALTEZA
                                 {
                                     temp += data_list[count + m];
                                 }
-                                // Each byte is appended as a decimal string but parsed as hex. The
-                                // value is gain times raw plus offset.
+                                // Each byte is appended as two hex digits and the result is parsed
+                                // as hex, most significant byte first. The value is gain times raw
+                                // plus offset.
                                 FF_test[i].Data = Convert.ToString(EGC4val[i] * Convert.ToUInt32(temp, 16) + EDC7val[i]);
                             }
                         }
