@@ -278,6 +278,23 @@ namespace Eol.Tests
             }
         }
 
+        [Fact]
+        public void CanDevice_XlOpenFailsWhileTheApplicationHasNoChannel()
+        {
+            // The application is known to the driver but has no channel assigned, as the first start leaves it.
+            var driver = new vxlapi_NET20.XLDriver();
+            driver.XL_SetApplConfig("CALTEZA", 0, 0, 0, 0, 0);
+            try
+            {
+                Assert.False(new CANDevice(USBDevice.CANcaseXL).OpenPort(250000));
+                Assert.False(new CANDevice(USBDevice.CANcaseXL).OpenPort(250000, 0));
+            }
+            finally
+            {
+                driver.XL_SetApplConfig("CALTEZA", 0, 1, 0, 0, 0);
+            }
+        }
+
         [Theory]
         [InlineData(USBDevice.ValueCAN)]
         [InlineData(USBDevice.viaCAN)]

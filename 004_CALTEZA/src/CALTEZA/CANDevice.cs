@@ -112,6 +112,9 @@ namespace CALTEZA
                             {
                                 CANDriver.XL_SetApplConfig(appName, 0, 0, 0, 0, 0);
                                 CANDriver.XL_SetApplConfig(appName, 1, 0, 0, 0, 0);
+                                // No port opens until channels are assigned to the application in
+                                // the Vector hardware configuration.
+                                return false;
                             }
                             else
                             {
@@ -124,6 +127,8 @@ namespace CALTEZA
 
                                 // Open port
                                 xlStatus = CANDriver.XL_OpenPort(ref portHandle, appName, channel_mask, ref permissionMask, 256, busType);
+                                if (xlStatus != XLClass.XLstatus.XL_SUCCESS)
+                                    return false;
 
                                 // Set bitrate
                                 xlStatus = CANDriver.XL_CanSetChannelBitrate(portHandle, channel_mask, (UInt32)BaudRate);
@@ -248,6 +253,9 @@ namespace CALTEZA
                             {
                                 CANDriver.XL_SetApplConfig(appName, 0, 0, 0, 0, 0);
                                 CANDriver.XL_SetApplConfig(appName, 1, 0, 0, 0, 0);
+                                // No port opens until channels are assigned to the application in
+                                // the Vector hardware configuration.
+                                return false;
                             }
                             else
                             {
@@ -260,6 +268,8 @@ namespace CALTEZA
 
                                 // Open port
                                 xlStatus = CANDriver.XL_OpenPort(ref portHandle, appName, channel_mask, ref permissionMask, 256, busType);
+                                if (xlStatus != XLClass.XLstatus.XL_SUCCESS)
+                                    return false;
 
                                 // Set bitrate
                                 xlStatus = CANDriver.XL_CanSetChannelBitrate(portHandle, channel_mask, (UInt32)BaudRate);
