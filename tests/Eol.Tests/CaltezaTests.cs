@@ -344,9 +344,10 @@ namespace Eol.Tests
         /// <summary>
         /// A J1939 node at address 00 that answers a request for PGN FEEC with the payload, either
         /// peer to peer (RTS allowing perCts packets per CTS, FF: no limit, then data packets per CTS
-        /// until the end-of-message ack) or as a BAM.
+        /// until the end-of-message ack, which it returns; a CTS or ack that names another PGN is
+        /// ignored) or as a BAM.
         /// </summary>
-        static void J1939Node(CANDevice node, byte[] payload, bool bam, byte perCts)
+        static byte[] J1939Node(CANDevice node, byte[] payload, bool bam, byte perCts)
         {
             int packets = (payload.Length + 6) / 7;
             Action<int, int, int> send = (id, first, count) =>
@@ -371,24 +372,28 @@ namespace Eol.Tests
                         if (!bam)
                             continue;
                         send(0x1CEBFF00, 1, packets);
-                        return;
+                        return null;
                     }
-                    if (pf == 0xEC && m.data[0] == 0x11)
+                    if (pf != 0xEC || m.data[5] != 0xEC || m.data[6] != 0xFE || m.data[7] != 0x00)
+                        continue;
+                    if (m.data[0] == 0x11)
                         send(0x1CEBF900, m.data[2], m.data[1]);
-                    if (pf == 0xEC && m.data[0] == 0x13)
-                        return;
+                    if (m.data[0] == 0x13)
+                        return m.data.ToArray();
                 }
             }
+            return null;
         }
 
         [Theory]
-        [InlineData(false, 3)]
-        [InlineData(false, 2)]
-        [InlineData(false, 0xFF)]
-        [InlineData(true, 0xFF)]
-        public void Sae1939_ReceivesMultiPacketReply(bool bam, byte perCts)
+        [InlineData(false, 3, "VIN LFWADRJF1J1001")]
+        [InlineData(false, 2, "VIN LFWADRJF1J1001")]
+        [InlineData(false, 0xFF, "VIN LFWADRJF1J1001")]
+        [InlineData(false, 0xFF, "LFWADRJF1J1001")]
+        [InlineData(true, 0xFF, "VIN LFWADRJF1J1001")]
+        public void Sae1939_ReceivesMultiPacketReply(bool bam, byte perCts, string text)
         {
-            byte[] payload = Encoding.ASCII.GetBytes("VIN LFWADRJF1J1001");
+            byte[] payload = Encoding.ASCII.GetBytes(text);
             CANDevice tester = new CANDevice(USBDevice.CANcaseXL), node = OpenXl();
             var j1939 = new SAE1939(tester);
             try
@@ -400,6 +405,9 @@ namespace Eol.Tests
                 Assert.Equal((int)enResult.OK, j1939.SAERec(new byte[] { 0xEC, 0xFE, 0x00 }, ref id, ref rx, 0x00));
                 Assert.Equal(payload, rx);
                 Assert.Equal(0x18FEEC00, id);
+                // Peer to peer, the end-of-message ack repeats the size, the packet count and the PGN.
+                if (!bam)
+                    Assert.Equal(new byte[] { 0x13, (byte)payload.Length, 0, (byte)((payload.Length + 6) / 7), 0xFF, 0xEC, 0xFE, 0x00 }, answer.Result);
                 answer.Wait();
             }
             finally
@@ -430,6 +438,67 @@ namespace Eol.Tests
             add("80032004", new byte[] { 0xB1, 0xB2 });
             Assert.Equal("0", flashType.GetMethod("CaliEOL").Invoke(flash, new object[] { paras, "", unchecked((int)0x80032000) }));
             Assert.Equal("0", flashType.GetMethod("DownloadData").Invoke(flash, new object[] { "80032000", "80032005" }));
+        }
+
+        /// <summary>
+        /// A J1939 node at address 00 that takes a peer-to-peer transfer: it grants the packets the RTS
+        /// announces two per CTS, acknowledges the end of the message and, a moment later, the PGN.
+        /// Returns the data packets received.
+        /// </summary>
+        static List<byte[]> J1939Receiver(CANDevice node)
+        {
+            var packets = new List<byte[]>();
+            byte[] rts = null;
+            for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end; )
+            {
+                foreach (CANMessage m in Received(node).Where(m => m.direction != "TX_MSG"))
+                {
+                    int pf = (m.id >> 16) & 0xFF;
+                    if (pf == 0xEC && m.data[0] == 0x10)
+                        rts = m.data.ToArray();
+                    else if (pf == 0xEB && rts != null)
+                        packets.Add(m.data.ToArray());
+                    else
+                        continue;
+                    if (packets.Count == rts[3])
+                    {
+                        node.TransmitMessage(0x1CECF900, 8, new byte[] { 0x13, rts[1], rts[2], rts[3], 0xFF, rts[5], rts[6], rts[7] });
+                        System.Threading.Thread.Sleep(300);
+                        node.TransmitMessage(0x18E8F900, 8, new byte[] { 0x00, 0xFF, 0xFF, 0xFF, 0xF9, rts[5], rts[6], rts[7] });
+                        return packets;
+                    }
+                    if (packets.Count % 2 == 0)
+                        node.TransmitMessage(0x1CECF900, 8, new byte[] { 0x11, (byte)Math.Min(2, rts[3] - packets.Count), (byte)(packets.Count + 1), 0xFF, 0xFF, rts[5], rts[6], rts[7] });
+                }
+            }
+            return packets;
+        }
+
+        [Theory]
+        [InlineData("VIN LFWADRJF1J1001")]
+        [InlineData("LFWADRJF1J1001")]
+        public void Sae1939_SendsEachPacketTheClearToSendGrants(string text)
+        {
+            byte[] payload = Encoding.ASCII.GetBytes(text);
+            CANDevice tester = new CANDevice(USBDevice.CANcaseXL), node = OpenXl();
+            var j1939 = new SAE1939(tester);
+            try
+            {
+                Assert.Equal((int)enResult.OK, j1939.DeviceOpen((int)CANDevice.enCANType.vCanCAS, 250));
+                var received = System.Threading.Tasks.Task.Run(() => J1939Receiver(node));
+                int id = 0x18EF00F9;
+                var rx = new List<byte>();
+                Assert.Equal((int)enResult.OK, j1939.SAERec(payload, ref id, ref rx, 0x00));
+                Assert.Equal(0x18E8F900, id);
+                // The packets are 1, 2, ... in turn, as many as the payload fills.
+                Assert.Equal(Enumerable.Range(1, (payload.Length + 6) / 7), received.Result.Select(p => (int)p[0]));
+                Assert.Equal(payload, received.Result.SelectMany(p => p.Skip(1)).Take(payload.Length));
+            }
+            finally
+            {
+                tester.ClosePort();
+                node.ClosePort();
+            }
         }
 
         /// <summary>Level 1 seed/key table: 256 big-endian words at 0x00010000 of Support\WISE15C_EOL_1.mot.</summary>

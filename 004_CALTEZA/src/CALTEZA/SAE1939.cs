@@ -203,7 +203,7 @@ namespace CALTEZA
                         }
                         b_TPDT = new byte[]
                         {
-                            0x10, (byte)(bDataSend.Length & 0xFF), (byte)((bDataSend.Length & 0xFF00) / 0x100), (byte)((bDataSend.Length / 7) + 1), 0xFF, bPS, bPF, bRDP
+                            0x10, (byte)(bDataSend.Length & 0xFF), (byte)((bDataSend.Length & 0xFF00) / 0x100), (byte)((bDataSend.Length + 6) / 7), 0xFF, bPS, bPF, bRDP
                         };
                         bData = b_TPDT;
                         rev = CAN_Device.TransmitMessage(id_t, bData.Length, bData);
@@ -244,9 +244,9 @@ namespace CALTEZA
                                 }
                             }
                             // The clear-to-send gives the packet window: data[2] is the first
-                            // packet number and data[1] is used as the last packet number sent in
-                            // this round.
-                            num_send_wait = CAN_Device.CAN_Message[iNumRea].data[1];
+                            // packet number and data[1] the number of packets granted, so this
+                            // round ends at packet data[2] + data[1] - 1.
+                            num_send_wait = CAN_Device.CAN_Message[iNumRea].data[2] + CAN_Device.CAN_Message[iNumRea].data[1] - 1;
                             for (int i = CAN_Device.CAN_Message[iNumRea].data[2]; i <= num_send_wait; i++)
                             {
                                 bData[0] = (byte)(i);
@@ -330,6 +330,9 @@ namespace CALTEZA
                     // may grant (FF: no limit); num_rac is the next packet number to ask for and
                     // starts at 1.
                     int num_pack = CAN_Device.CAN_Message[iNumRea].data[4], num_rac = 1;
+                    // bPgn keeps the PGN that the RTS announces (bytes 5-7), which the
+                    // clear-to-send and acknowledgement name.
+                    byte[] bPgn = { CAN_Device.CAN_Message[iNumRea].data[5], CAN_Device.CAN_Message[iNumRea].data[6], CAN_Device.CAN_Message[iNumRea].data[7] };
                     bDataRec.Clear();
 
                     // The clear-to-send and acknowledgement go from bSA to bTarget; data packets
@@ -345,9 +348,9 @@ namespace CALTEZA
                         num_pack = Math.Min(num_pack, (num_rec - bDataRec.Count + 6) / 7);
                         bData[1] = (byte)num_pack;
                         bData[2] = (byte)num_rac;
-                        bData[5] = bPS;
-                        bData[6] = bPF;
-                        bData[7] = bRDP;
+                        bData[5] = bPgn[0];
+                        bData[6] = bPgn[1];
+                        bData[7] = bPgn[2];
                         rev = CAN_Device.TransmitMessage(iID_TP_DT_REC, bData.Length, bData);
                         if (!rev)
                         {
@@ -393,17 +396,17 @@ namespace CALTEZA
                             }
                         }
                     }
-                    // The end-of-message acknowledgement (0x13) repeats the size, a packet count
-                    // of num_rec/7+1, and the PGN bytes, so the sender can close the session.
+                    // The end-of-message acknowledgement (0x13) repeats the size, the packet count
+                    // and the announced PGN, so the sender can close the session.
                     bData = new byte[8];
                     bData[0] = 0x13;
                     bData[1] = (byte)(num_rec & 0xFF);
                     bData[2] = (byte)((num_rec & 0xFF00) / 0x100);
-                    bData[3] = (byte)(num_rec / 7 + 1);
+                    bData[3] = (byte)((num_rec + 6) / 7);
                     bData[4] = 0xFF;
-                    bData[5] = bPS;
-                    bData[6] = bPF;
-                    bData[7] = bRDP;
+                    bData[5] = bPgn[0];
+                    bData[6] = bPgn[1];
+                    bData[7] = bPgn[2];
 
                     rev = CAN_Device.TransmitMessage(iID_TP_DT_REC, bData.Length, bData);
                     if (!rev)
