@@ -152,8 +152,8 @@ namespace Ft_xx2_dll
                 Sendthread = new Thread(new ThreadStart(SendALlDataToVCI));
                 Sendthread.Start();
 
-                // The flag is cleared first. JianKong sets it again when it starts, so an old
-                // monitor thread that is still sleeping ends on its next check.
+                // The flag is cleared first. JianKong sets it again when it starts; an old monitor
+                // thread that is still sleeping ends on its next check, as it is no longer thread1s.
                 beginJiankong=false;
                 thread1s = new Thread(new ThreadStart(JianKong));
                 thread1s.Start();
@@ -755,7 +755,7 @@ namespace Ft_xx2_dll
         private void JianKong()
         {
             beginJiankong = true;
-            while (beginJiankong)
+            while (beginJiankong && thread1s == Thread.CurrentThread)
             {
                 if (!IsConnected)
                 {
@@ -892,7 +892,7 @@ namespace Ft_xx2_dll
             Stopwatch s = new Stopwatch();
             s.Start();
             IsSendData = true;
-            while (IsSendData)
+            while (IsSendData && Sendthread == Thread.CurrentThread)
             {
                 try
                 {

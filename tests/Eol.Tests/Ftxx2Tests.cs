@@ -97,6 +97,17 @@ namespace Eol.Tests
         }
 
         [Fact]
+        public void SetConfigBox2_again_ends_the_earlier_monitor()
+        {
+            var ft = Connect();
+            var monitor = typeof(Ftxx2dl).GetField("thread1s", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var first = (Thread)monitor.GetValue(ft);
+            ft.SetConfigBox2();
+            // The first monitor sleeps 2 s between checks; it must end then, not go on beside the new one.
+            Assert.True(first.Join(4000), "two monitors run");
+        }
+
+        [Fact]
         public void FT_Write_and_FT_Read_carry_a_request_and_its_reply()
         {
             var ft = Connect();
