@@ -70,6 +70,21 @@ namespace Eol.Tests
             }
         }
 
+        /// <summary>ADCU code bytes whose second byte is small: its bits and digits keep their places.</summary>
+        [Theory]
+        [InlineData("80 05 00", "1010", "2D")]
+        [InlineData("40 03 05", "8001", "E0")]
+        [InlineData("20 05 00", "202A", "00")]
+        public void ADCU_DecodesASmallSecondCodeByte(string raw, string code, string rest)
+        {
+            using (var form = new ADCU.ADCUTroubleCode())
+            {
+                byte[] dtc = raw.Split(' ').Select(x => Convert.ToByte(x, 16)).ToArray();
+                var hex = (string[])form.GetType().GetMethod("GetHexCode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { dtc });
+                Assert.Equal(new[] { code, rest }, hex);
+            }
+        }
+
         /// <summary>CN6 fault text: the DCT fault's own text, else the FMI text plus the work flow's text for that very code.</summary>
         [Theory]
         [InlineData("23452", "4", "燃油液位低")]

@@ -78,7 +78,7 @@ namespace Eol.ADCU
 			byte b2 = array[1];
 			byte b3 = array[2];
 			string text = Convert.ToString(b, 2);
-			string text2 = Convert.ToString(b2, 2);
+			string text2 = Convert.ToString(b2, 2).PadLeft(8, '0');
 			string text3 = Convert.ToString(b3, 2);
 			char[] array2 = text.ToCharArray();
 			char[] array3 = text2.ToCharArray();
@@ -88,8 +88,8 @@ namespace Eol.ADCU
 			char c3 = ' ';
 			char c4 = ' ';
 			// A byte 0 of 0x80 or more gives eight bits. Its top bit goes to c, and bits 0, 1 and
-			// 2 of byte 1 go to c2, c3 and c4. This indexing assumes byte 1 also prints as eight
-			// bits. A shorter string would shift the indexes or throw IndexOutOfRangeException.
+			// 2 of byte 1 go to c2, c3 and c4. Byte 1 is padded to eight bits, so its indexes below
+			// name the same bits whatever its value.
 			if (array2.Length == 8)
 			{
 				switch (array2[0])
@@ -195,10 +195,10 @@ namespace Eol.ADCU
 			string text4 = new string(array2) + c;
 			string text5 = new string(array3) + c2 + c3 + c4;
 			string text6 = new string(array4);
-			// The format widths are minimums, not fixed widths. If text4 or text5 is above 15, the
-			// result is longer than six characters and the split into four and two characters
-			// moves.
-			string text7 = Convert.ToInt32(text4, 2).ToString("X1") + Convert.ToInt32(text5, 2).ToString("X1") + Convert.ToInt32(text6, 2).ToString("X2");
+			// text5 holds eleven bits and is always written as three digits. text4's width is a
+			// minimum: above 15 the result is longer than six characters and the split into four
+			// and two characters moves.
+			string text7 = Convert.ToInt32(text4, 2).ToString("X1") + Convert.ToInt32(text5, 2).ToString("X3") + Convert.ToInt32(text6, 2).ToString("X2");
 			return new string[2]
 			{
 				text7.Substring(0, 4),
