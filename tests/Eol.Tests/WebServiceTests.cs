@@ -79,18 +79,19 @@ namespace Eol.Tests
         }
 
         /// <summary>
-        /// A check runs only while every earlier one failed: an order in the store passes check 1; for
-        /// an order not in it check 2 (GetZKS with a random order) runs and passes on any answer; with
-        /// the server down all five fail.
+        /// All five checks run whatever the earlier ones gave: an order in the store passes check 1, one
+        /// not in it fails it; check 2 (GetZKS with a random order) passes on any answer; checks 3 to 5
+        /// pass on the store's fixed order and calibration record; with the server down all five fail.
         /// </summary>
         [Theory]
-        [InlineData("TJ0001", true, "1.脱机号查单接口 通过")]
-        [InlineData("TJ0002", true, "1.脱机号查单接口 未通过|2.脱机GetZKS 通过")]
+        [InlineData("TJ0001", true, "1.脱机号查单接口 通过|2.脱机GetZKS 通过|3.一键式标校 通过|4.效准录入JS_EN 通过|5.控制器编程电检录入 通过")]
+        [InlineData("TJ0002", true, "1.脱机号查单接口 未通过|2.脱机GetZKS 通过|3.一键式标校 通过|4.效准录入JS_EN 通过|5.控制器编程电检录入 通过")]
         [InlineData("TJ0001", false, "1.脱机号查单接口 未通过|2.脱机GetZKS 未通过|3.一键式标校 未通过|4.效准录入JS_EN 未通过|5.控制器编程电检录入 未通过")]
-        public void SelfTest_RunsEachCheckOnlyWhileTheEarlierOnesFailed(string lookupCode, bool serverUp, string expected)
+        public void SelfTest_RunsAllFiveChecks(string lookupCode, bool serverUp, string expected)
         {
             string data = Path.GetTempFileName();
-            File.WriteAllText(data, "order ddh=TJ0001 vin=LTEST000000000001\n");
+            File.WriteAllText(data, "order ddh=TJ0001 vin=LTEST000000000001\norder ddh=1001001561503555 vin=LTEST000000000002\n"
+                + "calib code=553023-6230190-02_17VERS aas=KA_TEST_AAS_1 tab=KA key=6230190 seed=20779969 pubkey=18324381\n");
             int port = FreePort();
             var server = serverUp ? new PlantService.PlantServer(port, data) : null;
             server?.Start();

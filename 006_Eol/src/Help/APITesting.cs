@@ -226,7 +226,7 @@ namespace Eol.Help
             // This must run first, because AddTestItem does nothing until the table panel exists.
             CreateLogWindow();
 
-            // Each later block runs only while isSuccess is still false when it is reached.
+            // isSuccess is set back to false once each row shows its result, so all five checks run.
             bool isSuccess = false;
             if (isSuccess == false)
             {
@@ -234,6 +234,7 @@ namespace Eol.Help
                 AddTestItem("1.脱机号查单接口");
                 isSuccess = await CheckOrderMethod(uname, LLLLN);
                 UpdateTestStatus("1.脱机号查单接口", isSuccess);
+                isSuccess = false;
             }
 
             if (isSuccess == false)
@@ -242,6 +243,7 @@ namespace Eol.Help
                 AddTestItem("2.脱机GetZKS");
                 isSuccess = await CheckGetZKS(Eol.Comm.CommFun.ls_token);
                 UpdateTestStatus("2.脱机GetZKS", isSuccess);
+                isSuccess = false;
             }
 
             if (isSuccess == false)
@@ -250,6 +252,7 @@ namespace Eol.Help
                 AddTestItem("3.一键式标校");
                 isSuccess = await CheckOneKeyCalibration(Eol.Comm.CommFun.ls_token);
                 UpdateTestStatus("3.一键式标校", isSuccess);
+                isSuccess = false;
             }
 
             if (isSuccess == false)
@@ -258,6 +261,7 @@ namespace Eol.Help
                 AddTestItem("4.效准录入JS_EN");
                 isSuccess = await CheckGetQueryDBDataInfoEN_gps(Eol.Comm.CommFun.ls_token);
                 UpdateTestStatus("4.效准录入JS_EN", isSuccess);
+                isSuccess = false;
             }
 
             if (isSuccess == false)
