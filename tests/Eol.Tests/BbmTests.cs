@@ -89,6 +89,28 @@ namespace Eol.Tests
             }
         }
 
+        [Theory]
+        [InlineData("TSP1959CHINA")]
+        [InlineData("")]
+        public void GatewayRenteZa_HandshakeWithoutDongleSendsARandomTokenAndReadsTheUnitToken(string station)
+        {
+            // without the dongle setting the tester token is drawn from FF00..FFFE
+            Ecu("10 03 = 50 03 00 32 01 F4\n" + string.Concat(Enumerable.Range(0, 255).Select(b => $"27 01 25 3E B5 00 00 00 01 00 00 FF {b:X2} = 67 01 25 3E B5 0A 0B 0C 0D\n")));
+            EolBase.EolWinForm.NewFormText1 = station;
+            try
+            {
+                uint usb = 0, ecu = 0;
+                byte manufactory = 0;
+                new Gateway_RenteZaNew.Gateway_RenteZaNew_UDS(new DiagnosticClient()).Gateway_TesterOnline(ref usb, ref ecu, ref manufactory);
+                Assert.InRange(usb, 0xFF00u, 0xFFFEu);
+                Assert.Equal(0x0A0B0C0Du, ecu);
+            }
+            finally
+            {
+                EolBase.EolWinForm.NewFormText1 = "";
+            }
+        }
+
         [Fact]
         public void RegulationAEBLDW_WriteTakesTheRegionFromTheIniAndReachesTheProgrammingSession()
         {
