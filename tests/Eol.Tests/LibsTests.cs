@@ -57,6 +57,20 @@ namespace Eol.Tests
         }
 
         [Fact]
+        public void Ed25519_ChecksTheRfc8032Signature()
+        {
+            // RFC 8032, 7.1, test 1: the empty message
+            Func<string, byte[]> hex = s => Enumerable.Range(0, s.Length / 2).Select(i => Convert.ToByte(s.Substring(2 * i, 2), 16)).ToArray();
+            byte[] pk = hex("d75a980182b10ab7d54bfed3c964073a0ee172f3daa62325af021a68f707511a");
+            byte[] sig = hex("e5564300c360ac729086e2cc806e828a84877f1eb8e5d974d873e065224901555fb8821590a33bacc61e39701cf9b46bd25bf5f0595bbe24655141438e7a100b");
+
+            Assert.True(SELTATEC.CacuKey_Ed25519.CheckValid(sig, new byte[0], pk));
+            Assert.False(SELTATEC.CacuKey_Ed25519.CheckValid(sig, new byte[] { 0x72 }, pk));   // another message
+            sig[40] ^= 0x01;
+            Assert.False(SELTATEC.CacuKey_Ed25519.CheckValid(sig, new byte[0], pk));           // one bit flipped
+        }
+
+        [Fact]
         public void XmlHelper_ReadsAndWritesFile()
         {
             string dir = Path.Combine(Path.GetTempPath(), "eol-libs-" + Guid.NewGuid().ToString("N"));

@@ -1,3 +1,4 @@
+using System;
 using System.Numerics;
 using System.Security.Cryptography;
 
@@ -26,17 +27,32 @@ namespace Eol.SELTATEC
 
         private static byte[] H(byte[] m)
         {
-            return null;
+            using (SHA512 sha = SHA512.Create())
+            {
+                return sha.ComputeHash(m);
+            }
         }
 
         private static BigInteger[] CalculateBasePoint()
         {
-            return null;
+            BigInteger By = Mod(4 * ModInv(5, q), q);
+            BigInteger Bx = XRecover(By);
+            return new BigInteger[] { Mod(Bx, q), By };
         }
 
         private static BigInteger XRecover(BigInteger y)
         {
-            return BigInteger.Zero;
+            BigInteger xx = (y * y - 1) * ModInv(D * y * y + 1, q);
+            BigInteger x = ModPow(xx, (q + 3) / 8, q);
+            if (Mod(x * x - xx, q) != 0)
+            {
+                x = Mod(x * I, q);
+            }
+            if (!x.IsEven)
+            {
+                x = q - x;
+            }
+            return x;
         }
 
         private static BigInteger ClampPrivateKey(byte[] h)
@@ -46,47 +62,71 @@ namespace Eol.SELTATEC
 
         private static int Bit(byte[] h, int i)
         {
-            return 0;
+            return (h[i / 8] >> (i % 8)) & 1;
         }
 
         private static BigInteger[] Edwards(BigInteger[] P, BigInteger[] Q)
         {
-            return null;
+            BigInteger x1 = P[0], y1 = P[1], x2 = Q[0], y2 = Q[1];
+            BigInteger t = D * x1 * x2 * y1 * y2;
+            BigInteger x3 = (x1 * y2 + x2 * y1) * ModInv(1 + t, q);
+            BigInteger y3 = (y1 * y2 + x1 * x2) * ModInv(1 - t, q);
+            return new BigInteger[] { Mod(x3, q), Mod(y3, q) };
         }
 
         private static BigInteger[] ScalarMult(BigInteger[] P, BigInteger e)
         {
-            return null;
+            if (e.IsZero)
+            {
+                return new BigInteger[] { BigInteger.Zero, BigInteger.One };
+            }
+            BigInteger[] Q = ScalarMult(P, e / 2);
+            Q = Edwards(Q, Q);
+            if (!e.IsEven)
+            {
+                Q = Edwards(Q, P);
+            }
+            return Q;
         }
 
         private static byte[] EncodePoint(BigInteger[] P)
         {
-            return null;
+            byte[] s = EncodeInt(P[1]);
+            if (!P[0].IsEven)
+            {
+                s[31] |= 0x80;
+            }
+            return s;
         }
 
         private static byte[] EncodeInt(BigInteger y)
         {
-            return null;
+            // little-endian, 32 bytes; ToByteArray may add a sign byte or give fewer bytes
+            byte[] b = y.ToByteArray();
+            byte[] s = new byte[32];
+            Array.Copy(b, s, Math.Min(b.Length, 32));
+            return s;
         }
 
         private static BigInteger Mod(BigInteger x, BigInteger q)
         {
-            return BigInteger.Zero;
+            BigInteger r = x % q;
+            return r.Sign < 0 ? r + q : r;
         }
 
         private static BigInteger ModPow(BigInteger b, BigInteger e, BigInteger m)
         {
-            return BigInteger.Zero;
+            return BigInteger.ModPow(Mod(b, m), e, m);
         }
 
         private static BigInteger ModInv(BigInteger x, BigInteger q)
         {
-            return BigInteger.Zero;
+            return ModPow(x, q - 2, q);
         }
 
         private static BigInteger Hint(byte[] m)
         {
-            return BigInteger.Zero;
+            return Mod(DecodeInt(H(m)), l);
         }
 
         /// <summary>
@@ -99,25 +139,67 @@ namespace Eol.SELTATEC
 
         private static bool IsOnCurve(BigInteger[] P)
         {
-            return true;
+            BigInteger x = P[0], y = P[1];
+            return Mod(-x * x + y * y - 1 - D * x * x * y * y, q) == 0;
         }
 
         private static BigInteger DecodeInt(byte[] s)
         {
-            return BigInteger.Zero;
+            // little-endian, unsigned
+            byte[] b = new byte[s.Length + 1];
+            Array.Copy(s, b, s.Length);
+            return new BigInteger(b);
         }
 
         private static BigInteger[] DecodePoint(byte[] s)
         {
-            return null;
+            // null when s names no point: y not below q, x = 0 with the sign bit set, or off the curve
+            BigInteger y = DecodeInt(s) & ((BigInteger.One << 255) - 1);
+            if (y >= q)
+            {
+                return null;
+            }
+            BigInteger x = XRecover(y);
+            if ((int)(x & 1) != Bit(s, 255))
+            {
+                if (x.IsZero)
+                {
+                    return null;
+                }
+                x = q - x;
+            }
+            BigInteger[] P = { x, y };
+            return IsOnCurve(P) ? P : null;
         }
 
         /// <summary>
-        /// Stub: always returns true, so every signature passes regardless of s, m or pk.
+        /// Ed25519 verification: true when s (R then S, 64 bytes) signs m under pk (32 bytes).
         /// </summary>
         public static bool CheckValid(byte[] s, byte[] m, byte[] pk)
         {
-            return true;
+            if (s.Length != 64 || pk.Length != 32)
+            {
+                return false;
+            }
+            byte[] Rs = new byte[32];
+            byte[] Ss = new byte[32];
+            Array.Copy(s, 0, Rs, 0, 32);
+            Array.Copy(s, 32, Ss, 0, 32);
+            BigInteger[] R = DecodePoint(Rs);
+            BigInteger[] A = DecodePoint(pk);
+            BigInteger S = DecodeInt(Ss);
+            if (R == null || A == null || S >= l)
+            {
+                return false;
+            }
+            byte[] hm = new byte[64 + m.Length];
+            Array.Copy(EncodePoint(R), 0, hm, 0, 32);
+            Array.Copy(pk, 0, hm, 32, 32);
+            Array.Copy(m, 0, hm, 64, m.Length);
+            BigInteger h = Hint(hm);
+            BigInteger[] left = ScalarMult(B, S);
+            BigInteger[] right = Edwards(R, ScalarMult(A, h));
+            return left[0] == right[0] && left[1] == right[1];
         }
 
         public static void Test()
