@@ -28,7 +28,7 @@ namespace CheckVIN
         [Microsoft.SqlServer.Server.SqlMethod]
         public static byte ISRightVIN(String vin)
         {
-            vin = vin.ToUpper();
+            vin = vin?.ToUpper();
 
             try
             {
@@ -58,9 +58,8 @@ namespace CheckVIN
                 }
                 else
                 {
-                    // For remainders 0 to 9, the mapped value of the ninth character is compared,
-                    // not its literal digit.
-                    if (charDic[cv[8]] == mod)
+                    // For remainders 0 to 9, position nine must be that very digit, not a letter.
+                    if (cv[8] == (char)('0' + mod))
                     {
                         return 1;
                     }

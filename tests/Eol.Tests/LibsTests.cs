@@ -51,6 +51,8 @@ namespace Eol.Tests
         [InlineData("1HGCM82673A004352", 0)]   // wrong check digit
         [InlineData("1HGCM82633A00435", 0)]    // 16 characters
         [InlineData("IHGCM82633A004352", 0)]   // I in place of 1
+        [InlineData("1HGCM826C3A004352", 0)]   // letter C (value 3) in place of check digit 3
+        [InlineData(null, 0)]
         public void Vin_CheckDigit(string vin, byte expected)
         {
             Assert.Equal(expected, CheckVIN.Check.ISRightVIN(vin));
