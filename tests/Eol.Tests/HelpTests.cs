@@ -105,6 +105,17 @@ namespace Eol.Tests
         }
 
         [Fact]
+        public void EngineHex_Reads64BytesBackFromTheMarkerLine()
+        {
+            // The 43-character records are too short for the 64 characters taken from a line, so they are skipped.
+            string rec = Rec(0x00, 0x0000, new byte[16]);
+            string marker = ":2000000" + "11223344" + new string('F', 56) + "  EDU1B    64 56 01 11";
+            string[] lines = new[] { rec, marker }.Concat(Enumerable.Repeat(rec, 8)).ToArray();
+            byte[] bytes = new LannefenEngineVersionCheck().ReadHex64Bytes(lines, 0);
+            Assert.Equal(new byte[] { 0x11, 0x22, 0x33, 0x44, 0 }, bytes.Take(5));
+        }
+
+        [Fact]
         public void BcuFileLog_WritesKeyValuesAndFindsThem()
         {
             string path = Path.Combine(dir, "log.txt");

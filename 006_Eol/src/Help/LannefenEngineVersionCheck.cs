@@ -589,9 +589,9 @@ namespace Eol.Help
                     // 现在**头6位**和**尾2位**是
                     // ":1003E0",   "FC"
                     // 尾2位是校验, 头6位:1003E0是地址
-                    // 不足 6 字符的行，要么干脆跳过或直接不做任何处理
+                    // 不足 72 字符的行，要么干脆跳过或直接不做任何处理
                     // 那么它将无法保持列对齐和格式一致性，可能导致后面拼接出来的内容出现偏差,
-                    if (plinesCopycs.Length >= 8)
+                    if (plinesCopycs.Length >= 8 + 64)
                     {
                         // 中间64个就是64位16进制数据
                         bigString += plinesCopycs.Substring(8, 64);
