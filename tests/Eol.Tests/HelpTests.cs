@@ -116,6 +116,15 @@ namespace Eol.Tests
         }
 
         [Fact]
+        public void CdpDtcNew_DisposesItsWindow()
+        {
+            var form = new CDP_DTC_NEW();
+            form.Show();
+            form.Dispose();
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
         public void BcuFileLog_WritesKeyValuesAndFindsThem()
         {
             string path = Path.Combine(dir, "log.txt");

@@ -336,6 +336,11 @@ public partial class CDP_DTC_NEW : Form
 
 	protected override void Dispose(bool disposing)
 	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose(disposing);
 	}
 
 	private void InitializeComponent()
