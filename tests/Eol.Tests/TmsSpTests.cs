@@ -100,5 +100,51 @@ namespace Eol.Tests
                 File.Delete(table);
             }
         }
+
+        /// <summary>
+        /// FC2D answers 02 (running) to its start; no pass comes for 30 s (its window is set back)
+        /// with no failure counted, so the timeout is ignored once and FC2D is polled on: FD 03 FC2D
+        /// is answered 00 and it passes.
+        /// </summary>
+        [Fact]
+        public void RoutineControl_PollsOnAfterAnIgnoredTimeout()
+        {
+            string table = Path.Combine(Path.GetTempPath(), "tms-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(table, "raw FD 01 FC 2D = 68 FD FC 2D 02\nraw FD 03 FC 2D = 68 FD FC 2D 00\n");
+            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", table);
+            var frames = (System.Collections.ICollection)typeof(CanBuffer).GetField("frames", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance.CanBuffer);
+            while (EOLMainControl.Instance.CanBuffer.Pick()) { }
+            try
+            {
+                using (var form = new TMS_RoutineControl_EM())
+                {
+                    var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    var tick = typeof(TMS_RoutineControl_EM).GetMethod("Timer_Tick", flags);
+                    var tbl = (TableLayoutPanel)typeof(TMS_RoutineControl_EM).GetField("tblRoutines", flags).GetValue(form);
+                    var log = (TextBox)typeof(TMS_RoutineControl_EM).GetField("txtLog", flags).GetValue(form);
+                    var click = typeof(Control).GetMethod("OnClick", flags);
+                    click.Invoke(tbl.GetControlFromPosition(2, 8), new object[] { EventArgs.Empty });
+                    for (int i = 0; i < 200 && frames.Count == 0; i++) Thread.Sleep(100);
+                    typeof(TMS_RoutineControl_EM).GetField("_pollIndex", flags).SetValue(form, 0);
+                    tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.Equal("轮询中", tbl.GetControlFromPosition(1, 8).Text);
+                    var fc2d = ((Array)typeof(TMS_RoutineControl_EM).GetField("_routines", flags).GetValue(form)).GetValue(7);
+                    fc2d.GetType().GetField("PollStartTime").SetValue(fc2d, DateTime.Now.AddSeconds(-31));
+                    for (int i = 0; i < 100 && tbl.GetControlFromPosition(1, 8).Text != "通过"; i++)
+                    {
+                        tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                        Thread.Sleep(100);
+                    }
+                    Assert.Equal("通过", tbl.GetControlFromPosition(1, 8).Text);
+                    Assert.Single(log.Lines, l => l.Contains("座舱侧电子膨胀阀 超过30s未返回通过"));
+                }
+            }
+            finally
+            {
+                ((Thread)typeof(EOLMainControl).GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance))?.Join();
+                Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
+                File.Delete(table);
+            }
+        }
     }
 }

@@ -489,9 +489,9 @@ namespace Eol.TMS_SP
                 else
                     elapsed = DateTime.Now - ctx.PollStartTime;
 
-                // Once past 30 s with fewer than 3 failures, this branch runs on every tick and
-                // logs each time; the routine stays active and is no longer queried, because of
-                // the continue.
+                // Once past 30 s with fewer than 3 failures, the timeout is ignored: the window
+                // starts again, so a Polling routine is queried on later ticks and the line is
+                // logged once per 30 s.
                 if (elapsed.TotalSeconds > 30)
                 {
                     if (ctx.FailCount >= 3)
@@ -505,6 +505,7 @@ namespace Eol.TMS_SP
                     {
                         // 未满 3 次，忽略 30s 超时，下轮继续
                         Log(ctx.Def.Name + " 超过30s未返回通过，忽略本次（失败累计=" + ctx.FailCount + "）");
+                        ctx.StartTime = ctx.PollStartTime = DateTime.Now;
                     }
 
                     continue;
