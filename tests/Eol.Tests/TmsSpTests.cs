@@ -29,7 +29,7 @@ namespace Eol.Tests
                     var tick = typeof(TMS_RoutineControl_EM).GetMethod("Timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
                     var tbl = (TableLayoutPanel)typeof(TMS_RoutineControl_EM).GetField("tblRoutines", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                     var log = (TextBox)typeof(TMS_RoutineControl_EM).GetField("txtLog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tbl.GetControlFromPosition(2, 8), new object[] { EventArgs.Empty });
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tbl.GetControlFromPosition(2, 8).Controls[0], new object[] { EventArgs.Empty });
                     for (int i = 0; i < 100 && tbl.GetControlFromPosition(1, 8).Text != "通过"; i++)
                     {
                         Thread.Sleep(100);
@@ -73,10 +73,10 @@ namespace Eol.Tests
                     var tick = typeof(TMS_RoutineControl_EM).GetMethod("Timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
                     var tbl = (TableLayoutPanel)typeof(TMS_RoutineControl_EM).GetField("tblRoutines", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                     var click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                    click.Invoke(tbl.GetControlFromPosition(2, 4), new object[] { EventArgs.Empty });
+                    click.Invoke(tbl.GetControlFromPosition(2, 4).Controls[0], new object[] { EventArgs.Empty });
                     awaitReply();
                     tick.Invoke(form, new object[] { null, EventArgs.Empty });
-                    click.Invoke(tbl.GetControlFromPosition(2, 7), new object[] { EventArgs.Empty });
+                    click.Invoke(tbl.GetControlFromPosition(2, 7).Controls[0], new object[] { EventArgs.Empty });
                     awaitReply();
                     Func<int, int> fails = row => int.TryParse(tbl.GetControlFromPosition(4, row).Text.Split('/')[0], out int n) ? n : 0;
                     for (int i = 0; i < 200 && (fails(4) < 2 || fails(7) < 2); i++)
@@ -104,10 +104,10 @@ namespace Eol.Tests
         /// <summary>
         /// FC2D answers 02 (running) to its start; no pass comes for 30 s (its window is set back)
         /// with no failure counted, so the timeout is ignored once and FC2D is polled on: FD 03 FC2D
-        /// is answered 00 and it passes.
+        /// is answered 00 and it passes. FC23 is then stopped by the stop button in its row.
         /// </summary>
         [Fact]
-        public void RoutineControl_PollsOnAfterAnIgnoredTimeout()
+        public void RoutineControl_PollsOnAfterAnIgnoredTimeoutAndStopsFromTheRow()
         {
             string table = Path.Combine(Path.GetTempPath(), "tms-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(table, "raw FD 01 FC 2D = 68 FD FC 2D 02\nraw FD 03 FC 2D = 68 FD FC 2D 00\n");
@@ -123,7 +123,7 @@ namespace Eol.Tests
                     var tbl = (TableLayoutPanel)typeof(TMS_RoutineControl_EM).GetField("tblRoutines", flags).GetValue(form);
                     var log = (TextBox)typeof(TMS_RoutineControl_EM).GetField("txtLog", flags).GetValue(form);
                     var click = typeof(Control).GetMethod("OnClick", flags);
-                    click.Invoke(tbl.GetControlFromPosition(2, 8), new object[] { EventArgs.Empty });
+                    click.Invoke(tbl.GetControlFromPosition(2, 8).Controls[0], new object[] { EventArgs.Empty });
                     for (int i = 0; i < 200 && frames.Count == 0; i++) Thread.Sleep(100);
                     typeof(TMS_RoutineControl_EM).GetField("_pollIndex", flags).SetValue(form, 0);
                     tick.Invoke(form, new object[] { null, EventArgs.Empty });
@@ -137,6 +137,13 @@ namespace Eol.Tests
                     }
                     Assert.Equal("通过", tbl.GetControlFromPosition(1, 8).Text);
                     Assert.Single(log.Lines, l => l.Contains("座舱侧电子膨胀阀 超过30s未返回通过"));
+                    // 四通阀 (row 1), started when the form opened and never answered, is stopped from
+                    // its own row.
+                    click.Invoke(tbl.GetControlFromPosition(2, 1).Controls[1], new object[] { EventArgs.Empty });
+                    Assert.Equal("已停止", tbl.GetControlFromPosition(1, 1).Text);
+                    Assert.Contains("停止四通阀: FD 02 FC23", log.Text);
+                    // Nothing is active now: this tick stops the form's timer.
+                    tick.Invoke(form, new object[] { null, EventArgs.Empty });
                 }
             }
             finally

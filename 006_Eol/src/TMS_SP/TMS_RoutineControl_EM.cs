@@ -168,7 +168,6 @@ namespace Eol.TMS_SP
                 {
                     Text = LocaleHelper.Tr("启动"),
                     Width = 60,
-                    Dock = DockStyle.Fill,
                     Margin = new Padding(2)
                 };
                 // index is copied per iteration so each handler captures its own row rather than
@@ -179,7 +178,6 @@ namespace Eol.TMS_SP
                 {
                     Text = LocaleHelper.Tr("停止"),
                     Width = 60,
-                    Dock = DockStyle.Fill,
                     Margin = new Padding(2)
                 };
                 btnStop.Click += (_, __) => StopRoutine(_routines[index], true);
@@ -197,7 +195,11 @@ namespace Eol.TMS_SP
 
                 tblRoutines.Controls.Add(lblName, 0, i + 1);
                 tblRoutines.Controls.Add(lblStatus, 1, i + 1);
-                tblRoutines.Controls.Add(btnStart, 2, i + 1);
+                // Start and stop share the 操作 cell, side by side.
+                var pnlOps = new FlowLayoutPanel { Dock = DockStyle.Fill };
+                pnlOps.Controls.Add(btnStart);
+                pnlOps.Controls.Add(btnStop);
+                tblRoutines.Controls.Add(pnlOps, 2, i + 1);
                 tblRoutines.Controls.Add(lblDesc, 3, i + 1);
 
                 var lblStat = new Label
