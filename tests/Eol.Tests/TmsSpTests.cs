@@ -153,5 +153,31 @@ namespace Eol.Tests
                 File.Delete(table);
             }
         }
+
+        /// <summary>
+        /// Dragging the right edge of the 名称 header 50 px to the right makes that column 50 px
+        /// wider; the other columns share what is left of the table's width.
+        /// </summary>
+        [Fact]
+        public void RoutineControl_HeaderDragWidensTheColumnByTheDrag()
+        {
+            using (var form = new TMS_RoutineControl_EM())
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                var tbl = (TableLayoutPanel)typeof(TMS_RoutineControl_EM).GetField("tblRoutines", flags).GetValue(form);
+                Action<string, int> mouse = (handler, x) => typeof(TMS_RoutineControl_EM).GetMethod(handler, flags).Invoke(form, new object[] { tbl, new MouseEventArgs(MouseButtons.Left, 1, x, 10, 0) });
+                int[] before = tbl.GetColumnWidths();
+                mouse("Header_MouseDown", before[0]);
+                mouse("Header_MouseMove", before[0] + 50);
+                mouse("Header_MouseUp", before[0] + 50);
+                int[] after = tbl.GetColumnWidths();
+                // 全部停止 and one tick stop the routine started on opening and the form's timer.
+                typeof(Control).GetMethod("OnClick", flags).Invoke(typeof(TMS_RoutineControl_EM).GetField("btnStopAll", flags).GetValue(form), new object[] { EventArgs.Empty });
+                typeof(TMS_RoutineControl_EM).GetMethod("Timer_Tick", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(before[0] + 50, after[0]);
+                Assert.Equal(before[0] + before[1] + before[2] + before[3] + before[4], after[0] + after[1] + after[2] + after[3] + after[4]);
+            }
+            ((Thread)typeof(EOLMainControl).GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance))?.Join();
+        }
     }
 }

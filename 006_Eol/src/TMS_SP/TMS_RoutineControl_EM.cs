@@ -599,6 +599,9 @@ namespace Eol.TMS_SP
                 var w = _dragStartWidth + delta;
                 if (w >= min)
                 {
+                    // The dragged column takes the width in pixels; the percent columns share
+                    // the rest.
+                    tblRoutines.ColumnStyles[_dragCol].SizeType = SizeType.Absolute;
                     tblRoutines.ColumnStyles[_dragCol].Width = w;
                     tblRoutines.Refresh();
                     tblRoutines.PerformLayout();
