@@ -113,6 +113,11 @@ namespace Eol.Tests
             string[] lines = new[] { rec, marker }.Concat(Enumerable.Repeat(rec, 8)).ToArray();
             byte[] bytes = new LannefenEngineVersionCheck().ReadHex64Bytes(lines, 0);
             Assert.Equal(new byte[] { 0x11, 0x22, 0x33, 0x44, 0 }, bytes.Take(5));
+            // The line before the marker line gives bytes 32 on.
+            string full = ":2000000" + string.Concat(Enumerable.Repeat("11", 32)) + "  EDU1B    64 56 01 11";
+            lines = new[] { rec, ":2000000" + "55667788" + new string('F', 56), full }.Concat(Enumerable.Repeat(rec, 8)).ToArray();
+            bytes = new LannefenEngineVersionCheck().ReadHex64Bytes(lines, 0);
+            Assert.Equal(new byte[] { 0x11, 0x55, 0x66, 0x77, 0x88, 0 }, bytes.Skip(31).Take(6));
         }
 
         [Fact]

@@ -135,7 +135,7 @@ namespace Eol.Tests
             }
         }
 
-        /// <summary>CYDEVIA 确定: the table from SPSX_V92, each row written at its default.</summary>
+        /// <summary>CYDEVIA 确定: the table from SPSX_V92, each row written at its default; 读取: the VIN read.</summary>
         [Fact]
         public void CYDEVIA_BuildsAndWritesTheParameterTable()
         {
@@ -152,6 +152,13 @@ namespace Eol.Tests
                     var rows = ((DataGridView)Field(form, "dataGridView1")).Rows.Cast<DataGridViewRow>()
                         .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
                     Assert.Equal(new[] { "320|VIN|5|1", "321|转速|7|1" }, rows);
+                    // 读取 shows the ECU's reply to 22 01 40.
+                    Ecu("22 01 40 = 62 01 40 4C 5A 47\n");
+                    Call(form, "read_Click", null, EventArgs.Empty);
+                    var vin = (TextBox)Field(form, "tb_vin");
+                    for (var end = DateTime.Now.AddSeconds(10); vin.Text == "" && DateTime.Now < end; Application.DoEvents())
+                        System.Threading.Thread.Sleep(20);
+                    Assert.Equal("4C5A47", vin.Text);
                 }
             }
             finally

@@ -98,7 +98,10 @@ namespace Eol.Tests
             try
             {
                 PointProxiesAt(port);
-                Assert.Equal(expected, RunSelfTest(lookupCode));
+                string rows = RunSelfTest(lookupCode);
+                Assert.Equal(expected, string.Join("|", rows.Split('|').Where(r => !r.EndsWith(" "))));
+                // Each check's time and message get rows with no status; a failure keeps its error detail.
+                Assert.Contains(serverUp ? "【测试项目：脱机GetZKS】 检测通过! |" : "错误信息:", rows);
             }
             finally
             {

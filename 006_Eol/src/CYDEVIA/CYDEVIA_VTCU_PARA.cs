@@ -117,16 +117,16 @@ namespace Eol.CYDEVIA
             {
                 try
                 {
-                    // DID 320 is read here. The VIN is then shown from savedata["F190"], which
-                    // SetStates fills when it handles DID "320".
+                    // DID 320 is read here. Its reply is kept in savedata["F190"], where SetStates
+                    // also keeps the value written for DID "320", and the VIN is shown from it.
                     uds.ds2.request(320);
-                    uds.ds2.response(ref ls_ecucount);
+                    savedata["F190"] = uds.ds2.response(ref ls_ecucount);
                     string vin = jc.ToHexString(savedata["F190"]);
                     this.Invoke(new MethodInvoker(delegate () { this.tb_vin.Text = vin; }));
                 }
                 catch
                 {
-                    // Any failure in the request, the response or a missing "F190" key ends up
+                    // Any failure in the request or the response (no positive reply) ends up
                     // here. The text box is then left empty.
                     MessageBox.Show("读取VCU错误，检查状态！");
                     return;

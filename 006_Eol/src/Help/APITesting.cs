@@ -216,6 +216,13 @@ namespace Eol.Help
                 AddTestItem(parts[0].Trim());
                 UpdateTestStatus(parts[0].Trim(), parts[1].Trim() == "通过");
             }
+            else
+            {
+                // Text without a separator, such as a check's time or its message with the error
+                // detail, gets a row of its own with no status.
+                AddTestItem(text);
+                _statusLabels[text].Text = "";
+            }
         }
         #endregion
 
@@ -322,7 +329,7 @@ namespace Eol.Help
             var endtime = DateTime.Now;
             TimeSpan ts = endtime - starttime;
 
-            // This text has no separator, so AppendLog adds no row for it.
+            // This text has no separator, so AppendLog gives it a row with no status.
             AppendLog("检测耗时⏰⏰⏰" + ts.TotalMilliseconds + "ms");
 
             AppendLog(log);

@@ -633,11 +633,11 @@ namespace Eol.Help
             //    例如 FFFFFFFF0001140233153115032410A5450650F5...等等
             useful = useful.Replace("FFFFFFFF0001140233153115032410A5450650F5", "FF");
 
-            // 6) 最终只取前 64 个字符
+            // 6) 最终只取前 128 个字符
             //    '使得无论如何，这个方法最多返回 64 字节。'
-            //    如果 useful 不够 64 个字符，则只截到字符串末尾
-            string hex64 = useful.Length >= 64
-                           ? useful.Substring(0, 64)
+            //    如果 useful 不够 128 个字符，则只截到字符串末尾
+            string hex64 = useful.Length >= 128
+                           ? useful.Substring(0, 128)
                            : useful;
 
             // 7) 最后拆分成 byte[64], 转16进制
