@@ -226,6 +226,10 @@ namespace Eol.Tests
                 // Record: value at byte 1, 2 bytes (low byte first), data-flow address F190.
                 Assert.Equal(0, new Module().Convert_DataFlow(new byte[] { 0x10, 0x27 }, new byte[] { 0x00, 0x01, 0x02, 0x00, 0xF1, 0x90 }, "732", ref values, ref curve));
                 Assert.Equal(new[] { "2500", "rpm", "nEng" }, new[] { values[0].data, values[0].unit, values[0].name });
+                // A 4-byte DID record (address F190) on a new Module: its value is the whole reply.
+                values = null;
+                Assert.Equal(0, new Module().Convert_DataFlow(new byte[] { 0x27, 0x10 }, new byte[] { 0x22, 0xF1, 0x90, 0x00 }, "732", ref values, ref curve));
+                Assert.Equal("2500", values[0].data);
             },
             "dataflow.xml", "<WEOL><V732><item><name>nEng</name><x/><address>0x00F190</address><layout>L</layout><method>COEFFS 0 4 0 0 0 1</method>" +
                 "<length>1</length><datalength>2</datalength><datatype>SWORD</datatype><unit>rpm</unit></item></V732><x/><x/></WEOL>");
@@ -276,6 +280,10 @@ namespace Eol.Tests
                 tester.ClosePort();
                 ecu.ClosePort();
             }
+            // The driver refuses a frame on a closed port, and the send says so.
+            Assert.False(tester.TransmitMessage(0x7E0, 8, new byte[8]));
+            // A receive that fails (here the serial box was never opened) counts as nothing received.
+            Assert.Equal(0, new CANDevice(USBDevice.FTDT).ReceiveMessage(0));
         }
 
         [Fact]
@@ -316,6 +324,7 @@ namespace Eol.Tests
             {
                 Assert.True(device.ClosePort());
             }
+            Assert.False(device.TransmitMessage(0x18DA00F1, 8, new byte[8]));
         }
 
         [Theory]
@@ -388,6 +397,7 @@ namespace Eol.Tests
         [Theory]
         [InlineData(false, 3, "VIN LFWADRJF1J1001")]
         [InlineData(false, 2, "VIN LFWADRJF1J1001")]
+        [InlineData(false, 1, "VIN LFWADRJF1J1001 ENGINE 01234")]
         [InlineData(false, 0xFF, "VIN LFWADRJF1J1001")]
         [InlineData(false, 0xFF, "LFWADRJF1J1001")]
         [InlineData(true, 0xFF, "VIN LFWADRJF1J1001")]

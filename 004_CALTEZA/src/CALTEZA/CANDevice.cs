@@ -426,10 +426,10 @@ namespace CALTEZA
                             xlEvent.tagData.can_Msg.data[5] = data[5];
                             xlEvent.tagData.can_Msg.data[6] = data[6];
                             xlEvent.tagData.can_Msg.data[7] = data[7];
-                            // The XL_CanTransmit status is not checked, so this path returns true
-                            // even when the driver rejects the frame.
+                            // A frame the driver rejects returns false.
                             xlEvent.tag = 10;   // XL_TRANSMIT_MSG
-                            CANDriver.XL_CanTransmit(this.portHandle, channel_mask, xlEventCollection);
+                            if (CANDriver.XL_CanTransmit(this.portHandle, channel_mask, xlEventCollection) != XLClass.XLstatus.XL_SUCCESS)
+                                return false;
                         }
                         break;
                     case USBDevice.ValueCAN:
@@ -453,7 +453,8 @@ namespace CALTEZA
                             Message.Data7 = data[6];
                             Message.Data8 = data[7];
                             //发送一帧报文
-                            icsNeoDll.icsneoTxMessages(device_object, ref Message, Convert.ToByte(1), 1);
+                            if (icsNeoDll.icsneoTxMessages(device_object, ref Message, Convert.ToByte(1), 1) != 1)
+                                return false;
                         }
                         break;
                     case USBDevice.viaCAN:
@@ -556,7 +557,7 @@ namespace CALTEZA
                                 // Drains the driver queue until it reports empty. Each successful
                                 // event fills the next slot, so more than 10000 queued events
                                 // would overrun CAN_Message and receive_string, and the exception
-                                // is caught as a return value of 2.
+                                // is caught as a return value of 0.
                                 do
                                 {
                                     // receive the event
@@ -747,9 +748,8 @@ namespace CALTEZA
             }
             catch
             {
-                // A caught exception returns 2, which a caller cannot tell apart from two frames
-                // received.
-                return 2;
+                // A caught exception counts as nothing received.
+                return 0;
             }
         }
 
@@ -1033,8 +1033,8 @@ namespace CALTEZA
             }
             catch
             {
-                // A caught exception returns 2, the same as two bytes received.
-                return 2;
+                // A caught exception counts as nothing received.
+                return 0;
             }
         }
        /// <summary>

@@ -481,6 +481,8 @@ namespace CALTEZA
             else
             {
                 int addressCount = ecuAddress.Length / 4;
+                valueShow = new Value[addressCount];
+                dataValue = new string[addressCount];
                 addressAvailable = new string[addressCount];
                 for (int j = 0; j < addressCount; j++)
                 {
@@ -488,8 +490,9 @@ namespace CALTEZA
                     DID[j, 1] = ecuAddress[4 * j + 1];
                     DID[j, 2] = ecuAddress[4 * j + 2];
                     DID[j, 3] = ecuAddress[4 * j + 3];
-                    // In the 4-byte layout dataValue is not rebuilt, so entries left from the
-                    // previous call are read by index.
+                    // The 4-byte record names no start or length, so its value is the whole
+                    // reply, in the received order.
+                    dataValue[j] = BitConverter.ToString(data).Replace("-", "");
                     addressAvailable[j] = Convert.ToString(DID[j, 1], 16).PadLeft(2, '0') + Convert.ToString(DID[j, 2], 16).PadLeft(2, '0');
                 }
             }

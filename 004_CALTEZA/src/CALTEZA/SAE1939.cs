@@ -359,10 +359,11 @@ namespace CALTEZA
                         // The next clear-to-send starts right after the block just granted.
                         // Example: with num_pack 3 the windows start at packets 1, 4, 7 and so on.
                         num_rac = num_rac + num_pack;
+                        j1521 = 0;
                         for (int ikl = num_rac - num_pack; ikl < num_rac; )
                         {
-                            // j1521 counts every receive attempt across the whole transfer and is
-                            // never reset, so more than five polls in total ends the transfer with
+                            // j1521 counts the receive attempts of this window, so a window whose
+                            // packets have not all come in five polls ends the transfer with
                             // SENDERR.
                             j1521 = j1521 + 1;
                             receivejudge_int = ReciveJudge(iTP_CM_CTS);
@@ -388,8 +389,6 @@ namespace CALTEZA
                                 }
                                 }
                             }
-                            // Because j1521 is shared by all windows, a reply that needs more than
-                            // five receive polls fails even when each packet arrives.
                             if (j1521 == 5)
                             {
                                 return (int)enResult.SENDERR;
