@@ -1193,7 +1193,7 @@ namespace Ft_xx2_dll
             cmdfram.Checksum = 0x00;
             byte[] ls = StructToBytes(cmdfram);
             uint XOR_count = 0;
-            for (int i = 0; i < ls.Length - 2; i++)
+            for (int i = 0; i < ls.Length - 1; i++)
             {
                 XOR_count += (uint)(ls[i]);
             }
@@ -1218,7 +1218,7 @@ namespace Ft_xx2_dll
             cmdfram.Checksum = 0x00;
             byte[] ls = StructToBytes(cmdfram);
             uint XOR_count = 0;
-            for (int i = 0; i < ls.Length - 2; i++)
+            for (int i = 0; i < ls.Length - 1; i++)
             {
                 XOR_count += (uint)(ls[i]);
             }
@@ -2264,11 +2264,11 @@ namespace Ft_xx2_dll
         {
             SetCANConfig_lc();
             byte[] SendFrame1 = new byte[1];
-            if (SendSleepTime < 1)
+            if (SendSleepTime > 0 && SendSleepTime < 1)
             {
                 // A gap under 1 ms takes the first decimal digit, so 0.3 gives 0xF3. This follows
-                // the ISO 15765-2 STmin code for 100 to 900 µs steps. Larger gaps are rounded to
-                // whole milliseconds.
+                // the ISO 15765-2 STmin code for 100 to 900 µs steps. A gap of 0 and larger gaps are
+                // rounded to whole milliseconds.
                 string ls_sachi = SendSleepTime.ToString().Substring(2, 1);
                 SendFrame1[0] = Convert.ToByte(0xF0 + Convert.ToInt32(ls_sachi));
             }

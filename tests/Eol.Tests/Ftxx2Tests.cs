@@ -198,6 +198,17 @@ namespace Eol.Tests
         }
 
         [Fact]
+        public void SendData_reaches_the_ecu_and_a_zero_gap_update_is_sent()
+        {
+            var ft = Connect();
+            // The box drops a frame whose checksum leaves out the last data byte, and the ECU never answers.
+            ft.sendData(1, new byte[] { 0x18, 0xDA, 0x00, 0xF1 }, new byte[] { 0x02, 0x3E, 0x00, 0, 0, 0, 0, 0x55 });
+            Assert.Equal(new byte[] { 0x02, 0x7E, 0x00 }, Read(ft).Take(3));
+            // A gap of 0 goes out as STmin 0, not through the sub-millisecond digit.
+            ft.ls_VCUSendConsecutiveFrame(new byte[] { 0, 0, 0x02, 0x3E, 0x00 }, 0);
+        }
+
+        [Fact]
         public void Eight_byte_frame_in_the_older_layout_is_read()
         {
             _box.OldLayout = true;
