@@ -204,7 +204,7 @@ namespace Eol.Tests
             // The box drops a frame whose checksum leaves out the last data byte, and the ECU never answers.
             ft.sendData(1, new byte[] { 0x18, 0xDA, 0x00, 0xF1 }, new byte[] { 0x02, 0x3E, 0x00, 0, 0, 0, 0, 0x55 });
             Assert.Equal(new byte[] { 0x02, 0x7E, 0x00 }, Read(ft).Take(3));
-            // A gap of 0 goes out as STmin 0, not through the sub-millisecond digit.
+            // A gap of 0 is sent as STmin 0; the sub-millisecond digit of "0" threw.
             ft.ls_VCUSendConsecutiveFrame(new byte[] { 0, 0, 0x02, 0x3E, 0x00 }, 0);
         }
 
