@@ -12,6 +12,27 @@ namespace Eol.Tests
     public class TmsSpTests
     {
         /// <summary>
+        /// Runs body with the ECU answering from replies (an ECU reply table), then waits for the
+        /// sender to end so it takes no frame meant for a later test.
+        /// </summary>
+        static void WithReplies(string replies, Action body)
+        {
+            string table = Path.Combine(Path.GetTempPath(), "tms-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(table, replies);
+            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", table);
+            try
+            {
+                body();
+            }
+            finally
+            {
+                ((Thread)typeof(EOLMainControl).GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance))?.Join();
+                Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
+                File.Delete(table);
+            }
+        }
+
+        /// <summary>
         /// The form starts routine FC23 when it opens (FD 01 FC23 on the bus); the ECU answers
         /// 68 FD FC 23 00, and the one-second tick judges the routine passed. FC2D, started by its
         /// button, answers 01 (failed): it is polled (FD 03 FC2D) until it answers 00 and passes.
@@ -60,14 +81,11 @@ namespace Eol.Tests
         [Fact]
         public void RoutineControl_PollsTwoFailingRoutinesInTurn()
         {
-            string table = Path.Combine(Path.GetTempPath(), "tms-" + Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllText(table, "raw FD 01 FC 29 = 68 FD FC 29 01\nraw FD 03 FC 29 = 68 FD FC 29 01\nraw FD 01 FC 2C = 68 FD FC 2C 03\nraw FD 03 FC 2C = 68 FD FC 2C 03\n");
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", table);
-            var frames = (System.Collections.ICollection)typeof(CanBuffer).GetField("frames", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance.CanBuffer);
-            Action awaitReply = () => { for (int i = 0; i < 200 && frames.Count == 0; i++) Thread.Sleep(100); };
-            while (EOLMainControl.Instance.CanBuffer.Pick()) { }
-            try
+            WithReplies("raw FD 01 FC 29 = 68 FD FC 29 01\nraw FD 03 FC 29 = 68 FD FC 29 01\nraw FD 01 FC 2C = 68 FD FC 2C 03\nraw FD 03 FC 2C = 68 FD FC 2C 03\n", () =>
             {
+                var frames = (System.Collections.ICollection)typeof(CanBuffer).GetField("frames", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance.CanBuffer);
+                Action awaitReply = () => { for (int i = 0; i < 200 && frames.Count == 0; i++) Thread.Sleep(100); };
+                while (EOLMainControl.Instance.CanBuffer.Pick()) { }
                 using (var form = new TMS_RoutineControl_EM())
                 {
                     var tick = typeof(TMS_RoutineControl_EM).GetMethod("Timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -92,13 +110,7 @@ namespace Eol.Tests
                     Assert.True(fc29 > 1, "FC29 " + fc29);
                     Assert.True(fc2c > 1, "FC2C " + fc2c);
                 }
-            }
-            finally
-            {
-                ((Thread)typeof(EOLMainControl).GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance))?.Join();
-                Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
-                File.Delete(table);
-            }
+            });
         }
 
         /// <summary>
@@ -109,13 +121,10 @@ namespace Eol.Tests
         [Fact]
         public void RoutineControl_PollsOnAfterAnIgnoredTimeoutAndStopsFromTheRow()
         {
-            string table = Path.Combine(Path.GetTempPath(), "tms-" + Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllText(table, "raw FD 01 FC 2D = 68 FD FC 2D 02\nraw FD 03 FC 2D = 68 FD FC 2D 00\n");
-            Environment.SetEnvironmentVariable("EOL_ECU_TABLE", table);
-            var frames = (System.Collections.ICollection)typeof(CanBuffer).GetField("frames", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance.CanBuffer);
-            while (EOLMainControl.Instance.CanBuffer.Pick()) { }
-            try
+            WithReplies("raw FD 01 FC 2D = 68 FD FC 2D 02\nraw FD 03 FC 2D = 68 FD FC 2D 00\n", () =>
             {
+                var frames = (System.Collections.ICollection)typeof(CanBuffer).GetField("frames", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance.CanBuffer);
+                while (EOLMainControl.Instance.CanBuffer.Pick()) { }
                 using (var form = new TMS_RoutineControl_EM())
                 {
                     var flags = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -145,13 +154,7 @@ namespace Eol.Tests
                     // Nothing is active now: this tick stops the form's timer.
                     tick.Invoke(form, new object[] { null, EventArgs.Empty });
                 }
-            }
-            finally
-            {
-                ((Thread)typeof(EOLMainControl).GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EOLMainControl.Instance))?.Join();
-                Environment.SetEnvironmentVariable("EOL_ECU_TABLE", null);
-                File.Delete(table);
-            }
+            });
         }
 
         /// <summary>
